@@ -1,0 +1,10 @@
+using SyviRia.Dalberio.Views.Utils;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SyviRia.Dalberio.Views.Page
+{
+    public partial class RootTabPage : KeyboardOverlapPage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
+
+namespace SyviRia.Dalberio.ViewModel.Interface
+{
+    public interface IZoomImageViewModel : IRMSViewModelBase
+    {
+        byte[] PageImage { get; set; }
+    }
+}

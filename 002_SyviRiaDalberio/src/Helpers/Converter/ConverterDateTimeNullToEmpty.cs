@@ -1,0 +1,34 @@
+using System;
+using System.Globalization;
+using Xamarin.Forms;
+
+namespace SyviRia.Dalberio.Helpers.Converter
+{
+    public class ConverterDateTimeNullToEmpty : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if(value == null || string.IsNullOrWhiteSpace(value.ToString()))
+            {
+                return string.Empty;
+            }
+
+            if (DateTimeOffset.Parse(value.ToString()) == DateTimeOffset.MinValue)
+            {
+                return string.Empty;
+            }
+
+            if (DateTimeOffset.Parse(value.ToString()) == DateTime.MinValue)
+            {
+                return string.Empty;
+            }
+
+            return value;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

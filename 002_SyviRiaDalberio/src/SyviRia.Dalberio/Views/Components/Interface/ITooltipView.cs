@@ -1,0 +1,7 @@
+namespace SyviRia.Dalberio.Views.Components.Interface
+{
+    public interface ITooltipView
+    {
+        string TextoTooltip { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SyviRia.Dalberio.Views.Components
+{
+    public enum TapType
+    {
+        Long = 0,
+
+        Single = 1
+    }
+}

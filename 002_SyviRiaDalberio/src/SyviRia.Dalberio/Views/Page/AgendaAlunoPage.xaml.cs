@@ -1,0 +1,12 @@
+using SyviRia.Dalberio.Views.Page.Interface;
+using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SyviRia.Dalberio.Views.Page
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class AgendaAlunoPage : IAgendaAlunoPage, IRMSPage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SyviRia.Dalberio.Cst
+{
+    public class CustomApp : App
+    {
+        public CustomApp() : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SyviRia.Dalberio.Service
+{
+    public enum EAuthErrorCode
+    {
+        ExpiredPassword = 0
+    }
+}

@@ -1,0 +1,11 @@
+using SyviRia.Dalberio.Model.AzureModel;
+using SyviRia.Dalberio.Model.Context;
+using System.Threading.Tasks;
+
+namespace SyviRia.Dalberio.Service.Interface
+{
+    public interface IAppTemaService : IServiceBaseREST
+    {
+        Task<AppTheme> GetTemaApp(string guid);
+    }
+}
