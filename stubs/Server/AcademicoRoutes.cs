@@ -1,0 +1,155 @@
+// Stand-in for the school's back end: RM REST library, digital student card, class check-in (with the portal page it opens) and address look-ups.
+using System;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+
+namespace ServerStub
+{
+    public static class AcademicoRoutes
+    {
+        static readonly string[] CamposBusca = { "title", "author", "subject" };
+
+        /// <summary>Check-in crypto: AES-128-CBC, zero IV, PKCS7, key = UTF8 of the server's date as "dd/MM/yyyy 00:00".</summary>
+        static Aes Chave()
+        {
+            var aes = Aes.Create();
+            aes.Key = Encoding.UTF8.GetBytes(DateTime.Now.Date.ToString("dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture));
+            aes.IV = new byte[16];
+            return aes;
+        }
+
+        static string Codigo(Store s, Usuario a) =>
+            Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes($"{s.Instituicao.Guid}|{a.CodColigada}|{a.RA}"))).Substring(0, 16);
+
+        static double Distancia(double lat1, double lon1, double lat2, double lon2)
+        {
+            double R = 6371000, dLat = (lat2 - lat1) * Math.PI / 180, dLon = (lon2 - lon1) * Math.PI / 180;
+            double a = Math.Sin(dLat / 2) * Math.Sin(dLat / 2) + Math.Cos(lat1 * Math.PI / 180) * Math.Cos(lat2 * Math.PI / 180) * Math.Sin(dLon / 2) * Math.Sin(dLon / 2);
+            return 2 * R * Math.Asin(Math.Sqrt(a));
+        }
+
+        static double Num(JsonNode n) => double.TryParse(n.Str(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : double.NaN;
+
+        public static void Map(WebApplication app)
+        {
+            var v1 = app.Logado("/api/educational/v1");
+
+            // R8: library units of the user's institution.
+            v1.MapGet("/libraryunitcontexts", (HttpContext c) =>
+                H.Items(H.S(c).UnidadesBiblioteca.Where(x => x.companyCode == H.U(c).CodColigada).OrderBy(x => x.libraryUnitDescription)));
+
+            // R9: search fields of a unit "{col}|{fil}|{unit}" (the code is the query name for R10).
+            v1.MapGet("/searchfields/{id}", (HttpContext c, string id) =>
+            {
+                var p = H.Partes(id);
+                var un = H.S(c).UnidadesBiblioteca.FirstOrDefault(x => p.Length == 3 && x.companyCode.ToString() == p[0] && x.branchCode.ToString() == p[1] && x.libraryUnitCode.ToString() == p[2]);
+                if (un == null) return H.NoData();
+                return H.Items(new[] { new { code = "title", description = "Título" }, new { code = "author", description = "Autor" }, new { code = "subject", description = "Assunto" } });
+            });
+
+            // R10: publications of a unit whose {field} contains the text (CompanyCode, BranchCode, LibraryUnitCode, title|author|subject).
+            v1.MapGet("/publications", (HttpContext c) =>
+            {
+                var r = c.Request;
+                var campo = CamposBusca.FirstOrDefault(k => r.Query.ContainsKey(k));
+                var texto = campo == null ? "" : H.Q(r, campo);
+                var lista = H.S(c).Publicacoes.Where(x => x.companyCode == H.QI(r, "CompanyCode") && x.branchCode == H.QI(r, "BranchCode") && x.libraryUnitCode == H.QI(r, "LibraryUnitCode")
+                        && (campo == null || (campo == "title" ? x.title : campo == "author" ? x.author : x.subject)?.Contains(texto, StringComparison.OrdinalIgnoreCase) == true))
+                    .Select(x => new { x.id, x.title, x.author, x.subject, x.type, x.abnt, x.companyCode, x.branchCode, x.libraryUnitCode, hasCover = x.cover != null });
+                return H.Items(lista);
+            });
+
+            // R11/R12: a publication's cover (fields=cover) or its details with the copies (expand=Exemplaries).
+            v1.MapGet("/publications/{id}", (HttpContext c, string id) =>
+            {
+                var x = H.S(c).Publicacoes.FirstOrDefault(p => p.id == Uri.UnescapeDataString(id));
+                if (x == null) return H.NoData();
+                if (H.Q(c.Request, "fields") == "cover") return x.cover == null ? H.NoData() : H.Ok(new { x.id, x.cover });
+                bool exemplares = string.Equals(H.Q(c.Request, "expand"), "Exemplaries", StringComparison.OrdinalIgnoreCase);
+                return H.Ok(new { x.id, x.title, x.author, x.subject, x.type, x.abnt, x.details, x.marc, x.catalogCard, exemplaries = exemplares ? x.exemplaries : null });
+            });
+
+            // R13: digital student cards "{CodUsuario}|{GUID}": one per student the user answers for.
+            v1.MapGet("/students/{id}/carteirinhadigital", (HttpContext c, string id) =>
+            {
+                var s = H.S(c); var u = H.U(c); var p = H.Partes(id);
+                if (p.Length != 2 || !string.Equals(p[0], u.CodUsuario, StringComparison.OrdinalIgnoreCase) || !string.Equals(p[1], s.Instituicao.Guid, StringComparison.OrdinalIgnoreCase))
+                    return H.Err(403, "Carteirinha não disponível para este usuário.");
+                if (u.EhProfessor) return H.NoData();
+                var baseUrl = H.Base(c.Request);
+                return H.Items(s.Alunos(u).Select(a => new
+                {
+                    name = a.NomeUsuario, ra = a.RA, course = a.Curso, companyName = s.Instituicao.Nome, photo = a.Imagem, birthDate = a.DataNascimento,
+                    companyCode = a.CodColigada, branchCode = a.CodFilial, validity = new DateTime(DateTime.Today.Year, 12, 31),
+                    qrCode = $"{s.Instituicao.Guid}|{a.CodColigada}|{a.RA}|{Codigo(s, a)}",
+                    validationUrl = $"{baseUrl}/carteirinha/validar/{Codigo(s, a)}"
+                }));
+            });
+
+            // The authenticity page the card's validation QR code / link opens.
+            app.MapGet("/carteirinha/validar/{codigo}", (HttpContext c, string codigo) =>
+            {
+                var s = H.S(c);
+                var a = s.Usuarios.FirstOrDefault(x => x.EhAluno && Codigo(s, x) == codigo);
+                return a == null ? Results.Content("<html><body><h1>Carteirinha inválida</h1></body></html>", "text/html; charset=utf-8", null, 404)
+                    : Results.Content($"<html><body><h1>Carteirinha válida</h1><p>{a.NomeUsuario} - RA {a.RA} - {s.Instituicao.Nome}</p></body></html>", "text/html; charset=utf-8");
+            });
+
+            // R14: the server's clock (latitude/longitude are ignored).
+            v1.MapGet("/GeolocalizationDateTime", () => H.Items(new[] { new { CurrentTime = DateTime.Now } }));
+
+            // R15: decrypt the location token, check date, contexts and the class area; answer a server token for the portal.
+            v1.MapPost("/GeolocalizationToken", async (HttpContext c) =>
+            {
+                var s = H.S(c); var u = H.U(c);
+                var token = (await H.Corpo(c.Request))?["Token"].Str();
+                JsonObject dados;
+                try
+                {
+                    using var aes = Chave();
+                    dados = JsonNode.Parse(aes.DecryptCbc(Convert.FromBase64String(token ?? ""), aes.IV), new JsonNodeOptions { PropertyNameCaseInsensitive = true }) as JsonObject;
+                }
+                catch (Exception e) when (e is CryptographicException || e is FormatException || e is JsonException) { dados = null; }
+                if (dados == null) return H.Err(422, "Token de localização inválido.");
+                var hora = H.Data(dados["CurrentTime"].Str());
+                if (hora == null || Math.Abs((DateTime.Now - hora.Value).TotalMinutes) > 10) return H.Err(422, "Data e hora da localização fora do horário do servidor.");
+                double lat = Num(dados["Latitude"]), lon = Num(dados["Longitude"]);
+                if (double.IsNaN(lat) || double.IsNaN(lon)) return H.Err(422, "Localização não informada.");
+                var ras = (dados["Contexts"] as JsonArray ?? new JsonArray()).Select(x => x["AcademicRegister"].Str()).Where(ra => ra != null).ToList();
+                if (ras.Count == 0 || ras.Any(ra => !s.PodeRa(u, ra))) return H.Err(403, "Contexto acadêmico não permitido para o usuário.");
+                var aulas = s.CheckInAulas.Where(a => s.Turmas.Any(t => t.IdTurmaDisc == a.IdTurmaDisc && t.Alunos.Intersect(ras).Any())
+                    && Distancia(lat, lon, a.Latitude, a.Longitude) <= a.Raio).ToList();
+                if (aulas.Count == 0) return H.Err(422, "Você não está no local de nenhuma aula para fazer o check-in.");
+                var registro = new JsonObject
+                {
+                    ["Id"] = s.NovoId(), ["CodUsuario"] = u.CodUsuario, ["Data"] = DateTime.Now, ["Latitude"] = lat, ["Longitude"] = lon,
+                    ["Turmas"] = new JsonArray(aulas.Select(a => (JsonNode)a.IdTurmaDisc).ToArray()), ["RAs"] = new JsonArray(ras.Select(r => (JsonNode)r).ToArray())
+                };
+                s.CheckIns.Add(registro);
+                using var chave = Chave();
+                return H.Ok(new { Token = Convert.ToBase64String(chave.EncryptCbc(Encoding.UTF8.GetBytes(registro.ToJsonString()), chave.IV)) });
+            });
+
+            // The TOTVS portal page the check-in web view opens (UrlFrameHTML defaults to this server).
+            app.MapGet("/web/app/Edu/PortalGestaoEducacional/", () =>
+                Results.Content("<html><body><h1>Portal Gestão Educacional</h1><p>Check-in de aula</p></body></html>", "text/html; charset=utf-8"));
+
+            // R16–R18: countries, states, ZIP codes for the card holder's address.
+            v1.MapGet("/location/countries", (HttpContext c) => H.Items(H.S(c).Paises));
+            v1.MapGet("/location/states", (HttpContext c) =>
+                H.Items(H.S(c).Estados.Where(e => string.Equals(e["countryAbbreviation"].Str(), H.Q(c.Request, "countryAbbreviation"), StringComparison.OrdinalIgnoreCase))));
+            v1.MapGet("/location/zip-code/{cep}", (HttpContext c, string cep) =>
+            {
+                var digitos = new string(cep.Where(char.IsDigit).ToArray());
+                if (digitos.Length != 8) return H.Err(422, "CEP inválido.");
+                var z = H.S(c).Ceps.FirstOrDefault(x => x["zipCode"].Str() == digitos);
+                return z == null ? H.NoData() : H.Ok(z);
+            });
+        }
+    }
+}

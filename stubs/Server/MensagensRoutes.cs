@@ -1,0 +1,315 @@
+// Stand-in for the school's back end: the EducaMobile web app's Mensagens/* and BannerApp/* routes (permissions, settings, banners, notice attachments, personal messages, users SQLite zip).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using SQLite;
+
+namespace ServerStub
+{
+    public static class MensagensRoutes
+    {
+        static bool Eq(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>Whether the institution's permissions (E5) let the sender write to this recipient.</summary>
+        static bool PodeEnviar(Store s, Usuario de, Usuario para)
+        {
+            var p = s.Instituicao.Permissoes;
+            string chave = de.EhProfessor ? (para.EhAluno ? "IsProfToAluno" : para.EhResponsavel ? "IsProfToPais" : null)
+                : de.EhAluno ? (para.EhProfessor ? "IsAlunoToProf" : para.EhAluno ? "IsAlunoToAluno" : null)
+                : para.EhProfessor ? "IsPaisToProf" : null;
+            return chave != null && p[chave].Bool() && (de.EhAluno && para.EhAluno || s.Contatos(de).Contains(para));
+        }
+
+        static bool Participa(MsgPessoal m, string cod) =>
+            (Eq(m.CodUsrEnvio, cod) && !m.ExcluidaEnvio) || m.Destinos.Any(d => Eq(d.CodUsuario, cod) && !d.Excluida);
+
+        /// <summary>Messages between u and the partner (a received broadcast counts as a message from its sender).</summary>
+        static IEnumerable<MsgPessoal> Conversa(Store s, string u, string parceiro) => s.MsgPessoais.Where(m =>
+            (Eq(m.CodUsrEnvio, u) && !m.ExcluidaEnvio && !m.Comunicado && m.Destinos.Any(d => Eq(d.CodUsuario, parceiro)))
+            || (Eq(m.CodUsrEnvio, parceiro) && m.Destinos.Any(d => Eq(d.CodUsuario, u) && !d.Excluida)));
+
+        static object Arquivos(MsgPessoal m) => m.Arquivos.Select(a => new
+        {
+            a.IdMsgPessoalAnexo, a.NomeArquivo, TamanhoArquivo = $"{(Store.Bytes(a.Conteudo)?.Length ?? 0) / 1024.0:0.#} KB"
+        }).ToList();
+
+        static object Conversa(MsgPessoal m, string u)
+        {
+            var entrada = !Eq(m.CodUsrEnvio, u);
+            return new
+            {
+                m.IdMsgPessoal, m.Assunto, m.Mensagem, m.DataEnvio, m.CodUsrEnvio,
+                CodUsrDestino = entrada ? u : m.Destinos[0].CodUsuario,
+                MensagemLida = entrada ? m.Destinos.First(d => Eq(d.CodUsuario, u)).Lida : m.Destinos.All(d => d.Lida),
+                Arquivos = Arquivos(m)
+            };
+        }
+
+        public static void Map(WebApplication app)
+        {
+            // E5: personal-message permissions of the institution for a known user.
+            app.MapGet("/Mensagens/Permissoes", (HttpContext c) =>
+            {
+                var s = H.S(c);
+                return s.Usuario(H.Q(c.Request, "codUsuario")) == null ? H.NoData() : H.Items(new[] { s.Instituicao.Permissoes });
+            });
+
+            // E6: the institution's settings (Educacional.UrlFrameHTML defaults to this server).
+            app.MapGet("/Mensagens/Parametrizacao", (HttpContext c) =>
+            {
+                var s = H.S(c);
+                if (!Eq(H.Q(c.Request, "guid"), s.Instituicao.Guid)) return H.NoData();
+                var p = s.Instituicao.Parametrizacao.DeepClone().AsObject();
+                if (p["Educacional"] is JsonObject e && e["UrlFrameHTML"] == null) e["UrlFrameHTML"] = H.Base(c.Request);
+                return H.Items(new[] { p });
+            });
+
+            // E8: banners {Success, Content}: for the user's context (404 when none), or for the institution.
+            app.MapGet("/BannerApp/GetBannerAppContexto", (HttpContext c) =>
+            {
+                var s = H.S(c); var u = s.Usuario(H.Q(c.Request, "codUsuario"));
+                var lista = s.Banners.Where(b => u != null && Eq(b.CodUsuario, u.CodUsuario) && b.DataFinal >= DateTime.Today && b.DataInicial <= DateTime.Now).ToList();
+                return lista.Count == 0 ? H.NoData() : Banners(c, lista);
+            });
+            app.MapGet("/BannerApp/GetBannerApp", (HttpContext c) =>
+            {
+                var s = H.S(c); var r = c.Request;
+                if (!Eq(H.Q(r, "codInstituicao"), s.Instituicao.Guid)) return H.NoData();
+                var lista = s.Banners.Where(b => string.IsNullOrEmpty(b.CodUsuario) && b.CodColigada == H.QI(r, "codColigada")
+                    && (b.CodFilial == 0 || b.CodFilial == H.QI(r, "codFilial")) && b.DataFinal >= DateTime.Today && b.DataInicial <= DateTime.Now).ToList();
+                return lista.Count == 0 ? H.NoData() : Banners(c, lista);
+            });
+            app.MapGet("/BannerApp/Imagem/{id:int}", (HttpContext c, int id) =>
+                H.S(c).Banners.FirstOrDefault(b => b.Id == id) is Banner b ? Results.File(Store.Bytes(b.Imagem), "image/png") : H.NoData());
+
+            var m = app.Logado();
+
+            // E9: a notice attachment's bytes, named by Content-Disposition.
+            m.MapGet("/Mensagens/NotificacaoAnexo", (HttpContext c) =>
+            {
+                var s = H.S(c); var idComum = H.Q(c.Request, "idMensagemComum"); var idArq = H.QI(c.Request, "idArquivo");
+                var f = s.Anexos.Where(a => a.IdMensagemComum == idComum).SelectMany(a => a.Arquivos).FirstOrDefault(a => a.IdArquivo == idArq);
+                return f == null ? H.NoData() : Results.File(Store.Bytes(f.Conteudo), f.MimeType ?? "application/octet-stream", f.Nome);
+            });
+
+            // E10: a student's photo {Photo: base64}.
+            m.MapGet("/Mensagens/PhotoAluno", (HttpContext c) =>
+            {
+                var a = H.S(c).PorRa(H.Q(c.Request, "ra"));
+                return a == null || a.CodColigada != H.QI(c.Request, "codcoligada") || a.Imagem == null ? H.NoData() : H.Ok(new { Photo = a.Imagem });
+            });
+
+            // E11: panel: one item per conversation partner and one per subject of the broadcasts the user sent.
+            m.MapGet("/Mensagens/Paineis", (HttpContext c) =>
+            {
+                var s = H.S(c); var u = H.U(c).CodUsuario;
+                var parceiros = s.MsgPessoais.Where(x => Participa(x, u))
+                    .SelectMany(x => Eq(x.CodUsrEnvio, u) ? (x.Comunicado ? new string[0] : x.Destinos.Select(d => d.CodUsuario)) : new[] { x.CodUsrEnvio })
+                    .Distinct(StringComparer.OrdinalIgnoreCase);
+                var itens = parceiros.Select(p =>
+                {
+                    var conv = Conversa(s, u, p).OrderByDescending(x => x.DataEnvio).ToList();
+                    if (conv.Count == 0) return null;
+                    var pu = s.Usuario(p); var ult = conv[0];
+                    return new
+                    {
+                        ult.Assunto, CodUsuario = p, DataHora = ult.DataEnvio, IdMsgPessoal = 0, Imagem = pu?.Imagem, Mensagem = ult.Mensagem,
+                        Nome = pu?.NomeUsuario ?? p, TotalDestinatario = 1,
+                        TotalMsgNaoLida = conv.Count(x => Eq(x.CodUsrEnvio, p) && !x.Destinos.First(d => Eq(d.CodUsuario, u)).Lida),
+                        MensagemLida = Eq(ult.CodUsrEnvio, u) || ult.Destinos.First(d => Eq(d.CodUsuario, u)).Lida
+                    };
+                }).Where(x => x != null).ToList();
+                itens.AddRange(s.MsgPessoais.Where(x => x.Comunicado && Eq(x.CodUsrEnvio, u) && !x.ExcluidaEnvio).GroupBy(x => x.Assunto)
+                    .Select(g => g.OrderByDescending(x => x.DataEnvio).First()).Select(x => new
+                    {
+                        x.Assunto, CodUsuario = (string)null, DataHora = x.DataEnvio, x.IdMsgPessoal, Imagem = (string)null, x.Mensagem,
+                        Nome = x.Assunto, TotalDestinatario = x.Destinos.Count, TotalMsgNaoLida = 0, MensagemLida = true
+                    }));
+                var busca = H.Q(c.Request, "searchPattern");
+                var lista = itens.Where(x => string.IsNullOrEmpty(busca) || new[] { x.Nome, x.Mensagem, x.Assunto }.Any(t => t?.Contains(busca, StringComparison.OrdinalIgnoreCase) == true))
+                    .OrderByDescending(x => x.DataHora);
+                return H.Items(lista, H.QI(c.Request, "page"), H.QI(c.Request, "pageSize"));
+            });
+
+            // E12: the broadcasts the user sent with a subject (assuntoComunicado), newest first.
+            m.MapGet("/Mensagens/Comunicados", (HttpContext c) =>
+            {
+                var s = H.S(c); var u = H.U(c).CodUsuario; var assunto = H.Q(c.Request, "assuntoComunicado");
+                var lista = s.MsgPessoais.Where(x => x.Comunicado && Eq(x.CodUsrEnvio, u) && !x.ExcluidaEnvio && (assunto == null || x.Assunto == assunto))
+                    .OrderByDescending(x => x.DataEnvio).Select(x => new
+                    {
+                        x.IdMsgPessoal, x.Assunto, TotalDestinatario = x.Destinos.Count, DataHora = x.DataEnvio, x.Mensagem,
+                        Destinatarios = x.Destinos.Select(d => new { d.CodUsuario, Nome = s.Usuario(d.CodUsuario)?.NomeUsuario, MensagemLida = d.Lida }).ToList(),
+                        Arquivos = Arquivos(x)
+                    });
+                return H.Items(lista, H.QI(c.Request, "page"), H.QI(c.Request, "pageSize"));
+            });
+
+            // E13: a 1:1 conversation (IdMsgPessoal = just that message, dataCorrente = today's), newest first.
+            m.MapGet("/Mensagens/MensagemConversa", (HttpContext c) =>
+            {
+                var s = H.S(c); var u = H.U(c).CodUsuario; var r = c.Request;
+                var id = H.QI(r, "IdMsgPessoal", -1);
+                var hoje = H.Q(r, "dataCorrente") == "true";
+                var lista = Conversa(s, u, H.Q(r, "CodUsrDestino")).Where(x => (id < 0 || x.IdMsgPessoal == id) && (!hoje || x.DataEnvio.Date == DateTime.Today))
+                    .OrderByDescending(x => x.DataEnvio).Select(x => Conversa(x, u));
+                return H.Items(lista, H.QI(r, "page"), H.QI(r, "pageSize"));
+            });
+
+            // E14: a personal-message attachment; Content-Disposition filename "{idMsg}_{idAnexo}_{name}".
+            m.MapGet("/Mensagens/MensagemAnexo", (HttpContext c) =>
+            {
+                var s = H.S(c); var u = H.U(c).CodUsuario;
+                var msg = s.MsgPessoais.FirstOrDefault(x => x.IdMsgPessoal == H.QI(c.Request, "idMsgPessoal") && Participa(x, u));
+                var a = msg?.Arquivos.FirstOrDefault(x => x.IdMsgPessoalAnexo == H.QI(c.Request, "idMsgPessoalAnexo"));
+                return a == null ? H.NoData() : Results.File(Store.Bytes(a.Conteudo), "application/octet-stream", $"{msg.IdMsgPessoal}_{a.IdMsgPessoalAnexo}_{a.NomeArquivo}");
+            });
+
+            // E15: send {Assunto, Mensagem, CodUsrDestino:[...]} as JSON, or multipart/form-data (a field holding that JSON + the files).
+            m.MapPost("/Mensagens/SalvaMsg", async (HttpContext c) =>
+            {
+                var s = H.S(c); var u = H.U(c);
+                JsonObject b; var arquivos = new List<ArquivoMsg>();
+                if (c.Request.HasFormContentType)
+                {
+                    var form = await c.Request.ReadFormAsync();
+                    b = form.Select(kv => H.Parse(kv.Value.ToString())).OfType<JsonObject>().FirstOrDefault();
+                    foreach (var f in form.Files)
+                    {
+                        using var ms = new MemoryStream();
+                        await f.CopyToAsync(ms);
+                        arquivos.Add(new ArquivoMsg { NomeArquivo = Path.GetFileName(f.FileName ?? f.Name), Conteudo = Convert.ToBase64String(ms.ToArray()) });
+                    }
+                }
+                else b = await H.Corpo(c.Request) as JsonObject;
+                if (b == null) return H.Err(422, "Mensagem inválida.");
+                var destinos = b["CodUsrDestino"] is JsonArray arr ? arr.Select(x => x.Str()).ToList() : new List<string> { b["CodUsrDestino"].Str() };
+                destinos = destinos.Where(x => !string.IsNullOrWhiteSpace(x)).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+                var texto = b["Mensagem"].Str(); var assunto = b["Assunto"].Str();
+                if (destinos.Count == 0) return H.Err(422, "Informe ao menos um destinatário.");
+                if (string.IsNullOrWhiteSpace(texto) && arquivos.Count == 0) return H.Err(422, "Informe a mensagem.");
+                if (destinos.Count > 1 && string.IsNullOrWhiteSpace(assunto)) return H.Err(422, "Informe o assunto do comunicado.");
+                foreach (var d in destinos)
+                {
+                    var du = s.Usuario(d);
+                    if (du == null) return H.Err(422, $"Destinatário {d} não encontrado.");
+                    if (!PodeEnviar(s, u, du)) return H.Err(403, $"Você não tem permissão para enviar mensagens a {du.NomeUsuario}.");
+                }
+                var p = s.Instituicao.Permissoes;
+                var exts = (p["PermissedAttachmentExtensions"].Str() ?? "").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+                foreach (var a in arquivos)
+                {
+                    if (exts.Length > 0 && !exts.Any(e => a.NomeArquivo.EndsWith(e, StringComparison.OrdinalIgnoreCase))) return H.Err(422, $"Tipo de arquivo não permitido: {a.NomeArquivo}.");
+                    if (p["TamanhoMaximoUploadsMsg"].Int() > 0 && Store.Bytes(a.Conteudo).Length > p["TamanhoMaximoUploadsMsg"].Int() * 1024 * 1024) return H.Err(422, $"Arquivo muito grande: {a.NomeArquivo}.");
+                    a.IdMsgPessoalAnexo = s.NovoId();
+                }
+                var msg = new MsgPessoal
+                {
+                    IdMsgPessoal = s.NovoId(), CodUsrEnvio = u.CodUsuario, Assunto = assunto, Mensagem = texto, DataEnvio = DateTime.Now,
+                    Comunicado = destinos.Count > 1, Destinos = destinos.Select(d => new Destino { CodUsuario = s.Usuario(d).CodUsuario }).ToList(), Arquivos = arquivos
+                };
+                s.MsgPessoais.Add(msg);
+                return H.Items(new[] { new { msg.IdMsgPessoal, IdMsgPessoalAnexo = arquivos.Select(a => a.IdMsgPessoalAnexo).ToArray(), CodUsrDestino = destinos } });
+            });
+
+            // E16: mark a received message read.
+            m.MapPost("/Mensagens/UpdateMensagem", async (HttpContext c) =>
+            {
+                var s = H.S(c); var u = H.U(c).CodUsuario; var b = await H.Corpo(c.Request) as JsonObject;
+                var d = s.MsgPessoais.FirstOrDefault(x => x.IdMsgPessoal == H.QI(c.Request, "idMsgPessoal"))?.Destinos.FirstOrDefault(x => Eq(x.CodUsuario, u));
+                if (d == null) return H.NoData();
+                d.Lida = b?["MensagemLida"] == null || b["MensagemLida"].Bool();
+                return H.Items(new[] { new { RegistrosAfetados = 1 } });
+            });
+
+            // E17: delete messages of a chat, sent broadcasts, or whole threads (for this user only).
+            m.MapPost("/Mensagens/DeletaConversas", async (HttpContext c) =>
+            {
+                var s = H.S(c); var u = H.U(c).CodUsuario;
+                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(422, "Dados inválidos.");
+                List<int> Ids(string k) => (b[k] as JsonArray)?.Select(x => x.Int()).ToList() ?? new List<int>();
+                List<string> Cods(string k) => (b[k] as JsonArray)?.Select(x => x.Str()).ToList() ?? new List<string>();
+                var alvo = s.MsgPessoais.Where(x => Ids("LstIdMsgPessoalConversa").Contains(x.IdMsgPessoal) || Ids("LstComunicados").Contains(x.IdMsgPessoal)).ToList();
+                foreach (var cod in Cods("LstCodUsrEnvio")) alvo.AddRange(Conversa(s, u, cod));
+                if (Ids("LstComunicados").Count > 0)
+                {
+                    var assuntos = alvo.Where(x => x.Comunicado && Eq(x.CodUsrEnvio, u)).Select(x => x.Assunto).ToHashSet();
+                    alvo.AddRange(s.MsgPessoais.Where(x => x.Comunicado && Eq(x.CodUsrEnvio, u) && assuntos.Contains(x.Assunto)));
+                }
+                int n = 0;
+                foreach (var x in alvo.Distinct())
+                {
+                    if (Eq(x.CodUsrEnvio, u) && !x.ExcluidaEnvio) { x.ExcluidaEnvio = true; n++; }
+                    foreach (var d in x.Destinos.Where(d => Eq(d.CodUsuario, u) && !d.Excluida)) { d.Excluida = true; n++; }
+                }
+                return H.Items(new[] { new { RegistrosAfetados = n } });
+            });
+
+            // E18: the users/classes SQLite database of this user, zipped, as items[0].File (base64).
+            m.MapGet("/Mensagens/TurmaDisciplinaSQLite", (HttpContext c) => H.Items(new[] { new { File = UsersZip(H.S(c), H.U(c)) } }));
+        }
+
+        static IResult Banners(HttpContext c, List<Banner> lista) => H.Ok(new
+        {
+            Success = true,
+            Content = lista.Select(b => new { b.Id, b.Titulo, LinkImagem = $"{H.Base(c.Request)}/BannerApp/Imagem/{b.Id}", b.Link, b.DataInicial, b.DataFinal }).ToList()
+        });
+
+        #region Users SQLite (tables named after the app's entities)
+
+        public class MsgUsuario { public string CodUsuario { get; set; } public int CodColigada { get; set; } public string RA { get; set; } public string Nome { get; set; } public byte[] Imagem { get; set; } public DateTime? DataNascimento { get; set; } }
+        public class MsgResponsaveisAlunos { public string CodUsuarioResponsavel { get; set; } public int CodColigada { get; set; } public string RA { get; set; } public string TipoResponsavel { get; set; } }
+        public class MsgTurmaAluno { public int CodColigada { get; set; } public int CodFilial { get; set; } public int CodTipoCurso { get; set; } public string RA { get; set; } public int IdTurmaDisc { get; set; } public int? CodAgenda { get; set; } public string NomeAgenda { get; set; } public string Disciplina { get; set; } public string CodPerlet { get; set; } public string CodTurma { get; set; } public string Curso { get; set; } }
+        [Table("MsgTurmaDisc")]
+        public class MsgTurmaDisciplina { public int CodColigada { get; set; } public int CodFilial { get; set; } public int CodTipoCurso { get; set; } public int IdTurmaDisc { get; set; } public string CodDisc { get; set; } public string Disciplina { get; set; } public string CodPerlet { get; set; } public string CodTurma { get; set; } public string Curso { get; set; } public int? CodAgenda { get; set; } public string NomeAgenda { get; set; } public bool EmCurso { get; set; } }
+        public class MsgTurmaDiscProfessor { public int CodColigada { get; set; } public int IdTurmaDisc { get; set; } public string CodDisc { get; set; } public string Disciplina { get; set; } public string CodPerlet { get; set; } public string CodTurma { get; set; } public bool EmCurso { get; set; } public string CodUsuarioProfessor { get; set; } public string NomeProfessor { get; set; } public byte[] ImagemProfessor { get; set; } public string Ra { get; set; } public string NomeAluno { get; set; } }
+
+        static byte[] UsersZip(Store s, Usuario u)
+        {
+            var arquivo = Path.Combine(Path.GetTempPath(), $"users_{Guid.NewGuid():N}.db");
+            try
+            {
+                using (var db = new SQLiteConnection(arquivo))
+                {
+                    db.CreateTable<MsgUsuario>(); db.CreateTable<MsgResponsaveisAlunos>(); db.CreateTable<MsgTurmaAluno>();
+                    db.CreateTable<MsgTurmaDisciplina>(); db.CreateTable<MsgTurmaDiscProfessor>();
+                    var alunos = s.Alunos(u);
+                    db.InsertAll(new[] { u }.Concat(s.Contatos(u)).Concat(alunos).Distinct().Select(x => new MsgUsuario
+                    { CodUsuario = x.CodUsuario, CodColigada = x.CodColigada, RA = x.RA, Nome = x.NomeUsuario, Imagem = Store.Bytes(x.Imagem), DataNascimento = x.DataNascimento }));
+                    db.InsertAll(alunos.SelectMany(a => s.Responsaveis(a).Select(r => new MsgResponsaveisAlunos
+                    { CodUsuarioResponsavel = r.CodUsuario, CodColigada = a.CodColigada, RA = a.RA, TipoResponsavel = "Acadêmico" })));
+                    db.InsertAll(alunos.SelectMany(a => s.TurmasDoAluno(a.RA).Select(t => new MsgTurmaAluno
+                    {
+                        CodColigada = t.CodColigada, RA = a.RA, CodFilial = t.CodFilial, CodTipoCurso = t.CodTipoCurso, IdTurmaDisc = t.IdTurmaDisc, CodAgenda = t.CodAgenda,
+                        NomeAgenda = t.NomeAgenda, Disciplina = t.Disciplina, CodPerlet = t.CodPerlet, CodTurma = t.CodTurma, Curso = t.Curso
+                    })));
+                    if (u.EhProfessor)
+                        db.InsertAll(s.Turmas.Where(t => t.CodProf == u.CodProf).Select(t => new MsgTurmaDisciplina
+                        {
+                            CodColigada = t.CodColigada, CodFilial = t.CodFilial, CodTipoCurso = t.CodTipoCurso, IdTurmaDisc = t.IdTurmaDisc, CodDisc = t.CodDisc,
+                            Disciplina = t.Disciplina, CodPerlet = t.CodPerlet, CodTurma = t.CodTurma, Curso = t.Curso, EmCurso = t.EmCurso, CodAgenda = t.CodAgenda, NomeAgenda = t.NomeAgenda
+                        }));
+                    else
+                        db.InsertAll(alunos.SelectMany(a => s.TurmasDoAluno(a.RA).Select(t => (a, t, p: s.PorProf(t.CodProf))).Where(x => x.p != null).Select(x => new MsgTurmaDiscProfessor
+                        {
+                            CodColigada = x.t.CodColigada, IdTurmaDisc = x.t.IdTurmaDisc, CodDisc = x.t.CodDisc, Disciplina = x.t.Disciplina, CodPerlet = x.t.CodPerlet, CodTurma = x.t.CodTurma,
+                            EmCurso = x.t.EmCurso, Ra = x.a.RA, NomeAluno = x.a.NomeUsuario, CodUsuarioProfessor = x.p.CodUsuario, NomeProfessor = x.p.NomeUsuario, ImagemProfessor = Store.Bytes(x.p.Imagem)
+                        })));
+                }
+                using var zip = new MemoryStream();
+                using (var z = new ZipArchive(zip, ZipArchiveMode.Create))
+                using (var e = z.CreateEntry("usuarios.db").Open())
+                    e.Write(File.ReadAllBytes(arquivo));
+                return zip.ToArray();
+            }
+            finally { File.Delete(arquivo); }
+        }
+
+        #endregion
+    }
+}

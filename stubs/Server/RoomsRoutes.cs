@@ -1,0 +1,199 @@
+// Stand-in for the school's back end: the service rooms ("sala de atendimento") REST routes and their real-time hub. Routes for the writers of
+// IMensagensPessoaisAtendimentoService (base {UrlEducaMobile}, bearer JWT; {ctx} = "{CodColigada}|{CodFilial}|{CodTipoCurso}|{RA}" of the student context):
+//   GET   api/educational/v1/students/{ctx}/ServiceRooms                                  -> {items:[{internalId, companyCode, branchCode, levelEducationCode, roomCode, room, roomDescription}]}  GetSalaAtendimento
+//   GET   api/educational/v1/students/{ctx}/ServiceRoomPanel?search=&page=&pageSize=     -> {items:[MsgPessoalMensagemPainelDTO], hasNext}   GetMensagensPainel
+//   GET   api/educational/v1/students/{ctx}/ServiceRooms/{internalId}/Messages?page=&pageSize= -> {items:[{MessageId, UserMessageId, SentByUser, MessageDate, Message, IsRead, Attachments:[{FileId, FilePath, FileSize}]}], hasNext}  GetMensagensSalaAtendimento
+//   POST  api/educational/v1/students/{ctx}/ServiceRooms/{internalId}/Messages {Message, Attachments:[{File(b64), FilePath}]} -> {MessageId, UserMessageId, RoomMessageId, Message, Attachments:[{FileId, FilePath, FileSize}]}  EnviarMensagemSalaAtendimento
+//   PUT   api/educational/v1/students/{ctx}/ServiceRooms/{internalId}/Messages/Status {BatchMessageUpdate:[{MessageId, UserMessageId}], SetRead, SetDeleted} -> the same  AtualizarStatusMensagemSalaAtendimento
+//   POST  api/educational/v1/ServiceRooms/DeleteConversations {ServiceRoom:[{CompanyCode, BranchCode, LevelEducationCode, RoomCode, UserCode}]} -> the same  DeletaConversaSalaAtendimento
+//   GET   api/educational/v1/students/{ctx}/ServiceRooms/{internalId}/Messages/{messageId}/Attachments/{fileId} -> {FileId, FilePath, FileSize, File(b64)}  GetAnexoSalaAtendimento
+// Hub (IMensagensPessoaisHubAtendimentoService, SignalR JSON): {UrlEducaMobile}hubs/serviceroom?access_token={jwt}; methods JoinRoom(alias, groupName = internalId),
+//   SendGroup(alias, groupName, name, message), ConfirmMessageReceived(alias, groupName, roomInternalId, userCode, [{MessageId, UserMessageId}]);
+//   callbacks AddMessageOnConnected(alias), AddMessage(message), ConfirmMessageReceivedToUser(roomInternalId, userCode, messages), AddMessageError(text).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.SignalR;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace ServerStub
+{
+    public static class RoomsRoutes
+    {
+        static IEnumerable<SalaMsg> Conversa(Store s, int sala, string cod) =>
+            s.SalaMensagens.Where(m => m.RoomInternalId == sala && string.Equals(m.UserCode, cod, StringComparison.OrdinalIgnoreCase) && !m.Deleted);
+
+        static object Anexos(SalaMsg m) => m.Attachments.Select(a => new { a.FileId, a.FilePath, a.FileSize }).ToList();
+
+        public static object Dto(SalaMsg m) => new { m.MessageId, UserMessageId = m.MessageId, RoomMessageId = m.MessageId, m.RoomInternalId, m.SentByUser, m.MessageDate, m.Message, m.IsRead, Attachments = Anexos(m) };
+
+        public static object DtoHub(Store s, SalaMsg m)
+        {
+            var sala = s.Salas.First(x => x.internalId == m.RoomInternalId); var u = s.Usuario(m.UserCode);
+            return new
+            {
+                m.MessageId, UserMessageId = m.MessageId, RoomMessageId = m.MessageId, m.Message, m.MessageDate, Room = sala.room, RoomCode = sala.roomCode,
+                RoomInternalId = sala.internalId.ToString(), User = u?.NomeUsuario, UserCode = m.UserCode, UserSender = m.SentByUser ? u?.NomeUsuario : sala.room,
+                SenderByUser = m.SentByUser, SenderByRoom = !m.SentByUser, Attachments = Anexos(m)
+            };
+        }
+
+        /// <summary>Store a message the user sends to a room (text and/or attachments, as the institution's permissions allow).</summary>
+        public static (SalaMsg Msg, string Erro) Enviar(Store s, Usuario u, Sala sala, string texto, JsonArray anexos)
+        {
+            var p = s.Instituicao.Permissoes; var quem = u.EhAluno ? "Aluno" : "RespAcad";
+            if (u.EhProfessor || !p[$"IsEnviarMensagem{quem}ParaSalaAtendimento"].Bool()) return (null, "Você não tem permissão para enviar mensagens a esta sala.");
+            var lista = (anexos ?? new JsonArray()).OfType<JsonObject>().ToList();
+            if (lista.Count > 0 && !p[$"IsEnviarArquivo{quem}ParaSalaAtendimento"].Bool()) return (null, "Você não tem permissão para enviar arquivos a esta sala.");
+            if (string.IsNullOrWhiteSpace(texto) && lista.Count == 0) return (null, "Informe a mensagem.");
+            var m = new SalaMsg { MessageId = s.NovoId(), RoomInternalId = sala.internalId, UserCode = u.CodUsuario, SentByUser = true, MessageDate = DateTime.Now, Message = texto };
+            foreach (var a in lista)
+            {
+                var bytes = Store.Bytes(a["File"].Str());
+                if (bytes == null) return (null, "Arquivo anexo vazio.");
+                m.Attachments.Add(new AnexoSala { FileId = s.NovoId(), FilePath = a["FilePath"].Str() ?? "arquivo", File = a["File"].Str(), FileSize = bytes.Length });
+            }
+            s.SalaMensagens.Add(m);
+            return (m, null);
+        }
+
+        public static void Map(WebApplication app)
+        {
+            var g = app.Logado("/api/educational/v1/students/{ctx}");
+
+            Ctx Validar(HttpContext c, string ctx) { var x = H.Contexto(ctx); return x != null && H.S(c).PodeRa(H.U(c), x.Codigo) && !H.U(c).EhProfessor ? x : null; }
+            IEnumerable<Sala> Salas(Store s, Ctx x) => s.Salas.Where(r => r.companyCode == x.Col && r.branchCode == x.Fil && r.levelEducationCode.ToString() == x.Tipo);
+            Sala Sala(HttpContext c, Ctx x, int id) => Salas(H.S(c), x).FirstOrDefault(r => r.internalId == id);
+
+            g.MapGet("/ServiceRooms", (HttpContext c, string ctx) =>
+            {
+                var x = Validar(c, ctx);
+                return x == null ? H.Err(403, "Contexto não permitido para o usuário.") : H.Items(Salas(H.S(c), x));
+            });
+
+            g.MapGet("/ServiceRoomPanel", (HttpContext c, string ctx) =>
+            {
+                var x = Validar(c, ctx); if (x == null) return H.Err(403, "Contexto não permitido para o usuário.");
+                var s = H.S(c); var u = H.U(c); var busca = H.Q(c.Request, "search");
+                var itens = Salas(s, x).Select(r => (r, conv: Conversa(s, r.internalId, u.CodUsuario).OrderByDescending(m => m.MessageDate).ToList())).Where(t => t.conv.Count > 0)
+                    .Select(t => new
+                    {
+                        LastMessageDate = t.conv[0].MessageDate, UserPhoto = (string)null, LastMessage = t.conv[0].Message,
+                        TotalUnreadMessages = t.conv.Count(m => !m.SentByUser && !m.IsRead), IsLastMessageRead = t.conv[0].SentByUser || t.conv[0].IsRead,
+                        DestinationUserCode = t.r.roomCode.ToString(), DestinationUser = t.r.room, IdPersonalMessage = t.conv[0].MessageId, Subject = t.r.roomDescription,
+                        RoomCode = t.r.roomCode, Room = t.r.room, RoomInternalId = t.r.internalId, CompanyCode = t.r.companyCode, BranchCode = t.r.branchCode, LevelEducationCode = t.r.levelEducationCode
+                    })
+                    .Where(i => string.IsNullOrEmpty(busca) || i.Room.Contains(busca, StringComparison.OrdinalIgnoreCase) || i.LastMessage?.Contains(busca, StringComparison.OrdinalIgnoreCase) == true)
+                    .OrderByDescending(i => i.LastMessageDate);
+                return H.Items(itens, H.QI(c.Request, "page"), H.QI(c.Request, "pageSize"));
+            });
+
+            g.MapGet("/ServiceRooms/{id:int}/Messages", (HttpContext c, string ctx, int id) =>
+            {
+                var x = Validar(c, ctx); if (x == null || Sala(c, x, id) == null) return H.NoData();
+                return H.Items(Conversa(H.S(c), id, H.U(c).CodUsuario).OrderByDescending(m => m.MessageDate).Select(Dto), H.QI(c.Request, "page"), H.QI(c.Request, "pageSize"));
+            });
+
+            g.MapPost("/ServiceRooms/{id:int}/Messages", async (HttpContext c, string ctx, int id) =>
+            {
+                var x = Validar(c, ctx); var sala = x == null ? null : Sala(c, x, id);
+                if (sala == null) return H.Err(422, "Sala de atendimento não encontrada.");
+                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(422, "Mensagem inválida.");
+                var r = Enviar(H.S(c), H.U(c), sala, b["Message"].Str(), b["Attachments"] as JsonArray);
+                if (r.Erro != null) return H.Err(422, r.Erro);
+                return H.Ok(new { r.Msg.MessageId, UserMessageId = r.Msg.MessageId, RoomMessageId = r.Msg.MessageId, r.Msg.Message, Attachments = Anexos(r.Msg) });
+            });
+
+            async Task<IResult> Status(HttpContext c, string ctx, int id)
+            {
+                var x = Validar(c, ctx); if (x == null || Sala(c, x, id) == null) return H.NoData();
+                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(422, "Dados inválidos.");
+                var conv = Conversa(H.S(c), id, H.U(c).CodUsuario).ToList();
+                foreach (var m in (b["BatchMessageUpdate"] as JsonArray ?? new JsonArray()).Select(n => conv.FirstOrDefault(v => v.MessageId == (n["MessageId"] ?? n["UserMessageId"]).Int())).Where(m => m != null))
+                {
+                    if (b["SetRead"].Bool() && !m.SentByUser) m.IsRead = true;
+                    if (b["SetDeleted"].Bool()) m.Deleted = true;
+                }
+                return H.Ok(b);
+            }
+            g.MapPut("/ServiceRooms/{id:int}/Messages/Status", Status);
+            g.MapPatch("/ServiceRooms/{id:int}/Messages/Status", Status);
+
+            g.MapGet("/ServiceRooms/{id:int}/Messages/{msg:int}/Attachments/{file:int}", (HttpContext c, string ctx, int id, int msg, int file) =>
+            {
+                var x = Validar(c, ctx); if (x == null || Sala(c, x, id) == null) return H.NoData();
+                var a = Conversa(H.S(c), id, H.U(c).CodUsuario).FirstOrDefault(m => m.MessageId == msg)?.Attachments.FirstOrDefault(f => f.FileId == file);
+                return a == null ? H.NoData() : H.Ok(new { a.FileId, a.FilePath, a.FileSize, a.File });
+            });
+
+            app.Logado("/api/educational/v1").MapPost("/ServiceRooms/DeleteConversations", async (HttpContext c) =>
+            {
+                var s = H.S(c); var u = H.U(c);
+                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(422, "Dados inválidos.");
+                foreach (var r in (b["ServiceRoom"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
+                {
+                    var sala = s.Salas.FirstOrDefault(x => x.companyCode == r["CompanyCode"].Int() && x.branchCode == r["BranchCode"].Int()
+                        && x.levelEducationCode == r["LevelEducationCode"].Int() && x.roomCode == r["RoomCode"].Int());
+                    if (sala == null) continue;
+                    foreach (var m in Conversa(s, sala.internalId, u.CodUsuario).ToList()) m.Deleted = true;
+                }
+                return H.Ok(b);
+            });
+
+            app.MapHub<SalaAtendimentoHub>("/hubs/serviceroom");
+        }
+    }
+
+    /// <summary>Real-time room chat: a connection joins its own conversation with a room; messages it sends are stored and echoed to it.</summary>
+    public class SalaAtendimentoHub : Hub
+    {
+        Store S => Context.GetHttpContext().RequestServices.GetRequiredService<Store>();
+        Usuario U => S.Resolve(Context.GetHttpContext());
+        string Grupo(string sala) => sala + "|" + U?.CodUsuario;
+
+        async Task<T> Travado<T>(Func<T> f) { await S.Gate.WaitAsync(); try { return f(); } finally { S.Gate.Release(); } }
+
+        public override async Task OnConnectedAsync()
+        {
+            if (await Travado(() => U) == null) { Context.Abort(); return; }
+            await Clients.Caller.SendAsync("AddMessageOnConnected", Context.ConnectionId);
+        }
+
+        Sala Sala(string groupName) => S.Salas.FirstOrDefault(r => r.internalId.ToString() == groupName);
+
+        public async Task JoinRoom(string alias, string groupName)
+        {
+            if (await Travado(() => Sala(groupName)) == null) { await Clients.Caller.SendAsync("AddMessageError", "Sala de atendimento não encontrada."); return; }
+            await Groups.AddToGroupAsync(Context.ConnectionId, await Travado(() => Grupo(groupName)));
+        }
+
+        public async Task SendGroup(string alias, string groupName, string name, JsonObject message)
+        {
+            var r = await Travado(() =>
+            {
+                var sala = Sala(groupName);
+                if (sala == null) return ((object)null, "Sala de atendimento não encontrada.", (string)null);
+                var e = RoomsRoutes.Enviar(S, U, sala, message?["Message"].Str(), message?["Attachments"] as JsonArray);
+                return (e.Msg == null ? null : RoomsRoutes.DtoHub(S, e.Msg), e.Erro, Grupo(groupName));
+            });
+            if (r.Item2 != null) await Clients.Caller.SendAsync("AddMessageError", r.Item2);
+            else await Clients.Group(r.Item3).SendAsync("AddMessage", r.Item1);
+        }
+
+        public async Task ConfirmMessageReceived(string alias, string groupName, string roomInternalId, string userCode, List<JsonObject> messages)
+        {
+            var grupo = await Travado(() =>
+            {
+                foreach (var n in messages ?? new List<JsonObject>())
+                    foreach (var m in S.SalaMensagens.Where(m => m.RoomInternalId.ToString() == roomInternalId && m.UserCode == U.CodUsuario && m.MessageId == (n["MessageId"] ?? n["UserMessageId"]).Int() && !m.SentByUser))
+                        m.IsRead = true;
+                return Grupo(groupName);
+            });
+            await Clients.Group(grupo).SendAsync("ConfirmMessageReceivedToUser", roomInternalId, userCode, messages);
+        }
+    }
+}
