@@ -1,0 +1,10 @@
+namespace SyviRia.Lib.Xamarin.Forms.Cross.Interface
+{
+    /// <summary>
+    /// Contador (badge) de notificações do ícone da aplicação.
+    /// </summary>
+    public interface ITelviTix
+    {
+        void ClearBadge();
+    }
+}

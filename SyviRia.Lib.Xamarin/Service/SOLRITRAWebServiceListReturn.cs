@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace SyviRia.Lib.Xamarin.Service
+{
+    public class SOLRITRAWebServiceListReturn<T> : SOLRITRAWebServiceBaseReturn
+    {
+        public List<T> Content { get; set; }
+    }
+}
