@@ -283,11 +283,13 @@ namespace Com.Threatmetrix.TrustDefender.RL
 		void SocketRequest (string p0, int p1, string p2);
 	}
 
+#if false // declared again, partial, in DeviceFingerPrint/ApiDefinition.cs: that one is built
 	[global::Android.Runtime.Register ("com/threatmetrix/TrustDefender/RL/TMXProfilingConnectionsInterface$TMXCallback", "", "Com.Threatmetrix.TrustDefender.RL.ITMXProfilingConnectionsInterfaceTMXCallbackInvoker")]
 	public interface ITMXProfilingConnectionsInterfaceTMXCallback : global::Android.Runtime.IJavaObject, global::System.IDisposable {
 		[global::Android.Runtime.Register ("onComplete", "(Lcom/threatmetrix/TrustDefender/RL/TMXProfilingConnectionsInterface$TMXHttpResponseCode;Ljava/io/InputStream;)Z", "GetOnComplete_Lcom_threatmetrix_TrustDefender_RL_TMXProfilingConnectionsInterface_TMXHttpResponseCode_Ljava_io_InputStream_Handler:Com.Threatmetrix.TrustDefender.RL.ITMXProfilingConnectionsInterfaceTMXCallbackInvoker, SyviRia.Dalberio.Droid.Bindings.DeviceFingerPrint")]
 		bool OnComplete (global::Com.Threatmetrix.TrustDefender.RL.TMXProfilingConnectionsInterfaceTMXHttpResponseCode p0, global::System.IO.Stream p1);
 	}
+#endif
 
 	[global::Android.Runtime.Register ("com/threatmetrix/TrustDefender/RL/TMXProfilingHandle", "", "Com.Threatmetrix.TrustDefender.RL.ITMXProfilingHandleInvoker")]
 	public interface ITMXProfilingHandle : global::Android.Runtime.IJavaObject, global::System.IDisposable {
