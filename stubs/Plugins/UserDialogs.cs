@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms.Internals;
@@ -46,10 +45,6 @@ namespace Acr.UserDialogs
 			public void Dispose() => close();
 		}
 
-		// Xamarin.Forms.Internals.Dialogs.Show is internal in the Forms stand-in (it also fires Dialogs.Shown).
-		static readonly Action<object> show = (Action<object>)Delegate.CreateDelegate(typeof(Action<object>),
-			typeof(Dialogs).GetMethod("Show", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static));
-
 		readonly List<string> toasts = new List<string>();
 		readonly List<Open> loadings = new List<Open>();
 		IProgressDialog shown;
@@ -76,7 +71,7 @@ namespace Acr.UserDialogs
 		{
 			var alert = new AlertArguments(title, message, okText ?? "Ok", cancelText);
 			cancelToken?.Register(() => alert.Result.TrySetCanceled());
-			show(alert);
+			Dialogs.Show(alert);
 			return alert;
 		}
 

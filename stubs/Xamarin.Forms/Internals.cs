@@ -90,7 +90,7 @@ namespace Xamarin.Forms.Internals
 	{
 		public static readonly ConcurrentQueue<object> Pending = new ConcurrentQueue<object>();
 		public static event Action<object> Shown;
-		internal static void Show(object dialog) { Pending.Enqueue(dialog); Shown?.Invoke(dialog); }
+		public static void Show(object dialog) { Pending.Enqueue(dialog); Shown?.Invoke(dialog); }
 	}
 }
 

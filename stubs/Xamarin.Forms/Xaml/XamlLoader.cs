@@ -31,8 +31,7 @@ namespace Xamarin.Forms.Xaml
 		static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 		static readonly Dictionary<string, Type> xTypes = new Dictionary<string, Type>
 		{
-			["Boolean"] = typeof(bool), ["Double"] = typeof(double), ["Single"] = typeof(float),
-			["Int32"] = typeof(int), ["String"] = typeof(string), ["Object"] = typeof(object),
+			["Boolean"] = typeof(bool), ["Double"] = typeof(double), ["Single"] = typeof(float), ["String"] = typeof(string),
 		};
 
 		// The objects around an element in the document, innermost first: where resources and TargetType are found.
@@ -41,12 +40,6 @@ namespace Xamarin.Forms.Xaml
 			public readonly object Value;
 			public readonly Node Up;
 			public Node(object value, Node up) { Value = value; Up = up; }
-		}
-
-		sealed class DynRef
-		{
-			public readonly string Key;
-			public DynRef(string key) { Key = key; }
 		}
 
 		sealed class NoServices : IServiceProvider
@@ -118,7 +111,7 @@ namespace Xamarin.Forms.Xaml
 		{
 			string name = (string)e.Attribute(X + "Name");
 			if (name != null)
-				scope.RegisterName(name, Made(e));
+				At(e, () => scope.RegisterName(name, Made(e)));
 			if (e.Name.Namespace != X && !e.Name.LocalName.Contains('.') && IsTemplate(TypeOf(e.Name.Namespace, e.Name.LocalName, e, false)))
 				return;
 			foreach (XElement c in e.Elements())
@@ -147,7 +140,7 @@ namespace Xamarin.Forms.Xaml
 		{
 			if (made.TryGetValue(e, out object o))
 				return o;
-			Type t = ElementType(e);
+			Type t = TypeOf(e.Name.Namespace, e.Name.LocalName, e);
 			string text = e.HasElements ? null : e.Value.Trim();
 			if (t == typeof(string))
 				o = text ?? "";
@@ -291,6 +284,12 @@ namespace Xamarin.Forms.Xaml
 					rd.Add(key, value);
 				else if (value is Style style)
 					rd.Add(style);
+				else if (value is ResourceDictionary merged)
+				{
+					// A dictionary without x:Key among resources is merged into them.
+					foreach (KeyValuePair<string, object> kv in merged)
+						rd[kv.Key] = kv.Value;
+				}
 				else
 					throw new XamlParseException("Resources in ResourceDictionary require a x:Key attribute", from);
 				return;
@@ -313,7 +312,7 @@ namespace Xamarin.Forms.Xaml
 				var inner = new XamlLoader(root, local, new NameScope(), this);
 				inner.Register(body);
 				object v = inner.Build(body, up);
-				if (v is BindableObject b)
+				if (v is BindableObject b && NameScope.GetNameScope(b) == null)
 					NameScope.SetNameScope(b, inner.scope);
 				return v;
 			};
@@ -364,8 +363,7 @@ namespace Xamarin.Forms.Xaml
 			}
 			if (o is Setter setter && member == "Value")
 			{
-				setter.Value = value is DynRef d ? new DynamicResource(d.Key)
-					: value is string s && setter.Property != null ? Convert(s, setter.Property.ReturnType, e, up) : value;
+				setter.Value = value is string s && setter.Property != null ? Convert(s, setter.Property.ReturnType, e, up) : value;
 				return;
 			}
 			EventInfo ev = type.GetEvent(member);
@@ -394,17 +392,28 @@ namespace Xamarin.Forms.Xaml
 		{
 			if (value is BindingBase binding)
 				o.SetBinding(bp, binding);
-			else if (value is DynRef d)
+			else if (value is DynamicResource d)
 				((Element)o).SetDynamicResource(bp, d.Key);
 			else
 				o.SetValue(bp, Convert(value, bp.ReturnType, e, up));
 		}
 
-		static BindableProperty Field(Type t, string name) =>
-			t.GetField(name + "Property", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy)?.GetValue(null) as BindableProperty;
+		// The most derived declaration wins (controls that hide a base property with `new`).
+		static BindableProperty Field(Type t, string name)
+		{
+			for (; t != null; t = t.BaseType)
+				if (t.GetField(name + "Property", BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly) is FieldInfo f)
+					return f.GetValue(null) as BindableProperty;
+			return null;
+		}
 
-		static PropertyInfo Clr(Type t, string name) =>
-			t.GetProperties(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(p => p.Name == name && p.GetIndexParameters().Length == 0);
+		static PropertyInfo Clr(Type t, string name)
+		{
+			for (; t != null; t = t.BaseType)
+				if (t.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) is PropertyInfo p)
+					return p;
+			return null;
+		}
 
 		// Clicked="OnFoo": a method of the loaded instance's class, any visibility.
 		Delegate Handler(Type delegateType, string method, XElement e)
@@ -432,14 +441,15 @@ namespace Xamarin.Forms.Xaml
 
 		static object Resource(string key, Node up, XElement e)
 		{
-			for (Node n = up; n != null; n = n.Up)
+			for (Node n = up; ; n = n.Up)
 			{
-				ResourceDictionary rd = n.Value as ResourceDictionary ?? (n.Value as VisualElement)?.Resources ?? (n.Value as Application)?.Resources;
+				object o = n == null ? Application.Current : n.Value;
+				ResourceDictionary rd = o as ResourceDictionary ?? (o is IResourcesProvider rp && rp.IsResourcesCreated ? rp.Resources : null);
 				if (rd != null && rd.TryGetValue(key, out object v))
 					return v;
+				if (n == null)
+					break;
 			}
-			if (Application.Current?.Resources is ResourceDictionary app && app.TryGetValue(key, out object av))
-				return av;
 			throw new XamlParseException($"StaticResource not found for key {key}", e);
 		}
 
@@ -464,8 +474,7 @@ namespace Xamarin.Forms.Xaml
 
 		object Markup(string s, XElement e, Node up)
 		{
-			int i = 0;
-			List<Arg> args = Parse(s, ref i, out string name);
+			List<Arg> args = Parse(s, out string name);
 			int colon = name.IndexOf(':');
 			XNamespace ns = colon > 0 ? e.GetNamespaceOfPrefix(name.Substring(0, colon)) : e.GetDefaultNamespace();
 			name = name.Substring(colon + 1);
@@ -498,7 +507,7 @@ namespace Xamarin.Forms.Xaml
 				case "StaticResource":
 					return Resource(first, up, e);
 				case "DynamicResource":
-					return new DynRef(first);
+					return new DynamicResource(first);
 				case "OnPlatform":
 				case "OnIdiom":
 					string pick = kind == "OnPlatform" ? Device.Android : Device.Idiom.ToString();
@@ -521,10 +530,6 @@ namespace Xamarin.Forms.Xaml
 					if (first != "TemplatedParent")
 						throw new XamlParseException($"RelativeSource {first} is not supported", e);
 					return RelativeBindingSource.TemplatedParent;
-				case "x:Type":
-					return TypeOf(e, first);
-				case "x:Null":
-					return null;
 			}
 			// The app's own extensions: {loc:Translate Text=...}, {extension:ImageResource Source=...}
 			Type t = TypeOf(ns, name + "Extension", e, false) ?? TypeOf(ns, name, e);
@@ -542,10 +547,10 @@ namespace Xamarin.Forms.Xaml
 		}
 
 		// {Name positional, Key=value, Key={Nested ...}, Key='quoted'}: nested values are kept as text and evaluated when used.
-		static List<Arg> Parse(string s, ref int i, out string name)
+		static List<Arg> Parse(string s, out string name)
 		{
 			var args = new List<Arg>();
-			i++;
+			int i = 1;
 			while (char.IsWhiteSpace(s[i]))
 				i++;
 			int start = i;
@@ -611,15 +616,6 @@ namespace Xamarin.Forms.Xaml
 		#endregion
 
 		#region Types and values
-
-		Type ElementType(XElement e)
-		{
-			string ta = (string)e.Attribute(X + "TypeArguments");
-			if (ta == null)
-				return TypeOf(e.Name.Namespace, e.Name.LocalName, e);
-			Type[] args = ta.Split(',').Select(a => TypeOf(e, a.Trim())).ToArray();
-			return TypeOf(e.Name.Namespace, e.Name.LocalName + "`" + args.Length, e).MakeGenericType(args);
-		}
 
 		Type TypeOf(XElement e, string qualified)
 		{
