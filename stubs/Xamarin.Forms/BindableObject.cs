@@ -135,10 +135,6 @@ namespace Xamarin.Forms
 
 		public void SetBinding(BindableProperty targetProperty, BindingBase binding) => SetBinding(targetProperty, binding, false);
 
-		/// <summary>Instance form of the string-path overload (XF has it as an extension only; pages call it unqualified).</summary>
-		public void SetBinding(BindableProperty targetProperty, string path, BindingMode mode = BindingMode.Default, IValueConverter converter = null, string stringFormat = null)
-			=> SetBinding(targetProperty, new Binding(path, mode, converter, stringFormat: stringFormat));
-
 		internal void SetBinding(BindableProperty targetProperty, BindingBase binding, bool fromStyle)
 		{
 			if (targetProperty == null) throw new ArgumentNullException(nameof(targetProperty));

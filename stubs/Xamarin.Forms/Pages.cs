@@ -62,6 +62,10 @@ namespace Xamarin.Forms
 
 	public class Page : VisualElement
 	{
+		/// <summary>Instance form of the string-path overload (XF has it as an extension only; pages call it unqualified).</summary>
+		public void SetBinding(BindableProperty targetProperty, string path, BindingMode mode = BindingMode.Default, IValueConverter converter = null, string stringFormat = null)
+			=> SetBinding(targetProperty, new Binding(path, mode, converter, stringFormat: stringFormat));
+
 		ElementCollection<ToolbarItem> _toolbarItems;
 		internal bool HasAppeared;
 

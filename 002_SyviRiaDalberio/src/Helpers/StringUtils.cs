@@ -24,7 +24,7 @@ namespace SyviRia.Dalberio.Helpers
             return Regex.Replace(str, "[^a-zA-Z0-9_.]+", "", RegexOptions.Compiled);
         }
 
-        public static string ReplaceSingleQuoteEscape(string text)
+        public static string ReplaceSingleQuoteEscape(this string text)
         {
             return text?.Replace("'", "\\'");
         }

@@ -66,7 +66,7 @@ namespace SyviRia.Dalberio.Helpers
             }
         }
 
-        public static int GetNumeroMaximoParcelas(int numeroMaximoParcelas)
+        public static int GetNumeroMaximoParcelas(this int numeroMaximoParcelas)
         {
             return numeroMaximoParcelas > 0 ? numeroMaximoParcelas : 1;
         }

@@ -14,6 +14,7 @@ using SyviRia.Dalberio.Views.Page.Interface.Financeiro;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Dalberio.Views.RootPage.Interface;
 using SyviRia.Dalberio.ViewModel;
+using SyviRia.Dalberio.ViewModel.Financeiro;
 using SyviRia.Dalberio.ViewModel.Interface.Financeiro;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Lib.Xamarin;
@@ -23,7 +24,6 @@ using SyviRia.Lib.Xamarin.Forms.View.Pages.Interface;
 using SyviRia.Lib.Xamarin.Forms.ViewModel.Interface;
 using SyviRia.Lib.Xamarin.Localization.Translator.Interface;
 using SyviRia.Lib.Xamarin.Model;
-using SyviRia.Lib.Xamarin.Service.Interface;
 using System.Collections.Generic;
 
 

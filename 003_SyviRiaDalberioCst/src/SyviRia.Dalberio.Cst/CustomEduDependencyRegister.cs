@@ -25,7 +25,7 @@ namespace SyviRia.Dalberio.Cst
         /// </summary>
         protected override void BuildDataAccessDependenciesEspecific()
         {
-            SOLRITRAInject<IConfigDataAccess, CustomConfigDataAccess>(CicloVidaEnum.SINGLETON);
+            SOLRITRAInject<IConfigDataAccess, CustomConfigDataAccess>(CicloVidaEnum.Single);
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace SyviRia.Dalberio.Cst
         /// </summary>
         protected override void BuildHelpersDependenciesEspecific()
         {
-            SOLRITRAInject<IDalbeRioSettings, CustomDalberioSettings>(CicloVidaEnum.TRANSIENTE);
+            SOLRITRAInject<IDalbeRioSettings, CustomDalberioSettings>(CicloVidaEnum.New);
         }
 
         /// <summary>

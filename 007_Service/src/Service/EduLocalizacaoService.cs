@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using SyviRia.Dalberio.Model.DTO;
 using SyviRia.Dalberio.Model.DTO.Financeiro;
 using SyviRia.Dalberio.Model.EntityModel;
-using SyviRia.Dalberio.Model.Generic;
 using SyviRia.Dalberio.Service.Interface;
 using SyviRia.Lib.Xamarin.Common;
 using SyviRia.Lib.Xamarin.Localization;

@@ -1,5 +1,4 @@
 using SyviRia.Dalberio.Model.DTO;
-using SyviRia.Dalberio.Model.Exceptions;
 using SyviRia.Dalberio.Service.Interface;
 using SyviRia.Lib.Xamarin.Localization;
 using SyviRia.Lib.Xamarin.Model;

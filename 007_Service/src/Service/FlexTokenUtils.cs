@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using System.Text;
 using SyviRia.Dalberio.Model.DTO;
-using Microsoft.IdentityModel.Tokens;
 
 
 namespace SyviRia.Dalberio.Service
@@ -38,7 +37,7 @@ namespace SyviRia.Dalberio.Service
             public string Encrypt(string data, FlexibleTokenKeysDto flexibleTokenKeysDto)
             {
                 string cardCripto = null;
-                byte[] nModulusBytes = Base64UrlEncoder.DecodeBytes(flexibleTokenKeysDto.Jwk.N);
+                byte[] nModulusBytes = System.Buffers.Text.Base64Url.DecodeFromChars(flexibleTokenKeysDto.Jwk.N);
                 byte[] eExponentBytes = Convert.FromBase64String(flexibleTokenKeysDto.Jwk.E);
                 RSAParameters rsaKeyInfo = new RSAParameters();
                 rsaKeyInfo.Modulus = nModulusBytes;

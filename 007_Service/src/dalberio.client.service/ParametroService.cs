@@ -11,8 +11,6 @@ namespace SyviRia.Dalberio.Service
     using SyviRia.Dalberio.Model;
     using SyviRia.Lib.Xamarin.Common.DependencyService;
     using SyviRia.Lib.Xamarin.Localization;
-    using SyviRia.Lib.Xamarin.Service.Data;
-    using SyviRia.Lib.Xamarin.Service.Enum;
 
     public class ParametroService : ServiceBaseREST, IParametroService
     {

@@ -33,7 +33,7 @@ namespace SyviRia.Dalberio.Helpers.Converter
                     return EmoticonControlTemplate;
                 case AgendaTipoAcao.Numero:
                     return NumeroControlTemplate;
-                case AgendaTipoAcao.SimNao:
+                case AgendaTipoAcao.YesOrNo:
                     return SimNaoControlTemplate;
                 default:
                     return null;

@@ -11,15 +11,15 @@ namespace SyviRia.Dalberio.Helpers.Converter
         {
             var emotion = (AgendaEmoticon)value;
 
-            if (emotion == AgendaEmoticon.Feliz && (string)parameter == "0")
+            if (emotion == AgendaEmoticon.Happy && (string)parameter == "0")
             {
                 return 1;
             }
-            else if (emotion == AgendaEmoticon.Triste && (string)parameter == "1")
+            else if (emotion == AgendaEmoticon.Sad && (string)parameter == "1")
             {
                 return 1;
             }
-            else if (emotion == AgendaEmoticon.Indiferente && (string)parameter == "2")
+            else if (emotion == AgendaEmoticon.Neutral && (string)parameter == "2")
             {
                 return 1;
             }

@@ -13,21 +13,13 @@ using SyviRia.Dalberio.Views.Page.Financeiro;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Dalberio.ViewModel.Interface.Financeiro;
-using SyviRia.Dalberio.ViewModel.Page;
-using SyviRia.Dalberio.ViewModel.Page.Financeiro;
 using SyviRia.Lib.Xamarin.Common;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
 using SyviRia.Lib.Xamarin.Data.Interface;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Helpers;
-using SyviRia.Lib.Xamarin.Localization.Interface;
 using SyviRia.Lib.Xamarin.Model;
-using SyviRia.Lib.Xamarin.Model.Interface;
 using SyviRia.Lib.Xamarin.Service;
-using SyviRia.Lib.Xamarin.Service.Base;
-using SyviRia.Lib.Xamarin.Service.ExceptionHandler;
-using SyviRia.Lib.Xamarin.Service.Interface;
-using SyviRia.Lib.Xamarin.ViewModel.Interface.Main;
 using Xamarin.Forms;
 using System;
 using System.Collections.Generic;
@@ -35,11 +27,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Essentials;
-using SyviRia.Lib.Xamarin.Forms.Cross.DependencyServices;
-using SyviRia.Lib.Xamarin.AzureService.Service.Sync;
-using SyviRia.Lib.Xamarin.AzureService.Service;
 using SyviRia.Lib.Xamarin.Data;
-using SyviRia.Dalberio.AzureService.Data;
 
 namespace SyviRia.Dalberio.ViewModel
 {

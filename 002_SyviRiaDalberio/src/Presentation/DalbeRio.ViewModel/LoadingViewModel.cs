@@ -6,33 +6,21 @@ using SyviRia.Dalberio.Model.DTO;
 using SyviRia.Dalberio.Model.EntityModel;
 using SyviRia.Dalberio.Model.EntityModel.Interface;
 using SyviRia.Dalberio.Service;
-using SyviRia.Dalberio.Service.Base;
 using SyviRia.Dalberio.Service.Interface;
 using SyviRia.Dalberio.Views.Page;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Dalberio.ViewModel.Interface;
-using SyviRia.Dalberio.ViewModel.Page;
 using SyviRia.Lib.Xamarin.Common;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
 using SyviRia.Lib.Xamarin.Data.Interface;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms.ViewModel;
 using SyviRia.Lib.Xamarin.Helpers;
-using SyviRia.Lib.Xamarin.Localization.Interface;
 using SyviRia.Lib.Xamarin.Model;
-using SyviRia.Lib.Xamarin.Model.Interface;
 using SyviRia.Lib.Xamarin.Service;
-using SyviRia.Lib.Xamarin.Service.Base;
-using SyviRia.Lib.Xamarin.Service.ExceptionHandler;
-using SyviRia.Lib.Xamarin.Service.Interface;
-using SyviRia.Lib.Xamarin.ViewModel.Interface.Main;
 using Xamarin.Forms;
 using Xamarin.Essentials;
-using SyviRia.Lib.Xamarin.Forms.Cross.DependencyServices;
-using SyviRia.Lib.Xamarin.AzureService.Service.Sync;
-using SyviRia.Lib.Xamarin.AzureService.Service;
 using SyviRia.Lib.Xamarin.Data;
-using SyviRia.Dalberio.AzureService.Data;
 
 namespace SyviRia.Dalberio.ViewModel
 {

@@ -15,7 +15,6 @@ using SyviRia.Lib.Xamarin.Common.DependencyService;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Helpers;
 using SyviRia.Lib.Xamarin.Localization;
-using SyviRia.Lib.Xamarin.Model.Interface;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
@@ -77,6 +76,8 @@ namespace SyviRia.Dalberio.ViewModel.Base
 				}
 			}
 		}
+
+		protected virtual Task PreencheDadosCartaoAntesPagamento() => Task.CompletedTask;
 
 		private Task<IPaymentGateway> CriaPaymentGateway()
 		{

@@ -1,5 +1,6 @@
 using SyviRia.Dalberio.Helpers;
 using SyviRia.Dalberio.Helpers.Converter;
+using SyviRia.Dalberio.Model.EntityModel;
 using SyviRia.Dalberio.ViewModel;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
@@ -35,7 +36,7 @@ namespace SyviRia.Dalberio.Views.DataTemplates
 
             var labelTitle = SOLRITRABaseControl<SOLRITRALabel>.Control;
             labelTitle.SetBinding(Label.TextProperty, nameof(CategoriaViewModel.Categoria) + "." + nameof(CategoriaViewModel.Categoria.NomeCategoria));
-            labelTitle.SetBinding(Label.TextColorProperty, nameof(ISettingsViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.TextColorPrimary));
+            labelTitle.SetBinding(Label.TextColorProperty, nameof(BaseViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.TextColorPrimary));
 
             stack.Children.Add(labelTitle);
 

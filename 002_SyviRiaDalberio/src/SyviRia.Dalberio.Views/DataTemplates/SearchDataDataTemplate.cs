@@ -1,5 +1,6 @@
 using SyviRia.Dalberio.Helpers;
 using SyviRia.Dalberio.Helpers.Converter;
+using SyviRia.Dalberio.Model.EntityModel;
 using SyviRia.Dalberio.ViewModel;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Dalberio.Views.Page;
@@ -28,7 +29,7 @@ namespace SyviRia.Dalberio.Views.DataTemplates
             base.Init();
             StackSwitchs = new StackLayout() { Padding = new Thickness(10) };
 
-            this.SetBinding(Xamarin.Forms.Page.TitleProperty, nameof(NotificationSearchViewModel.Title));
+            this.SetBinding(Xamarin.Forms.Page.TitleProperty, nameof(SearchItemViewModel.Title));
             AddButtons();
             AddSwitchAtualOption();
             AddSwitchAnteriorOption();
@@ -41,11 +42,11 @@ namespace SyviRia.Dalberio.Views.DataTemplates
             var buttonDia = SOLRITRABaseControl<SOLRITRAButton>.Control;
             buttonDia.HorizontalOptions = LayoutOptions.FillAndExpand;
             buttonDia.Text = SOLRITRATranslator.Instance["SEduLabelDia"];
-            buttonDia.SetBinding(VisualElement.BackgroundColorProperty, nameof(NotificationSearchViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.PageBackgroundColor));
-            buttonDia.SetBinding(Button.TextColorProperty, nameof(NotificationSearchViewModel.Settings) + "." + nameof(Config.Theme), converter: new ConverterSelectedDataSearchPage(), mode: BindingMode.OneWay);
-            buttonDia.SetBinding(Button.CommandProperty, nameof(NotificationSearchViewModel.DiaCommand));
+            buttonDia.SetBinding(VisualElement.BackgroundColorProperty, nameof(SearchItemViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.PageBackgroundColor));
+            buttonDia.SetBinding(Button.TextColorProperty, nameof(SearchItemViewModel.Settings) + "." + nameof(Config.Theme), converter: new ConverterSelectedDataSearchPage(), mode: BindingMode.OneWay);
+            buttonDia.SetBinding(Button.CommandProperty, nameof(SearchItemViewModel.DiaCommand));
             var stackDia = DesingPage.CreateStackLine();
-            stackDia.SetBinding(IsVisibleProperty, nameof(NotificationSearchViewModel.IsButtomDiaActive));
+            stackDia.SetBinding(IsVisibleProperty, nameof(SearchItemViewModel.IsButtomDiaActive));
             var layoutDia = new StackLayout()
             {
                 Children =
@@ -59,11 +60,11 @@ namespace SyviRia.Dalberio.Views.DataTemplates
             var buttonSemana = SOLRITRABaseControl<SOLRITRAButton>.Control;
             buttonSemana.HorizontalOptions = LayoutOptions.FillAndExpand;
             buttonSemana.Text = SOLRITRATranslator.Instance["SEduLabelSemana"];
-            buttonSemana.SetBinding(VisualElement.BackgroundColorProperty, nameof(NotificationSearchViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.PageBackgroundColor));
-            buttonSemana.SetBinding(Button.TextColorProperty, nameof(NotificationSearchViewModel.Settings) + "." + nameof(Config.Theme), converter: new ConverterSelectedDataSearchPage(), mode: BindingMode.OneWay);
-            buttonSemana.SetBinding(Button.CommandProperty, nameof(NotificationSearchViewModel.SemanaCommand));
+            buttonSemana.SetBinding(VisualElement.BackgroundColorProperty, nameof(SearchItemViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.PageBackgroundColor));
+            buttonSemana.SetBinding(Button.TextColorProperty, nameof(SearchItemViewModel.Settings) + "." + nameof(Config.Theme), converter: new ConverterSelectedDataSearchPage(), mode: BindingMode.OneWay);
+            buttonSemana.SetBinding(Button.CommandProperty, nameof(SearchItemViewModel.SemanaCommand));
             var stackSemana = DesingPage.CreateStackLine();
-            stackSemana.SetBinding(IsVisibleProperty, nameof(NotificationSearchViewModel.IsButtomSemanaActive));
+            stackSemana.SetBinding(IsVisibleProperty, nameof(SearchItemViewModel.IsButtomSemanaActive));
             var layoutSemana = new StackLayout()
             {
                 Children =
@@ -76,11 +77,11 @@ namespace SyviRia.Dalberio.Views.DataTemplates
             var buttonMes = SOLRITRABaseControl<SOLRITRAButton>.Control;
             buttonMes.HorizontalOptions = LayoutOptions.FillAndExpand;
             buttonMes.Text = SOLRITRATranslator.Instance["SEduLabelMes"];
-            buttonMes.SetBinding(VisualElement.BackgroundColorProperty, nameof(NotificationSearchViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.PageBackgroundColor));
-            buttonMes.SetBinding(Button.TextColorProperty, nameof(NotificationSearchViewModel.Settings) + "." + nameof(Config.Theme), converter: new ConverterSelectedDataSearchPage(), mode: BindingMode.OneWay);
-            buttonMes.SetBinding(Button.CommandProperty, nameof(NotificationSearchViewModel.MesCommand));
+            buttonMes.SetBinding(VisualElement.BackgroundColorProperty, nameof(SearchItemViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.PageBackgroundColor));
+            buttonMes.SetBinding(Button.TextColorProperty, nameof(SearchItemViewModel.Settings) + "." + nameof(Config.Theme), converter: new ConverterSelectedDataSearchPage(), mode: BindingMode.OneWay);
+            buttonMes.SetBinding(Button.CommandProperty, nameof(SearchItemViewModel.MesCommand));
             var stackMes = DesingPage.CreateStackLine();
-            stackMes.SetBinding(IsVisibleProperty, nameof(NotificationSearchViewModel.IsButtomMesActive));
+            stackMes.SetBinding(IsVisibleProperty, nameof(SearchItemViewModel.IsButtomMesActive));
             var layoutMes = new StackLayout()
             {
                 Children =
@@ -93,11 +94,11 @@ namespace SyviRia.Dalberio.Views.DataTemplates
             var buttonPeriodo = SOLRITRABaseControl<SOLRITRAButton>.Control;
             buttonPeriodo.HorizontalOptions = LayoutOptions.FillAndExpand;
             buttonPeriodo.Text = SOLRITRATranslator.Instance["SEduLabelPeriodo"];
-            buttonPeriodo.SetBinding(VisualElement.BackgroundColorProperty, nameof(NotificationSearchViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.PageBackgroundColor));
-            buttonPeriodo.SetBinding(Button.TextColorProperty, nameof(NotificationSearchViewModel.Settings) + "." + nameof(Config.Theme), converter: new ConverterSelectedDataSearchPage(), mode: BindingMode.OneWay);
-            buttonPeriodo.SetBinding(Button.CommandProperty, nameof(NotificationSearchViewModel.PeriodoCommand));
+            buttonPeriodo.SetBinding(VisualElement.BackgroundColorProperty, nameof(SearchItemViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.PageBackgroundColor));
+            buttonPeriodo.SetBinding(Button.TextColorProperty, nameof(SearchItemViewModel.Settings) + "." + nameof(Config.Theme), converter: new ConverterSelectedDataSearchPage(), mode: BindingMode.OneWay);
+            buttonPeriodo.SetBinding(Button.CommandProperty, nameof(SearchItemViewModel.PeriodoCommand));
             var stacPeriodo = DesingPage.CreateStackLine();
-            stacPeriodo.SetBinding(IsVisibleProperty, nameof(NotificationSearchViewModel.IsButtomPeriodoActive));
+            stacPeriodo.SetBinding(IsVisibleProperty, nameof(SearchItemViewModel.IsButtomPeriodoActive));
             var layoutPeriodo = new StackLayout()
             {
                 Children =
@@ -126,12 +127,12 @@ namespace SyviRia.Dalberio.Views.DataTemplates
         }
         public virtual void AddSwitchAtualOption()
         {
-            var stackSwitch = DesingPage.CreateSwitch(true, nameof(NotificationSearchViewModel.TextAtual), nameof(NotificationSearchViewModel.IsAtual), nameof(NotificationSearchViewModel.IsSwitchDatasVisible));
+            var stackSwitch = DesingPage.CreateSwitch(true, nameof(SearchItemViewModel.TextAtual), nameof(SearchItemViewModel.IsAtual), nameof(SearchItemViewModel.IsSwitchDatasVisible), null);
             StackSwitchs.Children.Add(stackSwitch);
         }
         public virtual void AddSwitchAnteriorOption()
         {
-            var stackSwitch = DesingPage.CreateSwitch(true, nameof(NotificationSearchViewModel.TextAnterior), nameof(NotificationSearchViewModel.IsAnterior), nameof(NotificationSearchViewModel.IsSwitchDatasVisible));
+            var stackSwitch = DesingPage.CreateSwitch(true, nameof(SearchItemViewModel.TextAnterior), nameof(SearchItemViewModel.IsAnterior), nameof(SearchItemViewModel.IsSwitchDatasVisible), null);
             StackSwitchs.Children.Add(stackSwitch);
         }
         public virtual void AddSwitchPeriodoOption()
@@ -140,25 +141,25 @@ namespace SyviRia.Dalberio.Views.DataTemplates
             {
                 Format = "dd/MM/yy",
             };
-            datePickerDataInicio.SetBinding(DatePicker.DateProperty, nameof(NotificationSearchViewModel.DataInicio));
+            datePickerDataInicio.SetBinding(DatePicker.DateProperty, nameof(SearchItemViewModel.DataInicio));
             datePickerDataInicio.VerticalOptions = LayoutOptions.StartAndExpand;
-            datePickerDataInicio.SetBinding(DatePicker.TextColorProperty, nameof(NotificationSearchViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.TextColorPrimary), BindingMode.TwoWay);
+            datePickerDataInicio.SetBinding(DatePicker.TextColorProperty, nameof(SearchItemViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.TextColorPrimary), BindingMode.TwoWay);
             var datePickerDataFim = new DatePicker()
             {
                 Format = "dd/MM/yy",
             };
-            datePickerDataFim.SetBinding(DatePicker.DateProperty, nameof(NotificationSearchViewModel.DataFim));
-            datePickerDataFim.SetBinding(IsVisibleProperty, nameof(NotificationSearchViewModel.IsDataFimVisible));
+            datePickerDataFim.SetBinding(DatePicker.DateProperty, nameof(SearchItemViewModel.DataFim));
+            datePickerDataFim.SetBinding(IsVisibleProperty, nameof(SearchItemViewModel.IsDataFimVisible));
             datePickerDataFim.VerticalOptions = LayoutOptions.StartAndExpand;
-            datePickerDataFim.SetBinding(DatePicker.TextColorProperty, nameof(NotificationSearchViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.TextColorPrimary), BindingMode.TwoWay);
-            var stackSwitch = DesingPage.CreateSwitch(true, nameof(NotificationSearchViewModel.TextPeriodo), nameof(NotificationSearchViewModel.IsPeriodo), nameof(NotificationSearchViewModel.IsSwitchPeriodoVisible), nameof(NotificationSearchViewModel.IsDataFimVisible));
+            datePickerDataFim.SetBinding(DatePicker.TextColorProperty, nameof(SearchItemViewModel.Settings) + "." + nameof(Config.Theme) + "." + nameof(Config.Theme.TextColorPrimary), BindingMode.TwoWay);
+            var stackSwitch = DesingPage.CreateSwitch(true, nameof(SearchItemViewModel.TextPeriodo), nameof(SearchItemViewModel.IsPeriodo), nameof(SearchItemViewModel.IsSwitchPeriodoVisible), nameof(SearchItemViewModel.IsDataFimVisible));
             stackSwitch.Children.Add(datePickerDataInicio);
             stackSwitch.Children.Add(datePickerDataFim);
             StackSwitchs.Children.Add(stackSwitch);
         }
         public virtual void AddSearchButton()
         {
-            StackButtons = DesingPage.CreateSearchButton(SOLRITRATranslator.Instance["SEduLabelTermosFiltrar"], nameof(NotificationSearchViewModel.SearchCommand));
+            StackButtons = DesingPage.CreateSearchButton(SOLRITRATranslator.Instance["SEduLabelTermosFiltrar"], nameof(SearchItemViewModel.SearchCommand));
             ContentBottom.Children.Add(StackButtons);
         }
     }

@@ -25,7 +25,7 @@ namespace SyviRia.Dalberio.Views.DataTemplates
             base.Init();
             StackSwitchs = new StackLayout() { Padding = new Thickness(10) };
 
-            this.SetBinding(Xamarin.Forms.Page.TitleProperty, nameof(NotificationSearchViewModel.Title));
+            this.SetBinding(Xamarin.Forms.Page.TitleProperty, nameof(SearchItemViewModel.Title));
 
             AddSwitchMensagensNaoLidas();
             AddSwitchMensagensLidas();
@@ -35,15 +35,15 @@ namespace SyviRia.Dalberio.Views.DataTemplates
         }
         public virtual void AddSwitchMensagensLidas()
         {
-            StackSwitchs.Children.Add(DesingPage.CreateSwitch(SOLRITRATranslator.Instance["SEduLabelTermosMensagensLidas"], false, nameof(NotificationSearchViewModel.IsFilterLida)));
+            StackSwitchs.Children.Add(DesingPage.CreateSwitch(SOLRITRATranslator.Instance["SEduLabelTermosMensagensLidas"], false, nameof(SearchItemViewModel.IsFilterLida)));
         }
         public virtual void AddSwitchMensagensNaoLidas()
         {
-            StackSwitchs.Children.Add(DesingPage.CreateSwitch(SOLRITRATranslator.Instance["SEduLabelTermosMensagensSEduLabelTermosMensagensNaoLidas"], false, nameof(NotificationSearchViewModel.IsFilterNaoLida)));
+            StackSwitchs.Children.Add(DesingPage.CreateSwitch(SOLRITRATranslator.Instance["SEduLabelTermosMensagensSEduLabelTermosMensagensNaoLidas"], false, nameof(SearchItemViewModel.IsFilterNaoLida)));
         }
         public virtual void AddSearchButton()
         {
-            StackButtons = DesingPage.CreateSearchButton(SOLRITRATranslator.Instance["SEduLabelTermosFiltrar"], nameof(NotificationSearchViewModel.SearchCommand));
+            StackButtons = DesingPage.CreateSearchButton(SOLRITRATranslator.Instance["SEduLabelTermosFiltrar"], nameof(SearchItemViewModel.SearchCommand));
             ContentBottom.Children.Add(StackButtons);
         }
     }

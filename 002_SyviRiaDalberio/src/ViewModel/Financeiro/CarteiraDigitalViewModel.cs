@@ -1,5 +1,4 @@
 using Acr.UserDialogs;
-using SyviRia.Dalberio.Common.GlobalPage;
 using SyviRia.Dalberio.ViewModel.Base;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Dalberio.ViewModel.Interface.Financeiro;
@@ -10,23 +9,16 @@ using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using SyviRia.Dalberio.Helpers;
-using SyviRia.Lib.Xamarin.Common.Constants;
-using SyviRia.Lib.Xamarin.Settings;
 using Xamarin.Forms;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Dalberio.Views.Page.Interface.Financeiro;
 using System.Collections.Generic;
 using SyviRia.Dalberio.Views.Page.Financeiro;
-using SyviRia.Lib.Xamarin.Common.Util;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
 using SyviRia.Dalberio.Service.Interface;
 using SyviRia.Dalberio.Helpers.Converter.PagamentoCartao;
-using SyviRia.Dalberio.Common.Interface;
 using SyviRia.Dalberio.Extensions;
-using SyviRia.Dalberio.Service.Interface.Financeiro;
-using SyviRia.Dalberio.Model.PayPal;
 using SyviRia.Dalberio.Model.DTO;
-using SyviRia.Lib.Xamarin.Common.Interface;
 
 namespace SyviRia.Dalberio.ViewModel
 {

@@ -4,13 +4,14 @@ using Xamarin.Forms;
 
 namespace SyviRia.Dalberio.Views.Page
 {
+    using Style = Xamarin.Forms.Style;
     public partial class AgendaFiltroProfessorPage : ContentView, Interface.IAgendaFiltroProfessorPage, IRMSPage
     {
         private sealed partial class AlunoTemplate
         {
             internal object LoadDataTemplate()
             {
-                var page = FindReference("page");
+                var page = root;
 
                 var cards = new Grid
                 {

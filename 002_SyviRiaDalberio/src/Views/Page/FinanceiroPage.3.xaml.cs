@@ -1,9 +1,6 @@
 using SyviRia.Dalberio.Localization;
-using SyviRia.Dalberio.View.List;
-using SyviRia.Dalberio.View.Model;
 using SyviRia.Dalberio.Views.Components;
 using SyviRia.Dalberio.Views.Page.Interface;
-using SyviRia.Dalberio.ViewsModel.Page.Interface;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms.Utils;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
@@ -29,14 +26,14 @@ namespace SyviRia.Dalberio.Views.Page
 
             var frameBoleto = new Frame
             {
-                Style = Application.Current.Resources["styleFrameCards"] as global::Xamarin.Forms.Style
+                Style = GetStaticResource("styleFrameCards") as global::Xamarin.Forms.Style
             };
             frameBoleto.SetBinding(Frame.OutlineColorProperty, new Binding("ColorFrame"));
             frameBoleto.GestureRecognizers.Add(tapBoleto);
 
             var gridBoleto = new Grid
             {
-                Style = Application.Current.Resources["styleGrid"] as global::Xamarin.Forms.Style,
+                Style = GetStaticResource("styleGrid") as global::Xamarin.Forms.Style,
                 ColumnDefinitions =
                 {
                     new ColumnDefinition { Width = new GridLength (2, GridUnitType.Star) },
@@ -54,35 +51,35 @@ namespace SyviRia.Dalberio.Views.Page
                 Aspect = Aspect.AspectFit,
                 BorderThickness = 0,
                 FillColor = Color.Transparent,
-                HeightRequest = Style.EduFontSizeStyle.SizeImagemListView,
+                HeightRequest = Views.Style.EduFontSizeStyle.SizeImagemListView,
                 HorizontalOptions = LayoutOptions.Center,
                 VerticalOptions = LayoutOptions.Start,
-                WidthRequest = Style.EduFontSizeStyle.SizeImagemListView,
+                WidthRequest = Views.Style.EduFontSizeStyle.SizeImagemListView,
             };
             Grid.SetRow(imagemUsuario, 0);
             Grid.SetRowSpan(imagemUsuario, 2);
             Grid.SetColumn(imagemUsuario, 0);
             imagemUsuario.SetBinding(Image.SourceProperty, new Binding("ImagemUsuario",
-                converter: Application.Current.Resources["cvByteArrayToImage"] as IValueConverter,
+                converter: GetStaticResource("cvByteArrayToImage") as IValueConverter,
                 converterParameter: "True"));
 
             var labelVencimento = new Label
             {
-                Style = Application.Current.Resources["styleLabel"] as global::Xamarin.Forms.Style,
+                Style = GetStaticResource("styleLabel") as global::Xamarin.Forms.Style,
                 HorizontalOptions = LayoutOptions.StartAndExpand,
                 HorizontalTextAlignment = TextAlignment.Start,
                 VerticalOptions = LayoutOptions.Center
             };
             labelVencimento.SetBinding(Label.TextProperty, new Binding("dueDate",
-                converter: Application.Current.Resources["cvDateTimeMesAnoString"] as IValueConverter));
+                converter: GetStaticResource("cvDateTimeMesAnoString") as IValueConverter));
 
             var labelValor = new Label
             {
                 FontSize = 20,
-                Style = Application.Current.Resources["styleLabel"] as global::Xamarin.Forms.Style
+                Style = GetStaticResource("styleLabel") as global::Xamarin.Forms.Style
             };
             labelValor.SetBinding(Label.TextProperty, new Binding("paymentValue",
-                converter: Application.Current.Resources["cvNumberToMoney"] as IValueConverter));
+                converter: GetStaticResource("cvNumberToMoney") as IValueConverter));
 
             var stackBoleto = new StackLayout
             {

@@ -1,7 +1,6 @@
 using SyviRia.Dalberio.ViewModel.Interface.Financeiro;
 using SyviRia.Dalberio.Views.Page.Interface.Financeiro;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-using SyviRia.Lib.Xamarin.Forms.View.Pages.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

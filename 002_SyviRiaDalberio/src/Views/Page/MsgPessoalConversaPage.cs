@@ -6,7 +6,6 @@ using SyviRia.Dalberio.Model.AzureModel.Interface;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Dalberio.ViewModel.Item.Interface;
 using SyviRia.Dalberio.Views.Components;
-using SyviRia.Dalberio.Views.Controls;
 using SyviRia.Dalberio.Views.DataTemplates;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Dalberio.Views.Style;
@@ -141,8 +140,8 @@ namespace SyviRia.Dalberio.Views.Page
             lblNumPessoas.SetBinding(IsVisibleProperty, nameof(ViewModel.IsNovoComunicado));
 
             Grid gridHeader = DesingPage.NewGrid(
-                rows: new GridLength[] { GridLength.Auto },
-                columns: new GridLength[] { new GridLength(2, GridUnitType.Star), new GridLength(40) });
+                heightRows: new GridLength[] { GridLength.Auto },
+                widthColumns: new GridLength[] { new GridLength(2, GridUnitType.Star), new GridLength(40) });
 
             DesingPage.SetViewInGrid(gridHeader, layout, 0, 0);
             DesingPage.SetViewInGrid(gridHeader, lblNumPessoas, 0, 1);

@@ -3,6 +3,7 @@ using Xamarin.Forms.Xaml;
 
 namespace SyviRia.Dalberio.Views.Page
 {
+    using Style = Xamarin.Forms.Style;
     // Pages Inherits
     using SyviRia.Lib.Xamarin.Forms.View.Pages;
 
@@ -12,18 +13,17 @@ namespace SyviRia.Dalberio.Views.Page
     // Partials
     using SyviRia.Dalberio.Views.Page.Interface;
 
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PublicacaoBibliotecaPage : SOLRITRAContentPage, IPublicacaoBibliotecaPage
     {
         // Functions Declarations
 
-        private Grid LoadDataTemplate()
+        private Grid LoadCampoExemplarTemplate()
         {
             var grid = new Grid
             {
                 Padding = new Thickness(0),
                 ColumnSpacing = 5,
-                Style = (Style)Application.Current.Resources["GridStyle"]
+                Style = (Style)Resources["GridStyle"]
             };
 
             grid.ColumnDefinitions.Add(new ColumnDefinition { Width = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("*") });
@@ -32,8 +32,8 @@ namespace SyviRia.Dalberio.Views.Page
 
             SOLRITRABaseLabel lbNomeCampo = new SOLRITRABaseLabel
             {
-                FontSize = (double)Application.Current.Resources["FontSizeSmall"],
-                Style = (Style)Application.Current.Resources["LabelStyleBold"]
+                FontSize = (double)Resources["FontSizeSmall"],
+                Style = (Style)Resources["LabelStyleBold"]
             };
 
             Grid.SetColumn(lbNomeCampo, 0);
@@ -49,13 +49,13 @@ namespace SyviRia.Dalberio.Views.Page
             SOLRITRABaseLabel lbTexto = new SOLRITRABaseLabel
             {
                 LineBreakMode = LineBreakMode.WordWrap,
-                Style = (Style)Application.Current.Resources["LabelStyle"]
+                Style = (Style)Resources["LabelStyle"]
             };
 
             Grid.SetColumn(lbTexto, 1);
 
             lbTexto.SetBinding(Label.TextProperty, new Binding("Texto"));
-            lbTexto.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsUrl", converter: (IValueConverter)Application.Current.Resources["InverseBooleanConverter"]));
+            lbTexto.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsUrl", converter: (IValueConverter)Resources["InverseBooleanConverter"]));
 
             var _triggerColorLabel = new DataTrigger(typeof(SOLRITRABaseLabel))
             {
@@ -112,7 +112,7 @@ namespace SyviRia.Dalberio.Views.Page
             SOLRITRALabelHTML lbTextoHtml = new SOLRITRALabelHTML
             {
                 LineBreakMode = LineBreakMode.WordWrap,
-                Style = (Style)Application.Current.Resources["LabelStyle"]
+                Style = (Style)Resources["LabelStyle"]
             };
 
             Grid.SetColumn(lbTextoHtml, 1);

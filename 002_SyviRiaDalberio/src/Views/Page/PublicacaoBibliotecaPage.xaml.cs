@@ -1,13 +1,13 @@
 using SyviRia.Lib.Xamarin.Forms.View.Pages;
 using Xamarin.Forms.Xaml;
 using SyviRia.Dalberio.Views.Page.Interface;
-using SyviRia.Dalberio.ViewModel.PageViewModel;
 using SyviRia.Dalberio.Model;
 using Xamarin.Forms;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
 
 namespace SyviRia.Dalberio.Views.Page
 {
+    using Style = Xamarin.Forms.Style;
     public partial class PublicacaoBibliotecaPage : SOLRITRAContentPage, IPublicacaoBibliotecaPage
     {
         private object LoadDataTemplate()
@@ -26,7 +26,7 @@ namespace SyviRia.Dalberio.Views.Page
                 LineBreakMode = LineBreakMode.WordWrap,
                 Style = (Style)FindStaticResource("LabelStyle")
             };
-            fichaLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(BibliotecaPublicacaoModel.IsSelected)));
+            fichaLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(Model.EntityModel.TemplatePublicacaoBiblioteca.IsSelected)));
             fichaLabel.SetBinding(Label.TextProperty, new Binding("BindingContext.FichaCatalografica", source: this));
 
             return new StackLayout

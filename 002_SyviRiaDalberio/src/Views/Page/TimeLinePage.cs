@@ -1,7 +1,6 @@
 using System.Linq;
 using CarouselView.FormsPlugin.Abstractions;
 using SyviRia.Dalberio.Helpers.Converter;
-using SyviRia.Dalberio.Services.Interface;
 using SyviRia.Dalberio.Views.Components;
 using SyviRia.Dalberio.Views.DataTemplates;
 using SyviRia.Dalberio.Views.Page.Interface;
@@ -9,7 +8,6 @@ using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using IContainer = SyviRia.Lib.Xamarin.Forms.Ioc.IContainer;
 
 namespace SyviRia.Dalberio.Views.Page
 {
@@ -240,7 +238,7 @@ namespace SyviRia.Dalberio.Views.Page
                 "ShowSearchCommand",
                 string.Empty,
                 SOLRITRALabelIcons.Filtro,
-                Style.EduFontSizeStyle.Large);
+                Views.Style.EduFontSizeStyle.Large);
             iconeFilter.HorizontalOptions = LayoutOptions.End;
             iconeFilter.Margin = new Thickness(0, 0, 5, 0);
 

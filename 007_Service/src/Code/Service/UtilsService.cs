@@ -1,6 +1,5 @@
 using SyviRia.Dalberio.Model;
 using SyviRia.Dalberio.Model.AzureModel;
-using SyviRia.Dalberio.Model.Context;
 using SyviRia.Dalberio.Model.DTO;
 using SyviRia.Dalberio.Model.EntityModel;
 using SyviRia.Dalberio.Service.Interface;

@@ -1,5 +1,4 @@
 using SyviRia.Dalberio.Model.AzureModel;
-using SyviRia.Dalberio.Model.Context;
 using System.Threading.Tasks;
 
 namespace SyviRia.Dalberio.Service.Interface

@@ -1,5 +1,4 @@
 using SyviRia.Dalberio.Model.AzureModel;
-using SyviRia.Dalberio.Model.Context;
 using SyviRia.Dalberio.Model.DTO;
 using System;
 using System.Threading.Tasks;

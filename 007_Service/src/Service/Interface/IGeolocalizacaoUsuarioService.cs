@@ -1,7 +1,6 @@
 using SyviRia.Dalberio.Model.DTO;
 using System.Threading.Tasks;
 using SyviRia.Lib.Xamarin.Service;
-using SyviRia.Dalberio.Model.Context;
 using SyviRia.Dalberio.Model.AzureModel;
 
 namespace SyviRia.Dalberio.Service.Interface

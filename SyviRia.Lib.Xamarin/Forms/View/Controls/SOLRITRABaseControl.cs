@@ -1,4 +1,6 @@
 using System;
+using System.Linq.Expressions;
+using global::Xamarin.Forms;
 
 namespace SyviRia.Lib.Xamarin.Forms.View.Controls
 {
@@ -16,6 +18,20 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
         public static T SetValue<T>(this T control, Action<T> setter) where T : global::Xamarin.Forms.BindableObject
         {
             setter(control);
+            return control;
+        }
+
+        /// <summary>Liga <paramref name="property"/> ao caminho <paramref name="path"/> e devolve o controle (encadeável).</summary>
+        public static T SetBinding<T>(this T control, BindableProperty property, string path, BindingMode mode = BindingMode.Default, IValueConverter converter = null, string stringFormat = null) where T : BindableObject
+        {
+            BindableObjectExtensions.SetBinding(control, property, path, mode, converter, stringFormat);
+            return control;
+        }
+
+        /// <summary>Liga <paramref name="property"/> ao membro do view model indicado pela expressão e devolve o controle (encadeável).</summary>
+        public static T SetBinding<T, TSource>(this T control, BindableProperty property, Expression<Func<TSource, object>> source, BindingMode mode = BindingMode.Default, IValueConverter converter = null, string stringFormat = null) where T : BindableObject
+        {
+            BindableObjectExtensions.SetBinding(control, property, source, mode, converter, stringFormat);
             return control;
         }
     }

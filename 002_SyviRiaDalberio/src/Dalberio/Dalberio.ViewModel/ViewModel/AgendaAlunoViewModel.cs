@@ -342,7 +342,7 @@ namespace SyviRia.Dalberio.ViewModel
                             var dtoAgenda = GetAgendaParametersDTO();
                             AgendaEventoViewModel.AgendaParametersDTO = dtoAgenda;
 
-                            var respostaAgenda = AgendaEventoViewModel.GetRespostaAgendaDTOConverter(eventos, isParaAluno: false);
+                            var respostaAgenda = AgendaEventoViewModel.GetRespostaAgendaDTOConverter(eventos, replicarParaTodos: false, Alunos: null);
 
                             //Envia aos eventos o released = S para identificar respostas para o professor sem necessidade de reenviar a descrição do evento (consome troco).
                             foreach (var eventoAgendaBatchDTO in respostaAgenda.Events)
@@ -353,7 +353,7 @@ namespace SyviRia.Dalberio.ViewModel
                                 });
                             }
 
-                            var respostaAgendaDTO = await AgendaService.SalvarEventos(dtoAgenda, respostaAgenda, isParaAluno: false);
+                            var respostaAgendaDTO = await AgendaService.SalvarEventos(dtoAgenda, respostaAgenda, userIsTeacher: false);
 
                             if (respostaAgendaDTO != null && respostaAgendaDTO.Events != null)
                             {

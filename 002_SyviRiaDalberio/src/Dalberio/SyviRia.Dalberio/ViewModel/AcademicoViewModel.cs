@@ -2,7 +2,6 @@ namespace SyviRia.Dalberio.ViewModel
 {
     using global::SyviRia.Dalberio.Common;
     using global::SyviRia.Dalberio.Helpers;
-    using global::SyviRia.Dalberio.Messages;
     using global::SyviRia.Dalberio.Model;
     using global::SyviRia.Dalberio.Model.DTO;
     using global::SyviRia.Dalberio.ViewModel.Base;

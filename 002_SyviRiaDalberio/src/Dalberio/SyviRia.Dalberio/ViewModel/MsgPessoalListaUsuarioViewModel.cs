@@ -3,8 +3,6 @@ using System.Collections.ObjectModel;
 using SyviRia.Dalberio.ViewModel.Item;
 using SyviRia.Dalberio.ViewModel.Item.Interface;
 using SyviRia.Dalberio.ViewModel.Interface;
-using SyviRia.Dalberio.Data.Model.InformacaoAluno.MsgPessoal;
-using SyviRia.Lib.Xamarin.Model.ListaGenerica;
 
 namespace SyviRia.Dalberio.ViewModel
 {

@@ -1,9 +1,6 @@
-using SyviRia.Dalberio.Data.Model;
-using SyviRia.Dalberio.Entitys.Dto.Model.Request;
 using SyviRia.Dalberio.Views.Behaviors;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-using SyviRia.Lib.Xamarin.Forms.Mediator;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
 using System.Runtime.CompilerServices;
 
@@ -12,14 +9,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SyviRia.Dalberio.Views.Page
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AgendaEventoPage : ContentView, IAgendaEventoPage, IRMSPage
     {
-        public AgendaEventoPage()
-        {
-            InitializeComponent();
-        }
-
         internal DataTemplate CriarEventoTemplate()
         {
             return new DataTemplate(() =>

@@ -7,13 +7,8 @@ using Xamarin.Forms.Xaml;
 using FormsStyle = Xamarin.Forms.Style;
 
 namespace SyviRia.Dalberio.Views.Page {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class AgendaEventoPage : ContentView, IAgendaEventoPage, IRMSPage {
 		
-		public AgendaEventoPage () {
-			InitializeComponent ();
-		}
-
 		private ControlTemplate CreateTextoCurtoTemplate () {
 			return new ControlTemplate (() => {
 				var stackLayout = new StackLayout {

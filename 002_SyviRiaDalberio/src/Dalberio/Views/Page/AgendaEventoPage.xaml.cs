@@ -1,12 +1,7 @@
 using System.Collections.Generic;
 using Acr.UserDialogs;
-using SyviRia.Dalberio.Data.Mvvm;
 using SyviRia.Dalberio.Helpers.Converter;
-using SyviRia.Dalberio.Service.Query;
-using SyviRia.Dalberio.Service.Query.Async;
 using SyviRia.Dalberio.ViewModel;
-using SyviRia.Dalberio.Views.Command.Evento;
-using SyviRia.Dalberio.Views.Factory;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Dalberio.Views.Style;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
@@ -45,7 +40,7 @@ namespace SyviRia.Dalberio.Views.Page
 
                 var setter = style.Setters[0];
 
-                TextColorPrimary = (Xamarin.Forms.Color)setter.Value;
+                if (setter.Value is Xamarin.Forms.Color cor) TextColorPrimary = cor;
             }
         }
 
@@ -146,28 +141,28 @@ namespace SyviRia.Dalberio.Views.Page
             frameStyle.Setters.Add(new Setter { Property = Layout.IsClippedToBoundsProperty, Value = true });
             resources.Add("FrameStyle", frameStyle);
 
-            var eventoDataTemplate = new DataTemplate(LoadEventoDataTemplate);
+            var eventoDataTemplate = CriarEventoTemplate();
             resources.Add("EventoDataTemplate", eventoDataTemplate);
 
-            var textoCurtoControlTemplate = new ControlTemplate(LoadTextoCurtoControlTemplate);
+            var textoCurtoControlTemplate = CreateTextoCurtoTemplate();
             resources.Add("TextoCurtoControlTemplate", textoCurtoControlTemplate);
 
-            var textoLongoControlTemplate = new ControlTemplate(LoadTextoLongoControlTemplate);
+            var textoLongoControlTemplate = new ControlTemplate(CreateTextoLongoTemplate);
             resources.Add("TextoLongoControlTemplate", textoLongoControlTemplate);
 
-            var dataControlTemplate = new ControlTemplate(LoadDataControlTemplate);
+            var dataControlTemplate = CreateDataPickerTemplate();
             resources.Add("DataControlTemplate", dataControlTemplate);
 
-            var horaControlTemplate = new ControlTemplate(LoadHoraControlTemplate);
+            var horaControlTemplate = CreateHoraPickerTemplate();
             resources.Add("HoraControlTemplate", horaControlTemplate);
 
-            var emoticonControlTemplate = new ControlTemplate(LoadEmoticonControlTemplate);
+            var emoticonControlTemplate = new ControlTemplate(LoadEmoticonTemplate);
             resources.Add("EmoticonControlTemplate", emoticonControlTemplate);
 
-            var numeroControlTemplate = new ControlTemplate(LoadNumeroControlTemplate);
+            var numeroControlTemplate = CriarTemplateEntradaNumerica();
             resources.Add("NumeroControlTemplate", numeroControlTemplate);
 
-            var simNaoControlTemplate = new ControlTemplate(LoadSimNaoControlTemplate);
+            var simNaoControlTemplate = new ControlTemplate(new bo { parentValues = new object[] { this } }.LoadDataTemplate);
             resources.Add("SimNaoControlTemplate", simNaoControlTemplate);
 
             var acaoConverter = new ConverterAcaoControlTemplate

@@ -1,12 +1,7 @@
 using SyviRia.Dalberio.Localization;
 using SyviRia.Dalberio.Model;
-using SyviRia.Dalberio.Views.Abstract;
-using SyviRia.Dalberio.Views.Page.ViewModel;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-using SyviRia.Lib.Xamarin.Forms.Cross.Page;
-using SyviRia.Lib.Xamarin.Forms.View.Base.AbstractClass;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
-using SyviRia.Lib.Xamarin.Model.Layout;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

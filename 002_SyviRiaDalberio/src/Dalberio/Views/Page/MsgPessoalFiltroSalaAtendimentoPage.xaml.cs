@@ -5,7 +5,6 @@ using SyviRia.Dalberio.Views.Style;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms.Utils;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
-using SyviRia.Model.Negocio.Dalberio.Mobile;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -61,9 +60,9 @@ namespace SyviRia.Dalberio.Views.Page
             frameStyle.Setters.Add(new Setter { Property = Frame.OutlineColorProperty, Value = Resources["OutlineColorColor"] });
             Resources.Add("FrameStyle", frameStyle);
 
-            Resources.Add("AlunoDataTemplate", new DataTemplate(LoadAlunoDataTemplate));
-            Resources.Add("AlunoDoResponsavelDataTemplate", new DataTemplate(LoadAlunoDoResponsavelDataTemplate));
-            Resources.Add("ResponsavelDataTemplate", new DataTemplate(LoadResponsavelDataTemplate));
+            Resources.Add("AlunoDataTemplate", CreateSalaAtendimentoItemTemplate());
+            Resources.Add("AlunoDoResponsavelDataTemplate", CreateNomeItemTemplate());
+            Resources.Add("ResponsavelDataTemplate", new DataTemplate(LoadAlunosSalaAtendimentoTemplate));
 
             Title = (string)new TranslateExtension { Text = "SEduCaptionMsgPessoalFiltroAtendimento" }.ProvideValue(null);
 

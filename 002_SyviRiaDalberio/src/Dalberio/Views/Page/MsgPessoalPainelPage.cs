@@ -1,7 +1,6 @@
 using SyviRia.Dalberio.ViewModel.Item.Interface;
 using SyviRia.Lib.Xamarin.Forms.Cross;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-using SyviRia.Lib.Xamarin.Forms.View.Base;
 using SyviRia.Dalberio.Views.DataTemplates;
 using SyviRia.Dalberio.ViewModel.Interface;
 using Xamarin.Forms;

@@ -1,4 +1,3 @@
-using SyviRia.Dalberio.Helpers.Interface;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
@@ -30,7 +29,7 @@ namespace SyviRia.Dalberio.Views.Page
                 page.LstTimeLine.IsPullToRefreshEnabled = false;
 
                 page.LstTimeLine.ItemTemplate = new DataTemplate(typeof(Dalberio.Views.Components.MultipleItemDataTemplate));
-                page.SetBinding(Xamarin.Forms.Page.TitleProperty, nameof(TimeLine.Title));
+                page.SetBinding(Xamarin.Forms.Page.TitleProperty, nameof(Xamarin.Forms.Page.Title));
                 page.LstTimeLine.IsLoadMore = false;
                 page.TimeLineSearchBar.HeightRequest = 0;
                 page.Dependentes.HeightRequest = 0;
@@ -47,7 +46,7 @@ namespace SyviRia.Dalberio.Views.Page
         public virtual StackLayout AddBottomBar()
         {
             var stackExcluir = Helpers.DesingPage.StackBottomBotoesAcao(Translator["SEduCaptionExcluir"],
-                nameof(ITimelineViewModel.DeleteMessageCommand),
+                nameof(IMultiSelectViewModel.DeleteMessageCommand),
                 SOLRITRALabelIcons.Excluir,
                 Device.GetNamedSize(NamedSize.Large, typeof(Label)),
                 false,

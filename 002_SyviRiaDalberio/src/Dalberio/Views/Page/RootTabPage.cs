@@ -1,11 +1,8 @@
-using SyviRia.Dalberio.ViewModel.Common;
 using SyviRia.Dalberio.ViewModel.Interface;
-using SyviRia.Dalberio.Views.Utils;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms.View.Pages;
 using SyviRia.Lib.Xamarin.Localization;
-using SyviRia.Lib.Xamarin.Model.Settings;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;

@@ -1,4 +1,3 @@
-using SyviRia.Dalberio.Views.Utils;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,15 +1,14 @@
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Lib.Xamarin.Forms.Cross.Attribute;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-using SyviRia.Lib.Xamarin.Forms.Cross.View;
 using System.Diagnostics.CodeAnalysis;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace SyviRia.Dalberio.Views.Page
 {
+    using Style = Xamarin.Forms.Style;
     [SuppressMessage("ReSharper", "IdentifierTypo")]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     [SOLRITRAPage(typeof(IMsgPessoalFiltroSalaAtendimentoPage), true)]
     public partial class MsgPessoalFiltroSalaAtendimentoPage : BaseContentPage, IMsgPessoalFiltroSalaAtendimentoPage
     {

@@ -1,5 +1,4 @@
 using SyviRia.Dalberio.Helpers.Converter;
-using SyviRia.Dalberio.Resources.Styles;
 using SyviRia.Dalberio.Views.Components;
 using SyviRia.Dalberio.Views.Style;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;

@@ -8,7 +8,6 @@ using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Dalberio.ViewModel.Item.Interface;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
-using SyviRia.Lib.Xamarin.Common.Enumeration;
 using SyviRia.Lib.Xamarin.Images;
 using SyviRia.Lib.Xamarin.Service;
 using System;
@@ -35,6 +34,7 @@ namespace SyviRia.Dalberio.ViewModel
         protected byte[] ImgComunicationNotImage;
 
         protected IMensagensPessoaisService ServiceMsg;
+        public override Type VMType => GetType();
 
         protected bool IsProfessorAndAccess;
         protected bool IsAlunoAndAccess;

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-using SyviRia.Lib.Xamarin.Forms.View.Common;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;

@@ -2,7 +2,6 @@ namespace SyviRia.Dalberio.Views.Page
 {
     using Extensions;
     using Interface;
-    using ModelView;
     using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;

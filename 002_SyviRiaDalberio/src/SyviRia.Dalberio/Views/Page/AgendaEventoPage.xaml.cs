@@ -6,12 +6,7 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace SyviRia.Dalberio.Views.Page {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AgendaEventoPage : ContentView, Interface.IAgendaEventoPage, IRMSPage {
-        public AgendaEventoPage() {
-            InitializeComponent();
-        }
-
         private Grid CreateTextoLongoTemplate() {
             var grid = new Grid();
             var nameScope = new NameScope();

@@ -1,12 +1,7 @@
 using SyviRia.Dalberio.Helpers.Converter;
-using SyviRia.Dalberio.Helpers.DataTemplate;
-using SyviRia.Dalberio.Helpers.Values;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
-using SyviRia.Lib.Xamarin.Localization.Interface;
 using SyviRia.Dalberio.ViewModel.Interface;
-using SyviRia.Lib.Xamarin.Localization.ViewModel;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-using SyviRia.Lib.Xamarin.Forms.Cross.Services.Messaging;
 using Xamarin.Forms;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Lib.Xamarin.Forms.View;

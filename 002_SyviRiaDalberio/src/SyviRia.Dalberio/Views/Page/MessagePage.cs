@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SyviRia.Dalberio.Helpers;
 using SyviRia.Dalberio.Helpers.Converter;
-using SyviRia.Dalberio.Resources.I18n;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Dalberio.Views.Components;
 using SyviRia.Dalberio.Views.DataTemplates;
@@ -86,8 +85,8 @@ namespace SyviRia.Dalberio.Views.Page
                     }
             };
 
-            gridAnexoMenu.Children.Add(view: lblAnexoLineMenu, column: 0, row: 0);
-            gridAnexoMenu.Children.Add(view: imgAnexoIcon, column: 0, row: 0);
+            gridAnexoMenu.Children.Add(lblAnexoLineMenu, 0, 0);
+            gridAnexoMenu.Children.Add(imgAnexoIcon, 0, 0);
 
             var content = new StackLayout()
             {

@@ -3,23 +3,16 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SyviRia.Lib.Xamarin.Forms.Utils;
 using SyviRia.Dalberio.Helpers;
-using SyviRia.Dalberio.Model.ModelView;
-using SyviRia.Dalberio.Model.ModelView.Custom;
-using Dfc.Biblioteca.View.PopupPages;
 using Acr.UserDialogs;
 using Xamarin.Essentials;
-using SyviRia.Lib.Xamarin.Forms.View.Popups;
-using SyviRia.Dalberio.Views.PopupPages;
-using SyviRia.Dalberio.Enumerations;
 using SyviRia.Dalberio.Localization;
-using SyviRia.Dalberio.View.Pages;
 using SyviRia.Lib.Xamarin.Forms.Cross;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Dalberio.Views.Page.Interface;
 
 namespace SyviRia.Dalberio.Views.Page
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    using Style = Xamarin.Forms.Style;
     public partial class PublicacaoBibliotecaPage : SOLRITRAContentPage, IPublicacaoBibliotecaPage
     {
         private DataTemplate CriarPublicacaoDataTemplate()

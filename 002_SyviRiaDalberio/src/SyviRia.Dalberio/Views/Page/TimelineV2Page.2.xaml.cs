@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-using SyviRia.Lib.Xamarin.Forms.Cross.Page;
 using SyviRia.Dalberio.Localization;
 using SyviRia.Dalberio.ViewModels;
 using SyviRia.Lib.Xamarin.Forms.Utils;
@@ -10,15 +9,9 @@ using SyviRia.Dalberio.Views.Page.Interface;
 
 namespace SyviRia.Dalberio.Views.Page
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
+	using Style = Xamarin.Forms.Style;
 	public partial class TimelineV2Page : BaseContentView,  ITimelineV2Page
 	{
-        public TimelineV2Page ()
-		{
-			InitializeComponent ();
-
-		}
-
         private object GetTimelineResource(string key)
         {
             object value;

@@ -4,18 +4,14 @@ namespace SyviRia.Dalberio.Views.Page {
     using SyviRia.Dalberio.Localization;
     using SyviRia.Dalberio.Model;
     using SyviRia.Dalberio.ViewModel;
-    using SyviRia.Dalberio.Views.Base;
     using SyviRia.Dalberio.Views.Page.Interface;
-    using SyviRia.Lib.Xamarin.Forms.Const;
     using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-    using SyviRia.Lib.Xamarin.Forms.Helpers;
     using SyviRia.Lib.Xamarin.Forms.View.Controls;
     using SyviRia.Lib.Xamarin.Model;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
 
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TimelineV2Page : BaseContentView, ITimelineV2Page, IRMSPage {
 
         private DataTemplate CreateWithImageTemplate() {

@@ -1,12 +1,9 @@
 using SyviRia.Dalberio.AzureSync;
-using SyviRia.Dalberio.Common.Strings;
-using SyviRia.Dalberio.Data.Repository;
 using SyviRia.Dalberio.Extensions;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Dalberio.ViewModel;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms.View;
-using SyviRia.Lib.Xamarin.Forms.View.Custom;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

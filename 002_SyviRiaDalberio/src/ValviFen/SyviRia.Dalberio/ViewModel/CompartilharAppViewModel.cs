@@ -22,6 +22,7 @@ using SyviRia.Lib.Xamarin.Localization;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using DependencyService = SyviRia.Lib.Xamarin.Common.DependencyService;
 
 namespace SyviRia.Dalberio.ViewModel
 {

@@ -8,11 +8,11 @@ using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Lib.Xamarin.Common;
 using SyviRia.Lib.Xamarin.Helpers;
 using SyviRia.Lib.Xamarin.Model;
-using SyviRia.Lib.Xamarin.Model.Interface;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using DependencyService = SyviRia.Lib.Xamarin.Common.DependencyService;
 
 namespace SyviRia.Dalberio.ViewModel
 {

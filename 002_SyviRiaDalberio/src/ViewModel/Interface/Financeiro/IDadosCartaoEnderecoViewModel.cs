@@ -9,7 +9,6 @@ using SyviRia.Lib.Xamarin.Model;
 using SyviRia.Dalberio.Service.Financeiro;
 using SyviRia.Dalberio.Views.Page.Financeiro;
 using Acr.UserDialogs;
-using SyviRia.Dalberio.Model.Constants;
 using Xamarin.Essentials;
 
 namespace SyviRia.Dalberio.ViewModel.Interface.Financeiro

@@ -3,7 +3,6 @@ using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using System.Threading.Tasks;
 using SyviRia.Dalberio.Service.Financeiro;
 using Acr.UserDialogs;
-using SyviRia.Dalberio.Model.Constants;
 
 namespace SyviRia.Dalberio.ViewModel.Interface.Financeiro
 {

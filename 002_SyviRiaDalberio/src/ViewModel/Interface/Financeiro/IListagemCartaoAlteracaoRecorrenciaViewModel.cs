@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using SyviRia.Lib.Xamarin.Model;
 using SyviRia.Dalberio.Model.DTO.Financeiro;
 using SyviRia.Dalberio.Service.Financeiro;
-using SyviRia.Dalberio.Model.Constants;
 using Acr.UserDialogs;
 using Xamarin.Forms;
 using SyviRia.Dalberio.Views.Page.Financeiro;

@@ -7,7 +7,10 @@ namespace SyviRia.Dalberio.ViewModel.Item.Interface
         TurmaDisciplina = 0,
         Aluno = 1,
         Responsavel = 2,
-        Professor = 3
+        Professor = 3,
+        Turma = 4,
+        Disciplina = 5,
+        COORDENADOR = 6
     }
     public interface IMsgPessoalFiltroUsuarioItem
     {

@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SyviRia.Dalberio.Views.Page.Financeiro {
 	
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	[XamlFilePath("Views/Page/Financeiro/CarteiraDigitalPage.xaml")]
 	public partial class CarteiraDigitalPage : SOLRITRAContentPage, ICarteiraDigitalPage, IRMSPage {
 

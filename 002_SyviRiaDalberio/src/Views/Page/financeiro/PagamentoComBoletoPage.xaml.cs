@@ -1,17 +1,10 @@
-using SyviRia.Dalberio.Application.View;
-using SyviRia.Dalberio.Common.Constants;
 using SyviRia.Dalberio.Helpers.Converter;
 using SyviRia.Dalberio.Localization;
-using SyviRia.Dalberio.Model.Financeiro.Model.Base.Pagamento;
-using SyviRia.Dalberio.Model.Financeiro.View;
-using SyviRia.Dalberio.Model.FinanceiroView;
 using SyviRia.Dalberio.Service.Financeiro;
 using SyviRia.Dalberio.ViewModel.Financeiro;
 using SyviRia.Dalberio.Views.Page.Interface.Financeiro;
-using SyviRia.Lib.Model.Common;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
-using SyviRia.Lib.Xamarin.ViewModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

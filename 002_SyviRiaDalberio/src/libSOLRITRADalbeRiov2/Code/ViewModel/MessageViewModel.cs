@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using SyviRia.Dalberio.AzureService.BaseAzureService;
 using SyviRia.Dalberio.Common;
 using SyviRia.Dalberio.Data;
 using SyviRia.Dalberio.Data.Interface;
@@ -26,7 +25,6 @@ using SyviRia.Lib.Xamarin.Common.DependencyService;
 using SyviRia.Lib.Xamarin.Data.Interface;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Localization;
-using SyviRia.Lib.Xamarin.Model.Interface;
 using SyviRia.Lib.Xamarin.Service;
 using Xamarin.Forms;
 using System.Linq.Expressions;
@@ -1111,7 +1109,7 @@ namespace SyviRia.Dalberio.ViewModel
                         ExcluirAnexos(MsgIndividual.Mensagem.IdMensagemComum, MsgIndividual.Mensagem.IdAnexo);
 
 						var _timeline = SOLRITRADependencyResolver.Container.GetService<ITimelineV2ViewModel>();
-						await _timeline.AtualizaListaDeMensagensAsync(MsgIndividual?.Mensagem.Id, hideMessage:true);
+						await _timeline.AtualizaListaDeMensagensAsync(MsgIndividual?.Mensagem.Id, false, excluir: true);
 
                         IsBusy = false;
 

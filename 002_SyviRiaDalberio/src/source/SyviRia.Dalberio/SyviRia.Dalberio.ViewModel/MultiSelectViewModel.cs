@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
-using SyviRia.Lib.Xamarin.Common.Helper;
 using SyviRia.Dalberio.Model.EntityModel;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
 using SyviRia.Lib.Xamarin.Helpers;

@@ -14,7 +14,6 @@ using SyviRia.Dalberio.ViewModel.Item;
 using SyviRia.Dalberio.ViewModel.Item.Interface;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
-using SyviRia.Lib.Xamarin.Forms.Common;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms.Models;
 using SyviRia.Lib.Xamarin.Helpers;
@@ -36,6 +35,7 @@ using System.Web;
 using Xamarin.Forms.Internals;
 using SyviRia.Lib.Xamarin.Service;
 using SyviRia.Lib.Xamarin.Model;
+using DependencyService = SyviRia.Lib.Xamarin.Common.DependencyService;
 
 namespace SyviRia.Dalberio.ViewModel
 {

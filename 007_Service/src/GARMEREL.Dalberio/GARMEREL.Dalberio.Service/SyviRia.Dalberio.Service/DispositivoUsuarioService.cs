@@ -4,7 +4,6 @@ using System;
 using System.Net.Http;
 using System.Threading.Tasks;
 using SyviRia.Dalberio.Model.AzureModel;
-using SyviRia.Dalberio.Model.DataBase;
 using SyviRia.Dalberio.Model.DTO;
 using SyviRia.Dalberio.Service.Interface;
 using SyviRia.Lib.Xamarin.Common.DependencyService;

@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
 using Android.Graphics;
-using SyviRia.Lib.Xamarin.Droid.Extensions;
 using Android.Content;
 using Android.Util;
 using Android.Views.Animations;

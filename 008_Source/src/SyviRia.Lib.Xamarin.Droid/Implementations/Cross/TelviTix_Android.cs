@@ -4,7 +4,7 @@ using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 
 namespace SyviRia.Lib.Xamarin.Droid
 {
-    public class TelviTix_Android : ITelviTix
+    public partial class TelviTix_Android : ITelviTix
     {
         public void ClearBadge()
         {

@@ -7,7 +7,6 @@ using SyviRia.Dalberio.Views.Page.Financeiro;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
 using SyviRia.Lib.Xamarin.Helpers;
 using SyviRia.Lib.Xamarin.Localization;
-using SyviRia.Lib.Xamarin.Model.Interface;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;

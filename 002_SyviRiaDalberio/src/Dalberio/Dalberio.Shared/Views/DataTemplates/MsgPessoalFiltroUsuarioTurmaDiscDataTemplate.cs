@@ -2,7 +2,6 @@ using SyviRia.Dalberio.Helpers;
 using SyviRia.Dalberio.Helpers.Converter;
 using SyviRia.Dalberio.Model;
 using SyviRia.Dalberio.Model.AzureModel.Interface;
-using SyviRia.Dalberio.Resources;
 using SyviRia.Dalberio.ViewModel;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Dalberio.ViewModel.Item;
@@ -94,7 +93,7 @@ namespace SyviRia.Dalberio.Views.DataTemplates
             {
                 if(BindingContext is MsgPessoalFiltroUsuarioItem item)
                 {
-                    if(item.Tipo == Model.Enum.MsgPessoalFiltroUsuarioItemEnum.Turma)
+                    if(item.Tipo == TypeItem.TurmaDisciplina)
                     {
                         item.SelectedCommandTurmaDisc.Execute(null);
                         ViewModel.LoadChild(item);

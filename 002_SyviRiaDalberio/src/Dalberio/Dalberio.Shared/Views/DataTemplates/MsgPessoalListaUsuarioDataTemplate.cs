@@ -2,7 +2,7 @@ using SyviRia.Dalberio.Helpers;
 using SyviRia.Dalberio.Helpers.Converter;
 using SyviRia.Dalberio.Model;
 using SyviRia.Dalberio.Model.AzureModel.Interface;
-using SyviRia.Dalberio.Resources;
+using SyviRia.Dalberio.ViewModel.Item;
 using SyviRia.Dalberio.Views.Style;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
 using Xamarin.Forms;

@@ -2,14 +2,10 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms;
-using SyviRia.Dalberio.Models;
 using SyviRia.Dalberio.Views.Page.Interface;
-using SyviRia.Dalberio.Services.Interface;
 using SyviRia.Dalberio.Helpers;
-using SyviRia.Lib.Xamarin.Service.Impl;
 using SyviRia.Dalberio.ViewModels;
 using Acr.UserDialogs;
-using SyviRia.Lib.Xamarin.Service.Types;
 using SyviRia.Dalberio.Views.Behaviors;
 
 namespace SyviRia.Dalberio.Views.Page
@@ -18,10 +14,6 @@ namespace SyviRia.Dalberio.Views.Page
     {
         #region Constructor
 
-        public AgendaEventoPage()
-        {
-            InitializeComponent();
-        }
 
         #endregion
 

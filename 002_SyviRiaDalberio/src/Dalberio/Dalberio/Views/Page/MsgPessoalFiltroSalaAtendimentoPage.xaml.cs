@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SyviRia.Dalberio.Views.Page
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MsgPessoalFiltroSalaAtendimentoPage : BaseContentPage , IMsgPessoalFiltroSalaAtendimentoPage
     {
         private object LoadAlunosSalaAtendimentoTemplate()

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SyviRia.Dalberio.Views.Page.Financeiro
 {
-	[XamlCompilation (XamlCompilationOptions.Compile)]
 	public partial class CarteiraDigitalPage : SyviRia.Lib.Xamarin.Forms.View.Pages.SOLRITRAContentPage, SyviRia.Dalberio.Views.Page.Interface.Financeiro.ICarteiraDigitalPage, SyviRia.Lib.Xamarin.Forms.Cross.Interface.IRMSPage
 	{
 		private CarteiraDigitalPage viewCarteiraDigital;
@@ -14,11 +13,6 @@ namespace SyviRia.Dalberio.Views.Page.Financeiro
 		private Picker pckParcelas;
 		private ContentView popup;
 		private Entry entryCvv;
-
-		public CarteiraDigitalPage ()
-		{
-			this.InitializeComponent ();
-		}
 
 		private void InitializeComponent ()
 		{
@@ -142,7 +136,7 @@ namespace SyviRia.Dalberio.Views.Page.Financeiro
 			carouselView.SetValue (CarouselViewControl.ShowIndicatorsProperty, true);
 			carouselView.VerticalOptions = LayoutOptions.Start;
 
-			var cardTemplateLoader = new CardTemplateLoader ();
+			var cardTemplateLoader = new ec ();
 			var cardTemplate = new DataTemplate (cardTemplateLoader.LoadDataTemplate);
 			cardTemplateLoader.parentValues = new object[] { cardTemplate, carouselView, cardsStack, carouselContainer, mainStack, rootLayout, this };
 			cardTemplateLoader.root = this;

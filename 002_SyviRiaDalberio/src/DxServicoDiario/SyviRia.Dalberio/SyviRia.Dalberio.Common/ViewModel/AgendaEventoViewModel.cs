@@ -1,16 +1,10 @@
-using SyviRia.Dalberio.Data.Repository;
-using SyviRia.Dalberio.Model.Constantes;
 using SyviRia.Dalberio.Model.DTO;
 using SyviRia.Dalberio.Model.EntityModel;
 using SyviRia.Dalberio.Service;
 using SyviRia.Dalberio.ViewModel.Item;
 using SyviRia.Lib.Xamarin;
 using SyviRia.Lib.Xamarin.Data;
-using SyviRia.Lib.Xamarin.Data.General;
-using SyviRia.Lib.Xamarin.Forms.Concrete;
 using SyviRia.Lib.Xamarin.Helpers;
-using SyviRia.Lib.Xamarin.Service.General;
-using SyviRia.Lib.Xamarin.Service.Shared;
 using SyviRia.Lib.Xamarin.Localization;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Plugin.Geolocator.Abstractions;
 using SyviRia.Dalberio.Model.AzureModel.Interface;
 using SyviRia.Dalberio.Model.Enums;
 using SyviRia.Dalberio.Model.EntityModel.Interface;

@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using Plugin.Settings.Abstractions;
 using SyviRia.Dalberio.Common;
 using SyviRia.Dalberio.Data.Interface;
 using SyviRia.Dalberio.Model.DTO;

@@ -1,22 +1,14 @@
 using Acr.UserDialogs;
-using SyviRia.Dalberio.AzureService.AzureService.Client.Interface;
-using SyviRia.Dalberio.AzureService.Enum;
 using SyviRia.Dalberio.Common;
 using SyviRia.Dalberio.Data;
 using SyviRia.Dalberio.Data.Interface;
 using SyviRia.Dalberio.Model;
 using SyviRia.Dalberio.Model.AzureModel.Interface;
-using SyviRia.Dalberio.Model.Comunicacao.Entregavel;
 using SyviRia.Dalberio.Model.DTO;
 using SyviRia.Dalberio.Model.EntityModel;
-using SyviRia.Dalberio.Model.Global;
-using SyviRia.Dalberio.Model.Interface;
-using SyviRia.Dalberio.ViewModel.Demo;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Dalberio.ViewModel.Item;
-using SyviRia.Dalberio.ViewModel.Item.Demo;
 using SyviRia.Dalberio.ViewModel.Item.Interface;
-using SyviRia.Dalberio.ViewModel.Messages.Demo;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
 using SyviRia.Lib.Xamarin.Forms.Cross;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
@@ -144,7 +136,7 @@ namespace SyviRia.Dalberio.ViewModel
                     (_enviarMensagemCommand = new Command(async () =>
                     {
                         var destinatarios = GetUsuarioChecked();
-                        await NavigateToMsgPessoalConversaPage(destinatarios);
+                        await NavigateToMsgPessoalConversaPage(destinatarios, null);
                     }));
             }
         }

@@ -1,19 +1,9 @@
-using SyviRia.Dalberio.Common.Contents;
-using SyviRia.Dalberio.Common.Extensions;
 using SyviRia.Dalberio.Data;
-using SyviRia.Dalberio.Helpers.Interface;
-using SyviRia.Dalberio.Model.Board;
-using SyviRia.Dalberio.Models;
 using SyviRia.Dalberio.Service;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Dalberio.Views.Style;
-using SyviRia.Dalberio.Views.ViewModel;
-using SyviRia.Lib.Xamarin.Forms.Cross.Exception;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-using SyviRia.Lib.Xamarin.Forms.Service.Interface;
-using SyviRia.Lib.Xamarin.Forms.View.Contents;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
-using SyviRia.Lib.Xamarin.Forms.View.Extensions;
 using System;
 using System.ComponentModel;
 using Xamarin.Essentials;
@@ -30,7 +20,7 @@ namespace SyviRia.Dalberio.Views.Page
 
         internal object LoadDataTemplate()
         {
-            var existingStyle = Application.Current.Resources["GridStyle"] as Xamarin.Forms.Style;
+            var existingStyle = FindTemplateResource<object>("GridStyle") as Xamarin.Forms.Style;
             Grid grid = new Grid
             {
                 Style = existingStyle,
@@ -52,8 +42,8 @@ namespace SyviRia.Dalberio.Views.Page
                 Value = true.ToString()
             };
 
-            dataTriggerSelected.Setters.Add(new Setter() { Property = VisualElement.BackgroundColorProperty, Value = Application.Current.Resources["DefaultColor"] });
-            dataTriggerSelected.Setters.Add(new Setter() { Property = VisualElement.OpacityProperty, Value = Application.Current.Resources["DefaultOpacity"] });
+            dataTriggerSelected.Setters.Add(new Setter() { Property = VisualElement.BackgroundColorProperty, Value = FindTemplateResource<object>("DefaultColor") });
+            dataTriggerSelected.Setters.Add(new Setter() { Property = VisualElement.OpacityProperty, Value = FindTemplateResource<object>("DefaultOpacity") });
             grid.Triggers.Add(dataTriggerSelected);
 
             var boxViewText = new BoxView
@@ -68,7 +58,7 @@ namespace SyviRia.Dalberio.Views.Page
 
             var frame = new Frame
             {
-                Style = Application.Current.Resources["FrameStyle"] as Xamarin.Forms.Style,
+                Style = FindTemplateResource<object>("FrameStyle") as Xamarin.Forms.Style,
                 Margin = new Thickness(5, 0, 5, 0)
             };
             Grid.SetRow(frame, 0);
@@ -81,14 +71,14 @@ namespace SyviRia.Dalberio.Views.Page
 
             };
 
-            var byteArrayToImageConverter = Application.Current.Resources["ByteArrayToImageConverter"] as IValueConverter;
+            var byteArrayToImageConverter = FindTemplateResource<object>("ByteArrayToImageConverter") as IValueConverter;
             imagem.SetBinding(Image.SourceProperty, new TemplateBinding { Path = "BindingContext.Imagem", Converter = byteArrayToImageConverter });
 
             imagem.Aspect = new OnIdiom<Aspect> { Phone = Aspect.Fill, Tablet = Aspect.Fill };
             var dataTriggerImageVisible = new DataTrigger(typeof(Image));
             dataTriggerImageVisible.Binding = new TemplateBinding { Path = "BindingContext.ImagemVisible" };
             dataTriggerImageVisible.Value = true.ToString();
-            dataTriggerImageVisible.Setters.Add(new Setter() { Property = HeightRequestProperty, Value = Application.Current.Resources["ImageHeightRequest"] });
+            dataTriggerImageVisible.Setters.Add(new Setter() { Property = HeightRequestProperty, Value = FindTemplateResource<object>("ImageHeightRequest") });
             dataTriggerImageVisible.Setters.Add(new Setter() { Property = IsVisibleProperty, Value = true });
             imagem.Triggers.Add(dataTriggerImageVisible);
 
@@ -124,7 +114,7 @@ namespace SyviRia.Dalberio.Views.Page
                 MaxLines = 3,
                 Margin = new Thickness(10, 5, 10, 10)
             };
-            var removeHTMLConverter = Application.Current.Resources["RemoveHTMLConverter"] as IValueConverter;
+            var removeHTMLConverter = FindTemplateResource<object>("RemoveHTMLConverter") as IValueConverter;
             txtMensagem.SetBinding(Label.TextProperty, new TemplateBinding { Path = "BindingContext.Texto", Converter = removeHTMLConverter, ConverterParameter = "-1|True|True" });
             Grid.SetColumn(txtMensagem, 1);
             Grid.SetRow(txtMensagem, 2);
@@ -134,7 +124,7 @@ namespace SyviRia.Dalberio.Views.Page
             var SPTop = new StackLayout
             {
                 Orientation = StackOrientation.Horizontal,
-                BackgroundColor = (Color)Application.Current.Resources["DefaultColor"],
+                BackgroundColor = (Color)FindTemplateResource<object>("DefaultColor"),
                 Padding = new Thickness(10, 3)
             };
             Grid.SetColumn(SPTop, 1);
@@ -147,18 +137,18 @@ namespace SyviRia.Dalberio.Views.Page
                 HorizontalOptions = LayoutOptions.Start
             };
 
-            var converter = Application.Current.Resources["DateTimeConverter"] as IValueConverter;
+            var converter = FindTemplateResource<object>("DateTimeConverter") as IValueConverter;
             DataEnvio.SetBinding(Label.TextProperty, new TemplateBinding { Path = "BindingContext.DataEnvioMensagem", Converter = converter });
             SPTop.Children.Add(DataEnvio);
             var MenuTop = new SOLRITRALabelIcon
             {
-                Style = (Xamarin.Forms.Style)Application.Current.Resources["LabelIconStyle"],
+                Style = (Xamarin.Forms.Style)FindTemplateResource<object>("LabelIconStyle"),
                 Text = SOLRITRALabelIcons.Visualizar
             };
 
-            MenuTop.SetBinding(Label.TextColorProperty, new Binding { Source = this, Path = "BindingContext.TemaMenuColor", Converter = Application.Current.Resources["StringToColorConverter"] as IValueConverter });
+            MenuTop.SetBinding(Label.TextColorProperty, new Binding { Source = this, Path = "BindingContext.TemaMenuColor", Converter = FindTemplateResource<object>("StringToColorConverter") as IValueConverter });
 
-            MenuTop.SetBinding(VisualElement.IsVisibleProperty, new TemplateBinding { Path = "BindingContext.MensagemLida", Converter = Application.Current.Resources["InverseBoolConverter"] as IValueConverter });
+            MenuTop.SetBinding(VisualElement.IsVisibleProperty, new TemplateBinding { Path = "BindingContext.MensagemLida", Converter = FindTemplateResource<object>("InverseBoolConverter") as IValueConverter });
             MenuTop.HorizontalOptions = LayoutOptions.EndAndExpand;
             MenuTop.VerticalOptions = LayoutOptions.Center;
 
@@ -166,15 +156,15 @@ namespace SyviRia.Dalberio.Views.Page
 
             var MenuTopInverse = new SOLRITRALabelIcon
             {
-                Style = (Xamarin.Forms.Style)Application.Current.Resources["LabelIconStyle"],
+                Style = (Xamarin.Forms.Style)FindTemplateResource<object>("LabelIconStyle"),
                 Text = SOLRITRALabelIcons.Visualizar,
             };
-            MenuTopInverse.SetBinding(Label.TextColorProperty, new Binding { Source = this, Path = "BindingContext.Theme.TextColorPrimary", Converter = Application.Current.Resources["StringToColorConverter"] as IValueConverter });
+            MenuTopInverse.SetBinding(Label.TextColorProperty, new Binding { Source = this, Path = "BindingContext.Theme.TextColorPrimary", Converter = FindTemplateResource<object>("StringToColorConverter") as IValueConverter });
 
             MenuTopInverse.SetBinding(VisualElement.IsVisibleProperty, new TemplateBinding { Path = "BindingContext.MensagemLida" });
             MenuTopInverse.HorizontalOptions = LayoutOptions.EndAndExpand;
             MenuTopInverse.VerticalOptions = LayoutOptions.Center;
-            MenuTopInverse.Opacity = (double)Application.Current.Resources["DefaultOpacity"];
+            MenuTopInverse.Opacity = (double)FindTemplateResource<object>("DefaultOpacity");
             SPTop.Children.Add(MenuTopInverse);
 
             grid.Children.Add(SPTop);

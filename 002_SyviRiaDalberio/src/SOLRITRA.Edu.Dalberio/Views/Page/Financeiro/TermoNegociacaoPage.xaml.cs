@@ -1,9 +1,6 @@
 using SyviRia.Dalberio.Localization;
-using SyviRia.Dalberio.Model.Financeiro;
 using SyviRia.Dalberio.Views.Page.Interface.Financeiro;
 using SyviRia.Dalberio.Views.Style;
-using SyviRia.Dalberio.Views.ViewModel;
-using SyviRia.Dalberio.Views.ViewModel.Financeiro;
 using SyviRia.Lib.Xamarin;
 using SyviRia.Lib.Xamarin.Forms.Utils;
 using Xamarin.Forms;

@@ -1,4 +1,4 @@
-using SyviRia.Dalberio.ViewModels.Page;
+using SyviRia.Dalberio.ViewModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -6,9 +6,8 @@ namespace SyviRia.Dalberio.Views.Page {
 	[XamlCompilation (XamlCompilationOptions.Compile)]
 	public partial class TimelineFiltroV2Page: ContentPage, Interface.ITimelineFiltroV2Page {
 		public TimelineFiltroV2Page () {
-			BindingContext = new TimelineFiltroPageViewModel();
+			BindingContext = new TimelineFiltroV2ViewModel();
 			InitializeComponent ();
-			_ = StartAsync();
 		}
 
         public string GetTitle => Title;

@@ -45,7 +45,7 @@ namespace SyviRia.Dalberio.Views.DataTemplates
                 Color = Color.FromHex(Theme.DividerBottomColor)
             };
 
-            var stackFiles = GenerateStackFiles(labelFiles, lineTask);
+            var stackFiles = GenerateStackFiles(labelFiles, lineTask, null);
 
             BoxView boxViewLine = new BoxView
             {

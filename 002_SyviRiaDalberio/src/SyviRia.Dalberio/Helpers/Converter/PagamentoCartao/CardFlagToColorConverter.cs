@@ -1,4 +1,3 @@
-using SyviRia.Dalberio.Common.DependencyService;
 using SyviRia.Dalberio.Model;
 using SyviRia.Dalberio.Views.Page.Financeiro;
 using SyviRia.Lib.Xamarin.Common.DependencyService;

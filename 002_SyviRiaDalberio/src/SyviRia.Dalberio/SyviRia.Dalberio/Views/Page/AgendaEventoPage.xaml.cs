@@ -3,21 +3,12 @@ using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Dalberio.Localization;
 
-using SyviRia.Lib.Xamarin.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms.Cross;
-using SyviRia.Lib.Xamarin.Core.Cross.Extensions;
-using SyviRia.Lib.Xamarin.Core.Cross.Utils;
 using SyviRia.Lib.Xamarin.Model;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
-using SyviRia.Lib.Xamarin.ViewModel.Interface;
-using SyviRia.Lib.Xamarin.ViewModel;
-using SyviRia.Lib.Xamarin.Forms.Cross.Interface.Utils;
-using SyviRia.Dalberio.Data.Service;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
-using SyviRia.Dalberio.Views.Template;
-using SyviRia.Lib.Xamarin.Forms.View.Template;
 
 namespace SyviRia.Dalberio.Views.Page
 {

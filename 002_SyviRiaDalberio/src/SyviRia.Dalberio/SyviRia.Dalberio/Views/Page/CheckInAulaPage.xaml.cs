@@ -3,7 +3,6 @@ using System.Net;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-using SyviRia.Lib.Xamarin.Forms.Service;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,16 +1,12 @@
-using SyviRia.Dalberio.Model.ViewModel;
 using SyviRia.Dalberio.Views.Behaviors;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Dalberio.Views.Style;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
-using SyviRia.Lib.Xamarin.Forms.View.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static SyviRia.Dalberio.Localization.AppResources;
 
 namespace SyviRia.Dalberio.Views.Page
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MsgPessoalFiltroSalaAtendimentoPage : BaseContentPage, IMsgPessoalFiltroSalaAtendimentoPage
     {
         private object GetResource(string key)

@@ -14,11 +14,12 @@ using DynamicResource = Xamarin.Forms.Internals.DynamicResource;
 
 namespace SyviRia.Dalberio.Views.Page
 {
+    using Style = Xamarin.Forms.Style;
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PublicacaoBibliotecaPage : SOLRITRAContentPage, IPublicacaoBibliotecaPage, IRMSPage
     {
         public PublicacaoBibliotecaPage()
-        { }
+        { InitializeComponent(); }
 
         private void InitializeComponent()
         {
@@ -38,17 +39,17 @@ namespace SyviRia.Dalberio.Views.Page
             var fontSizeSmall = new OnPlatform<double>();
             fontSizeSmall.Platforms.Add(new On { Platform = new List<string> { "iOS" }, Value = 11.0 });
             fontSizeSmall.Platforms.Add(new On { Platform = new List<string> { "Android" }, Value = 12.0 });
-            Resources.Add("FontSizeSmall", fontSizeSmall);
+            Resources.Add("FontSizeSmall", (double)fontSizeSmall);
 
             var fontSizeMedium = new OnPlatform<double>();
             fontSizeMedium.Platforms.Add(new On { Platform = new List<string> { "iOS" }, Value = 13.0 });
             fontSizeMedium.Platforms.Add(new On { Platform = new List<string> { "Android" }, Value = 14.0 });
-            Resources.Add("FontSizeMedium", fontSizeMedium);
+            Resources.Add("FontSizeMedium", (double)fontSizeMedium);
 
             var fontSizeLarge = new OnPlatform<double>();
             fontSizeLarge.Platforms.Add(new On { Platform = new List<string> { "iOS" }, Value = 16.0 });
             fontSizeLarge.Platforms.Add(new On { Platform = new List<string> { "Android" }, Value = 17.0 });
-            Resources.Add("FontSizeLarge", fontSizeLarge);
+            Resources.Add("FontSizeLarge", (double)fontSizeLarge);
 
             var labelStyle = new Style(typeof(Label))
             {
@@ -142,19 +143,19 @@ namespace SyviRia.Dalberio.Views.Page
             };
             Resources.Add("LabelIconStyle", labelIconStyle);
 
-            Resources.Add("ListaControlTemplate", new ControlTemplate(CreateListaControlTemplate));
-            var exemplaresDataTemplate = new DataTemplate(CreateExemplaresDataTemplate);
+            Resources.Add("ListaControlTemplate", new ControlTemplate(new GroupHeaderTemplateLoader { root = this, parentValues = new object[] { this } }.LoadDataTemplate));
+            var exemplaresDataTemplate = CriarPublicacaoDataTemplate();
             Resources.Add("ExemplaresDataTemplate", exemplaresDataTemplate);
             var detalhesPublicacaoDataTemplate = new DataTemplate(CreateDetalhesPublicacaoDataTemplate);
             Resources.Add("DetalhesPublicacaoDataTemplate", detalhesPublicacaoDataTemplate);
             var referenciaDataTemplate = new DataTemplate(CreateReferenciaDataTemplate);
             Resources.Add("ReferenciaDataTemplate", referenciaDataTemplate);
-            var fichaCatalogaficaDataTemplate = new DataTemplate(CreateFichaCatalogaficaDataTemplate);
+            var fichaCatalogaficaDataTemplate = new DataTemplate(LoadDataTemplate);
             Resources.Add("FichaCatalogaficaDataTemplate", fichaCatalogaficaDataTemplate);
             var marcDataTemplate = new DataTemplate(CreateMarcDataTemplate);
             Resources.Add("MarcDataTemplate", marcDataTemplate);
-            Resources.Add("ItemExemplarDataTemplate", new DataTemplate(CreateItemExemplarDataTemplate));
-            Resources.Add("CampoExemplarDataTemplate", new DataTemplate(CreateCampoExemplarDataTemplate));
+            Resources.Add("ItemExemplarDataTemplate", CreateExemplarItemTemplate());
+            Resources.Add("CampoExemplarDataTemplate", new DataTemplate(LoadCampoExemplarTemplate));
             Resources.Add("CamposMarcDataTemplate", new DataTemplate(CreateCamposMarcDataTemplate));
 
             var listaDataTemplateSelector = new PublicacaoBibliotecaDataTemplateSelector

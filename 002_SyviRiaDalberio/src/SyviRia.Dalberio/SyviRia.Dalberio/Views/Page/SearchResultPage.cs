@@ -1,7 +1,6 @@
 using SyviRia.Dalberio.Views.Page;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
-using SyviRia.Lib.Xamarin.Pages;
 using Xamarin.Forms;
 
 namespace SyviRia.Dalberio.Views.Page

@@ -2,13 +2,10 @@ using Plugin.InputKit.Shared.Controls;
 using SyviRia.Dalberio.Helpers.Converter;
 using SyviRia.Dalberio.Model;
 using SyviRia.Dalberio.Model.AzureModel.Interface;
-using SyviRia.Dalberio.View.Pages;
-using SyviRia.Dalberio.ViewModels.Pages;
 using SyviRia.Dalberio.Views.Components;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
-using SyviRia.Lib.Xamarin.Forms.View.Controls.Grid;
 using SyviRia.Lib.Xamarin.Localization;
 using Xamarin.Forms;
 

@@ -6,7 +6,7 @@ using Xamarin.Forms.Xaml;
 
 namespace SyviRia.Dalberio.Views.Page
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    using Style = Xamarin.Forms.Style;
     public partial class PublicacaoBibliotecaPage : SOLRITRAContentPage, IPublicacaoBibliotecaPage
     {
         private DataTemplate CreateExemplarItemTemplate()
@@ -81,14 +81,6 @@ namespace SyviRia.Dalberio.Views.Page
 
                 return root;
             });
-        }
-
-        private object FindStaticResource(string key)
-        {
-            if (Resources != null && Resources.TryGetValue(key, out var value))
-                return value;
-
-            return Application.Current.Resources[key];
         }
     }
 }

@@ -64,10 +64,10 @@ namespace SyviRia.Dalberio.ViewModel
             {
                 switch (this.DadosCartao.FuncaoPagina)
                 {
-                    case FuncaoPaginaDadosCartaoEnum.FormaPagamento:
+                    case FuncaoPaginaDadosCartaoEnum.PagarCartao:
                         this.Title = base.Translator["SEduTituloPagamento"];
                         break;
-                    case FuncaoPaginaDadosCartaoEnum.CadastroCartao:
+                    case FuncaoPaginaDadosCartaoEnum.CadastroCartaoCarteiraDigital:
                         base.Title = base.Translator["SEduTituloInclusaoCartao"];
                         break;
                     default:

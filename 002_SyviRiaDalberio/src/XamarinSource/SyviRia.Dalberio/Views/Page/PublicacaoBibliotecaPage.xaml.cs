@@ -6,6 +6,7 @@ using Xamarin.Forms;
 
 namespace SyviRia.Dalberio.Views.Page
 {
+    using Style = Xamarin.Forms.Style;
     public partial class PublicacaoBibliotecaPage : SOLRITRAContentPage, Interface.IPublicacaoBibliotecaPage, IRMSPage
     {
 		[global::System.CodeDom.Compiler.GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]

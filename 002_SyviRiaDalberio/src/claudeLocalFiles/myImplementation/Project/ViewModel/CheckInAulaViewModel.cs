@@ -14,17 +14,13 @@ using SyviRia.Dalberio.Model.DTO;
 using SyviRia.Dalberio.ViewModel.Base;
 using SyviRia.Dalberio.Model.Enums;
 using SyviRia.Dalberio.Service.Interface;
-using SyviRia.Dalberio.ViewModel.Enums;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Helpers;
 using SyviRia.Lib.Xamarin.Model;
-using SyviRia.Lib.Xamarin.Serivce;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using static SyviRia.Dalberio.ViewModel.Enums.EnumContratoViewModel;
-using static SyviRia.Dalberio.ViewModel.Enums.EnumGraficoPizzaViewModel;
 
 namespace SyviRia.Dalberio.ViewModel
 {

@@ -209,7 +209,7 @@ namespace SyviRia.Dalberio.Views.DataTemplates
                     fileGrid.Children.Add(downloadActivityIndicator, 2, 0);
                     fileGrid.SingleTapHandler += () =>
                     {
-                        ((SOLRITRADependencyResolver.Container.GetService<IMsgPessoalConversaViewModel>() as IMsgPessoalConversaViewModel).FileClickedCommand.Execute((fileGrid.BindingContext as IMsgPessoalAttachment, fileGrid.Parent.BindingContext as IMsgPessoalConversaItem)));
+                        (SOLRITRADependencyResolver.Container.GetService<IMsgPessoalConversaViewModel>() as IMsgPessoalConversaViewModel).FileClickedCommand.Execute((fileGrid.BindingContext as IMsgPessoalAttachment, fileGrid.Parent.BindingContext as IMsgPessoalConversaItem));
                     };
                     fileGrid.LongTapHandler += () =>
                     {

@@ -20,7 +20,7 @@ using Xamarin.Forms;
 
 namespace SyviRia.Dalberio.ViewModel.Financeiro
 {
-    internal class NegociacaoRealizadaViewModel : BaseViewModel, INegociacaoRealizadaViewModel
+    public class NegociacaoRealizadaViewModel : BaseViewModel, INegociacaoRealizadaViewModel
     {
         private IDictionary<int, bool> _cacheCanPayBoletoSelecionadoPorColigada;
 

@@ -25,7 +25,7 @@ namespace SyviRia.Dalberio.ViewModel.Financeiro
 
         public override void BeforeBinding()
         {
-            if (DadosCartao.FuncaoPagina == FuncaoPaginaDadosCartaoEnum.Pagamento)
+            if (DadosCartao.FuncaoPagina == FuncaoPaginaDadosCartaoEnum.PagarBoletosSelecionados)
             {
                 MensagemSucesso = Translator["SEduPagamentoRealizadoComSucesso"];
             }
@@ -49,10 +49,10 @@ namespace SyviRia.Dalberio.ViewModel.Financeiro
                 switch (DadosCartao.FuncaoPagina)
                 {
 
-                    case FuncaoPaginaDadosCartaoEnum.Pagamento:
+                    case FuncaoPaginaDadosCartaoEnum.PagarBoletosSelecionados:
                         Title = Translator["SEduTituloPagamento"];
                         break;
-                    case FuncaoPaginaDadosCartaoEnum.InclusaoCartao:
+                    default:
                         Title = Translator["SEduTituloInclusaoCartao"];
                         break;
                 }

@@ -1,34 +1,13 @@
 using System.Threading.Tasks;
-using SyviRia.Dalberio.Data.Model.IO;
-using SyviRia.Dalberio.Helpers.Device;
 using SyviRia.Dalberio.Localization;
-using SyviRia.Dalberio.Service.Usuario;
-using SyviRia.Dalberio.Style;
-using SyviRia.Dalberio.Utils;
 using SyviRia.Dalberio.Views.Components;
-using SyviRia.Dalberio.Views.Components.Control.BatchRedemption;
-using SyviRia.Dalberio.Views.Components.Financeiro.PopupFormaPagamento;
-using SyviRia.Dalberio.Views.Components.Financeiro.PopupLegenda;
-using SyviRia.Dalberio.Views.Components.Financeiro.PopupPagamentoPix;
-using SyviRia.Dalberio.Views.Components.Shimmer;
 using SyviRia.Dalberio.Views.Page.Interface;
-using SyviRia.Lib.Xamarin.Common.Control.Messanger;
-using SyviRia.Lib.Xamarin.Forms.Cross.Control;
-using SyviRia.Lib.Xamarin.Forms.Cross.PopUp.IO;
-using SyviRia.Lib.Xamarin.Forms.Cross.Utils;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
 using SyviRia.Lib.Xamarin.Forms.Utils;
 using SyviRia.Lib.Xamarin.Localization;
-using SyviRia.Lib.Xamarin.PopUp.IO;
-using SyviRia.Lib.Xamarin.Resources.Texts;
-using SyviRia.Lib.Xamarin.Service.Interface;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using SyviRia.Dalberio.Model.DTO.Detalhe;
 using SyviRia.Dalberio.Views.Style;
-using SyviRia.Lib.Xamarin.Forms.PopUp;
-using SyviRia.Lib.Xamarin.Forms.PopUp.IO;
-using SyviRia.Lib.Xamarin.Forms.Utils.Extension;
 
 namespace SyviRia.Dalberio.Views.Page
 {
@@ -47,21 +26,9 @@ namespace SyviRia.Dalberio.Views.Page
         {
             
             this.InitializeComponent();
-            this.BindingContext = this;
         }
 
         #endregion
-
-        /// <summary>
-        /// Método para inicializar as propriedades deste BaseContentView
-        /// </summary>
-        /// <returns></returns>
-        protected override Task InitializeStaticProps()
-        {
-            this.Title =Translate.SEduFinanceiroMenu;
-
-            return base.InitializeStaticProps();
-        }
 
         /// <summary>
         /// Recupera um recurso estático da página ou da aplicação
@@ -160,7 +127,7 @@ namespace SyviRia.Dalberio.Views.Page
                 var lblVencimentoTitulo = new Label
                 {
                     Style = (Xamarin.Forms.Style)this.GetStaticResource("styleLabelVencimento"),
-                    Text = Translate.SEduVenc
+                    Text = Translate("SEduVenc")
                 };
                 stackVencimento.Children.Add(lblVencimentoTitulo);
 

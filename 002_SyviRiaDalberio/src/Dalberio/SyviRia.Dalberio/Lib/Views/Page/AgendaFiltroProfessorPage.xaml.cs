@@ -13,11 +13,6 @@ namespace SyviRia.Dalberio.Views.Page
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AgendaFiltroProfessorPage : Xamarin.Forms.ContentView, Interface.IAgendaFiltroProfessorPage, SyviRia.Lib.Xamarin.Forms.Cross.Interface.IRMSPage
     {
-        public AgendaFiltroProfessorPage()
-        {
-            InitializeComponent();
-        }
-
         private void InitializeComponent()
         {
             var datePicker = new SOLRITRABorderlessDatePicker();
@@ -81,7 +76,7 @@ namespace SyviRia.Dalberio.Views.Page
             turmasLoader.parentValues = new object[] { turmasDataTemplate, resources, this };
             resources.Add("TurmasDataTemplate", turmasDataTemplate);
 
-            var alunosLoader = new AlunosTemplateLoader { root = this };
+            var alunosLoader = new AlunoTemplate { root = this };
             var alunosDataTemplate = new DataTemplate(alunosLoader.LoadDataTemplate);
             alunosLoader.parentValues = new object[] { alunosDataTemplate, resources, this };
             resources.Add("AlunosDataTemplate", alunosDataTemplate);

@@ -1,14 +1,10 @@
-using SyviRia.Lib.Xamarin.Common.Injector;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Dalberio.Views.Page.Interface.Financeiro;
 using Plugin.InputKit.Shared.Controls;
 using SyviRia.Lib.Xamarin.Forms.View.Pages;
-using SyviRia.Dalberio.Model.Financeiro;
-using SyviRia.Dalberio.ViewModels.Financeiro;
 using SyviRia.Dalberio.Views.Style;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using SyviRia.Lib.Xamarin.ExceptionService;
 
 namespace SyviRia.Dalberio.Views.Page.Financeiro
 {

@@ -1,15 +1,9 @@
-using SyviRia.Dalberio.Data.Data.Interfaces;
-using SyviRia.Dalberio.Data.Orm.Data.Tables.Interfaces;
 using SyviRia.Dalberio.Extensions;
 using SyviRia.Dalberio.Model.Model;
-using SyviRia.Dalberio.Service.Hybrid.Interfaces;
-using SyviRia.Dalberio.Service.Service.Interfaces;
 using SyviRia.Dalberio.Views.Page.Interface;
-using SyviRia.Lib.Xamarin.Data.Data.Orm.Data.Tables;
 using SyviRia.Lib.Xamarin.Forms.Cross;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms.Utils;
-using SyviRia.Lib.Xamarin.Model.Wrapper;
 
 using Xamarin.Forms;
 

@@ -9,9 +9,6 @@ using SyviRia.Lib.Xamarin.Model;
 using SyviRia.Dalberio.Service.Financeiro;
 using SyviRia.Dalberio.Views.Page.Financeiro;
 using Acr.UserDialogs;
-using SyviRia.Dalberio.Model.Constants;
-using Plugin.Settings.Abstractions;
-using SyviRia.Dalberio.Service.Financeiro.Interface;
 
 namespace SyviRia.Dalberio.ViewModel.Interface.Financeiro
 {
@@ -24,5 +21,6 @@ namespace SyviRia.Dalberio.ViewModel.Interface.Financeiro
         int SelectedImagePosition { get; set; }
         Task PreencheCarteiraDigital();
         ObservableCollection<DigitalWalletDto> ListaCarteiraDigital { get; set; }
+        bool BackButtonEnabled { get; set; }
     }
 }

@@ -6,7 +6,6 @@ using Xamarin.Forms;
 using SyviRia.Dalberio.Service.Financeiro;
 using SyviRia.Dalberio.Views.Page.Financeiro;
 using Acr.UserDialogs;
-using SyviRia.Dalberio.Model.Constants;
 
 namespace SyviRia.Dalberio.ViewModel.Interface.Financeiro
 {

@@ -7,8 +7,6 @@ using System.Collections.ObjectModel;
 using Xamarin.Forms;
 using SyviRia.Dalberio.Service.Financeiro;
 using Acr.UserDialogs;
-using Plugin.Settings.Abstractions;
-using SyviRia.Dalberio.Model.Constants;
 
 namespace SyviRia.Dalberio.ViewModel.Interface.Financeiro
 {

@@ -287,7 +287,7 @@ namespace SyviRia.Dalberio.ViewModel.Financeiro
                 {
                     List<Tuple<int, int, FinFormaPagtoCartaoEnum?>> listaBoletosSimulacao = new List<Tuple<int, int, FinFormaPagtoCartaoEnum?>>()
                     {
-                        new Tuple<int, int, FinFormaPagtoCartaoEnum?>(boletoSelecionado.companyCode.GetValueOrDefault(), boletoSelecionado.bankBilletCode.GetValueOrDefault(), FinFormaPagtoCartaoEnum.CreditCard),
+                        new Tuple<int, int, FinFormaPagtoCartaoEnum?>(boletoSelecionado.companyCode.GetValueOrDefault(), boletoSelecionado.bankBilletCode.GetValueOrDefault(), FinFormaPagtoCartaoEnum.CartaoCredito),
                     };
 
                     var lPaymentSummaryDto = await service.GetValorLiquidoBoleto<PaymentSummaryDto>(listaBoletosSimulacao, this.UsuarioLogado);

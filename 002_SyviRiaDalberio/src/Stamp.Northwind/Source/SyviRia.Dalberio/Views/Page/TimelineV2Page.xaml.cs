@@ -1,12 +1,6 @@
-using SyviRia.Dalberio.Common.Interface;
-using SyviRia.Dalberio.Common.Static;
-using SyviRia.Dalberio.View.Common;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Dalberio.ViewModel.Item;
-using SyviRia.Lib.Common.Enumerator;
-using SyviRia.Lib.Xamarin.Forms.Controls.Content;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-using SyviRia.Lib.Xamarin.Forms.View.Enum;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -2,15 +2,20 @@ using SyviRia.Dalberio.Localization;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms.View;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
-using SyviRia.Lib.Xamarin.Forms.View.Helpers;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace SyviRia.Dalberio.Views.Page
 {
+    using Style = Xamarin.Forms.Style;
     public partial class ConsultaBibliotecaPage : BaseContentView, SyviRia.Dalberio.Views.Page.Interface.IConsultaBibliotecaPage, IRMSPage
     {
+        public ConsultaBibliotecaPage()
+        {
+            InitializeComponent();
+        }
+
         private View CriarItemBiblioteca()
         {
             var itemLayout = new StackLayout

@@ -1,0 +1,10 @@
+namespace SyviRia.Dalberio.Views.Page
+{
+    partial class AgendaProfessorPage
+    {
+        private void InitializeComponent()
+        {
+            global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(AgendaProfessorPage));
+        }
+    }
+}

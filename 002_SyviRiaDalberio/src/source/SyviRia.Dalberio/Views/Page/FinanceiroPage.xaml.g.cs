@@ -1,0 +1,23 @@
+namespace SyviRia.Dalberio.Views.Page
+{
+    partial class FinanceiroPage
+    {
+        private global::SyviRia.Dalberio.Views.Page.BaseContentView viewExtratoFinanceiro;
+        private global::Xamarin.Forms.ContentView viewProximoVencimento;
+        private global::Xamarin.Forms.ListView lvBoletosVencidos;
+        private global::Xamarin.Forms.ListView lvBoletosPagos;
+
+        private void InitializeComponent()
+        {
+            global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(FinanceiroPage));
+            viewExtratoFinanceiro = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::SyviRia.Dalberio.Views.Page.BaseContentView>(this, "viewExtratoFinanceiro");
+            viewProximoVencimento = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.ContentView>(this, "viewProximoVencimento");
+            lvBoletosVencidos = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.ListView>(this, "lvBoletosVencidos");
+            lvBoletosPagos = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.ListView>(this, "lvBoletosPagos");
+
+            viewProximoVencimento.Content = (global::Xamarin.Forms.View)LoadProximoVencimentoTemplate();
+            lvBoletosVencidos.ItemTemplate = CreateBoletosVencidosTemplate();
+            lvBoletosPagos.ItemTemplate = new global::Xamarin.Forms.DataTemplate(CriarItemCellBoletosPagos);
+        }
+    }
+}
