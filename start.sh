@@ -11,7 +11,7 @@ if [ -f stubs/Server/Server.csproj ]; then
 	trap 'kill $server 2>/dev/null' EXIT
 fi
 if [ -f example/example.csproj ]; then
-	dotnet run --no-build --project example -- "http://127.0.0.1:$port"
+	dotnet run --no-build --project example
 else
 	wait
 fi

@@ -177,6 +177,9 @@ namespace SyviRia.Dalberio.Model.DTO
         public string CodColigada { get; set; }
         public string CodFilial { get; set; }
         public string CodTipoCurso { get; set; }
+        public string Guid { get; set; }
+        public string Mensagem { get; set; }
+        public bool Anexo { get; set; }
     }
 
     /// <summary>

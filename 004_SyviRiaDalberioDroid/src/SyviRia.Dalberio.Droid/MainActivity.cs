@@ -47,7 +47,8 @@ namespace SyviRia.Dalberio.Droid
 
         public override Xamarin.Forms.Application CreateApplication()
         {
-            return new App();
+            new Cst.CustomEduDependencyRegister().Initialize();
+            return new Cst.CustomApp();
         }
 
         public override void ApplyGlobalLoaders(Bundle bundle)

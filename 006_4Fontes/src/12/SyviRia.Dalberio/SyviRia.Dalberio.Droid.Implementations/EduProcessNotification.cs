@@ -22,7 +22,7 @@ using SyviRia.Dalberio.Model.EntityModel.Interface;
 using SyviRia.Dalberio.ViewModel;
 using SyviRia.Dalberio.ViewModel.Interface;
 using SyviRia.Lib.Xamarin;
-using SyviRia.Lib.Xamarin.Common;
+using DependencyService = SyviRia.Lib.Xamarin.Common.DependencyService;
 using SyviRia.Lib.Xamarin.Droid;
 using SyviRia.Lib.Xamarin.Forms.View.Pages;
 using SyviRia.Lib.Xamarin.Localization;
@@ -38,7 +38,7 @@ namespace SyviRia.Dalberio.Droid.Implementations
 	{
 		private readonly string TAG = "EDULOG_EduProcessNotification";
 
-		private Service _service;
+		private Android.App.Service _service;
 		private IDalbeRioSettings _eduSettings;
 		private IDalbeRioSettings_Android _eduAndroidSettings;
 
@@ -50,7 +50,7 @@ namespace SyviRia.Dalberio.Droid.Implementations
 		{
 		}
 
-		public void ProcessaNotificacao(string messageData, string badgeData, Service service)
+		public void ProcessaNotificacao(string messageData, string badgeData, Android.App.Service service)
 		{
 			_service = service;
 
@@ -58,7 +58,7 @@ namespace SyviRia.Dalberio.Droid.Implementations
 			{
 				if (MainActivity.instance == null)
 				{
-					new EduDependencyRegister().Initialize();
+					new Cst.CustomEduDependencyRegister().Initialize();
 					new EduDependencyRegistrer_Android().Register();
 
 					_eduSettings = DependencyService.SOLRITRADependencyResolver.Container.GetService<IDalbeRioSettings>();

@@ -20,7 +20,7 @@ namespace SyviRia.Dalberio.Droid.Implementations
             if (idNotfy != null)
             {
                 if (MainActivity.instance == null)
-                    new EduDependencyRegister().Initialize();
+                    new Cst.CustomEduDependencyRegister().Initialize();
 
                 var settings = SOLRITRADependencyResolver.Container.GetService<IDalbeRioSettings>();
                 int idNotifyInt = 0;

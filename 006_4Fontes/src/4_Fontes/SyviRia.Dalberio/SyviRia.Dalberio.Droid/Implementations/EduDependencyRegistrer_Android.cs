@@ -18,7 +18,7 @@ namespace SyviRia.Dalberio.Droid.Implementations
         /// </summary>
         public virtual void Register()
         {
-            SOLRITRAInject<IDalbeRioSettings_Android, DalbeRioSettings_Android>(CicloVidaEnum.Singleton);
+            SOLRITRAInject<IDalbeRioSettings_Android, DalbeRioSettings_Android>(CicloVidaEnum.Single);
             SOLRITRAInject<IDalbeRioPush, DalbeRioPush_Android>();
             SOLRITRAInject<IFingerPrintSDK, FingerPrintSDK>();
             SOLRITRAInject<IEduTrackingAthorization, EduTrackingAthorization_Android>();
@@ -28,7 +28,7 @@ namespace SyviRia.Dalberio.Droid.Implementations
             SOLRITRADependencyResolver.Container.UnityInjection(container);
         }
 
-        protected virtual void SOLRITRAInject<T1, T2>(CicloVidaEnum cicloVida = CicloVidaEnum.NewInstance) where T2 : class, T1, new()
+        protected virtual void SOLRITRAInject<T1, T2>(CicloVidaEnum cicloVida = CicloVidaEnum.New) where T2 : class, T1, new()
         {
             dependencies.Add(new SOLRITRADependencyObject(typeof(T1), typeof(T2), cicloVida, false));
         }
