@@ -14,6 +14,8 @@ namespace SyviRia.Lib.Xamarin.Helpers
         private static readonly JsonSerializerSettings ReadSettings = new JsonSerializerSettings { DateParseHandling = DateParseHandling.None };
 
         private readonly string _filePath;
+
+        public string FilePath => _filePath;
         private readonly Dictionary<string, string> _values;
 
         public SOLRITRAAppSettings(string filePath)

@@ -9,10 +9,19 @@ namespace SyviRia.Lib.Xamarin.Helpers
     /// </summary>
     public class SOLRITRASettings : IRMSSettings
     {
-        private static readonly Lazy<SOLRITRAAppSettings> _appSettings = new Lazy<SOLRITRAAppSettings>(() =>
-            new SOLRITRAAppSettings(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "SOLRITRASettings.json")));
+        private static SOLRITRAAppSettings _appSettings;
 
-        protected static SOLRITRAAppSettings AppSettings => _appSettings.Value;
+        /// <summary>O arquivo de configurações na pasta de dados da aplicação.</summary>
+        protected static SOLRITRAAppSettings AppSettings
+        {
+            get
+            {
+                string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "SOLRITRASettings.json");
+                if (_appSettings?.FilePath != path)
+                    _appSettings = new SOLRITRAAppSettings(path);
+                return _appSettings;
+            }
+        }
 
         public SOLRITRAOAuthUser FacebookUser
         {

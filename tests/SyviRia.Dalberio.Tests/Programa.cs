@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using SyviRia.Dalberio.ViewModel;
+using SyviRia.Dalberio.ViewModel.Interface;
 using Application = Xamarin.Forms.Application;
 using Android.Runtime;
 using Microsoft.AspNetCore.Builder;
@@ -41,6 +44,55 @@ namespace SyviRia.Dalberio.Tests
 			var application = new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
 			application.OnCreate();
 			application.StartActivity(application.PackageManager.GetLaunchIntentForPackage(application.PackageName));
+		}
+
+		/// <summary>Waits (10 s at most) until <paramref name="condicao"/> holds: the app's commands run asynchronously.</summary>
+		public static void Esperar(Func<bool> condicao, string oQue = "the expected screen")
+		{
+			bool feito = condicao();
+			for (int i = 0; i < 200 && !feito; i++)
+			{
+				Thread.Sleep(50);
+				feito = condicao();
+			}
+			Assert.True(feito, "waited in vain for " + oQue);
+		}
+
+		/// <summary>Waits for the next alert on screen and takes it; the caller answers it (SetResult).</summary>
+		public static AlertArguments Alerta()
+		{
+			object dialog = null;
+			Esperar(() => Dialogs.Pending.TryDequeue(out dialog), "an alert");
+			return Assert.IsType<AlertArguments>(dialog);
+		}
+
+		/// <summary>As a user: double-taps the logo, types the host and GUID of the in-process server, saves and accepts.</summary>
+		public static void Configurar(string guid = Guid)
+		{
+			var login = (LoginViewModel)Tela.BindingContext;
+			login.ConfigCommand.Execute(null);
+			Esperar(() => Tela.BindingContext is ConfigViewModel);
+			var config = (ConfigViewModel)Tela.BindingContext;
+			config.Host = Servidor;
+			config.GUID = guid;
+			config.SaveCommand.Execute(null);
+			Alerta().SetResult(true);
+		}
+
+		/// <summary>As a user on a new device: points the app at the server, then logs in; the tabs show.</summary>
+		public static void Entrar(string usuario, string senha)
+		{
+			Iniciar();
+			Configurar();
+			var instituicao = Alerta();
+			instituicao.SetResult(true);
+			Esperar(() => Tela.BindingContext is ILoginViewModel);
+			var login = (LoginViewModel)Tela.BindingContext;
+			login.UsuarioLogin.CodUsuario = usuario;
+			login.UsuarioLogin.Senha = senha;
+			login.LoginCommand.Execute(null);
+			Esperar(() => !(Tela.BindingContext is ILoginViewModel), "the login to close");
+			
 		}
 
 		/// <summary>The page the user sees: the top of the modal stack, else the current page of the navigation.</summary>

@@ -17,7 +17,7 @@ namespace SyviRia.Dalberio.Helpers.Converter
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            var agendaAcao = (AgendaTipoAcao)value;
+            if (!(value is AgendaTipoAcao agendaAcao)) return null;
 
             switch (agendaAcao)
             {
