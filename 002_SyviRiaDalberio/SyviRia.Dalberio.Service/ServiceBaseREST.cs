@@ -172,7 +172,7 @@ namespace SyviRia.Dalberio.Service
                 campos["password"] = usuario.Senha;
             }
 
-            var request = new HttpRequestMessage(HttpMethod.Post, Url(BaseAddress, RotaToken, null)) { Content = new FormUrlEncodedContent(campos) };
+            var request = new HttpRequestMessage(HttpMethod.Post, Url(EnderecoToken(), RotaToken, null)) { Content = new FormUrlEncodedContent(campos) };
             using (var cts = new CancellationTokenSource(TimeSpan.FromSeconds(TimeoutPadraoSegundos)))
             using (var response = await Client.SendAsync(request, cts.Token))
             {
@@ -252,11 +252,14 @@ namespace SyviRia.Dalberio.Service
             if (dto.TokenJwt == null)
                 dto.TokenJwt = new TokenJwtDTO();
 
-            if (usuario != null && dto.TokenJwt.UsarTokenJwt && !dto.TokenJwt.IsValidToken && !string.IsNullOrWhiteSpace(BaseAddress))
+            // Token pedido pelo serviço, ou sessão sem senha (Google/Facebook) com o token vencido: gera ou renova.
+            bool semSenha = string.IsNullOrEmpty(dto.Senha);
+            bool renova = !string.IsNullOrWhiteSpace(dto.TokenJwt.refresh_token);
+            if ((dto.TokenJwt.UsarTokenJwt || (semSenha && renova)) && !dto.TokenJwt.IsValidToken && !string.IsNullOrWhiteSpace(EnderecoToken()))
             {
                 try
                 {
-                    await GeraTokenJwt(dto, !string.IsNullOrWhiteSpace(dto.TokenJwt.refresh_token));
+                    await GeraTokenJwt(dto, renova);
                 }
                 catch (Exception)
                 {
@@ -286,6 +289,16 @@ namespace SyviRia.Dalberio.Service
                 CodInstituicao = usuario.CodInstituicao,
                 TokenJwt = usuario.TokenJwt ?? new TokenJwtDTO()
             };
+        }
+
+        /// <summary>
+        /// Endereço do REST RM da instituição, que emite o token (api/connect/token): Parametros.UrlEducaMobile,
+        /// ou o endereço do serviço.
+        /// </summary>
+        private string EnderecoToken()
+        {
+            string url = SOLRITRADependencyResolver.Container.GetService<IDalbeRioSettings>()?.Parametros?.UrlEducaMobile;
+            return string.IsNullOrWhiteSpace(url) ? BaseAddress : url;
         }
 
         private string EnderecoBase(SocialLoginDTO usuario, eApiVersion apiVersion)

@@ -342,7 +342,7 @@ namespace SyviRia.Dalberio.ViewModel
                     }
                     break;
                 case MenuEnum.Financeiro:
-                    if (settings.Parametrizacao?.Educacional?.HabilitarFinanceiroDalbeRio == true)
+                    if (settings.Parametrizacao?.Educacional?.HabilitarFinanceiroDalbeRio == true && settings.MenuPermitido == nameof(MenuEnum.Financeiro))
                     {
                         tipo = typeof(IFinanceiroViewModel);
                         icone = SOLRITRALabelIcons.Financeiro;
@@ -461,8 +461,7 @@ namespace SyviRia.Dalberio.ViewModel
                 aba.AfterBinding();
             }
 
-            if (aba.EnableOnAppearing())
-                aba.OnAppearing();
+            aba.OnAppearing(); // EnableOnAppearing decide só a volta ao aplicativo (App.OnResume)
 
             var academico = aba as IAcademicoViewModel;
             IsVisibleAcademico = academico != null;
@@ -660,6 +659,16 @@ namespace SyviRia.Dalberio.ViewModel
                     var parametrizacao = await container.GetService<IParametrizacaoService>().GetParametrizacao(url, config.GUID);
                     if (parametrizacao != null)
                         settings.Parametrizacao = parametrizacao;
+                });
+
+            if (execPermissoes || execParametrizacao)
+                await Executa(async () =>
+                {
+                    var financeiro = container.GetService<IEduFinanceiroService>();
+                    financeiro.InitService(url);
+                    var educacional = settings.Parametrizacao?.Educacional;
+                    bool permitido = await financeiro.PermissaoValidaMenuPagamento(LoginVM.GetUsuarioLogadoDTO(), educacional?.HabilitarFinanceiroDalbeRio == true, educacional?.VerificarPermissaoPayExtratoFinanceiro == true);
+                    settings.MenuPermitido = permitido ? nameof(MenuEnum.Financeiro) : string.Empty;
                 });
 
             if (execMenuContextoApp)

@@ -55,11 +55,7 @@ namespace SyviRia.Dalberio.ViewModel
         public BannerDTO Banner { get; set; }
 
         public ICommand BannerTapCommand => new Command(banner =>
-        {
-            var link = (banner as BannerDTO ?? Banner)?.Link;
-            if (!string.IsNullOrWhiteSpace(link))
-                Device.OpenUri(new Uri(link));
-        });
+            TimelineV2ViewModel.AbreLinkBanner((banner as BannerDTO ?? Banner)?.Link));
     }
 
     /// <summary>

@@ -103,12 +103,7 @@ namespace SyviRia.Dalberio.ViewModel
 
         public ICommand LoadMoreCommand => new Command(() => CarregaPagina(Mensagens.Count));
 
-        public ICommand BannerClickedCommand => new Command(banner =>
-        {
-            var link = (banner as BannerDTO)?.Link;
-            if (!string.IsNullOrWhiteSpace(link))
-                Device.OpenUri(new Uri(link));
-        });
+        public ICommand BannerClickedCommand => new Command(banner => AbreLinkBanner((banner as BannerDTO)?.Link));
 
         public ICommand FiltrarCommand => new Command(async () =>
             await PageContext.PushAsync<ITimelineFiltroV2Page, ITimelineFiltroV2ViewModel>(vm => vm.FiltroSelecionado = _filtro));
@@ -142,6 +137,18 @@ namespace SyviRia.Dalberio.ViewModel
         {
             ListaVazia = Mensagens == null || Mensagens.Count == 0;
             FiltroAtivo = _filtro != null;
+        }
+
+        /// <summary>Contador da aba: notificações não lidas do usuário e dependentes.</summary>
+        private void AtualizaBadge()
+        {
+            var usuarios = (Settings.Dependentes ?? new List<Model.EntityModel.Interface.IUsuario>()).Select(d => d.CodUsuario).ToList();
+            if (Settings.Usuario != null)
+                usuarios.Add(Settings.Usuario.CodUsuario);
+
+            Badge = SOLRITRADependencyResolver.Container.GetService<IMensagemNotifDataAccess>()
+                .GetMensagens(Config.GUID, usuarios, 0, 0)
+                .Count(m => !m.MensagemLida && (m.DataExpiracao == null || m.DataExpiracao >= DateTimeOffset.Now.Date));
         }
 
         #endregion
@@ -372,6 +379,7 @@ namespace SyviRia.Dalberio.ViewModel
 
             Mensagens = new ObservableCollection<TimelineV2Item>();
             CarregaPagina(0);
+            AtualizaBadge();
         }
 
         private void CarregaPagina(int inicio)
@@ -514,6 +522,21 @@ namespace SyviRia.Dalberio.ViewModel
             };
         }
 
+        /// <summary>
+        /// Abre o link do banner: endereço completo no navegador; caminho relativo (ação do portal, como "Home/Index")
+        /// na área acadêmica, como a ação de uma notificação.
+        /// </summary>
+        public static void AbreLinkBanner(string link)
+        {
+            if (string.IsNullOrWhiteSpace(link))
+                return;
+
+            if (Uri.TryCreate(link.Trim(), UriKind.Absolute, out var uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+                Device.OpenUri(uri);
+            else
+                SOLRITRADependencyResolver.Container.GetService<IRootTabViewModel>()?.NavigateAcademicoCommand.Execute(link.Trim());
+        }
+
         public void SetFiltroAvancado(FiltroTimeline filtro)
         {
             _filtro = filtro;
@@ -531,6 +554,12 @@ namespace SyviRia.Dalberio.ViewModel
         {
             if (mensagemIndividual == null)
                 return;
+
+            // A notificação vinda do push traz só parte dos campos: vale a cópia completa guardada no aparelho.
+            var local = string.IsNullOrWhiteSpace(mensagemIndividual.Id) ? null
+                : SOLRITRADependencyResolver.Container.GetService<IMensagemNotifDataAccess>().GetByIdCloud(mensagemIndividual.Id);
+            if (local != null && !local.Deleted)
+                mensagemIndividual = ParaMensagemIndividual(local);
 
             var vm = SOLRITRADependencyResolver.Container.GetService<IMensagemIndividualViewModel>();
             vm.Mensagem = mensagemIndividual;
@@ -606,6 +635,8 @@ namespace SyviRia.Dalberio.ViewModel
                 mensagem.MensagemLida = true;
                 dataAccess.Save(mensagem);
             }
+
+            AtualizaBadge();
 
             var item = Mensagens.FirstOrDefault(m => m.Id == id);
             if (item == null)

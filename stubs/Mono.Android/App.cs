@@ -98,6 +98,14 @@ namespace Android.Runtime
 			if (previous != null && previous.state == 1 && Activities.Contains(previous)) { previous.state = 0; previous.CallOnStop(); }
 		}
 
+		/// <summary>The user presses Home: the app's visible activity pauses and stops, the app goes to the background.</summary>
+		public static void Home() => Post(() =>
+		{
+			var top = Activities.LastOrDefault();
+			if (top?.state == 2) { top.state = 1; top.CallOnPause(); }
+			if (top?.state == 1) { top.state = 0; top.CallOnStop(); }
+		});
+
 		static void Resume(Activity activity)
 		{
 			if (activity.state == 0) { activity.state = 1; activity.CallOnStart(); }

@@ -30,12 +30,6 @@ namespace AndroidX.AppCompat.App
 	}
 }
 
-namespace AndroidX.DrawerLayout.Widget
-{
-	// Imported by the head's MainActivity, which uses none of its types.
-	static class DrawerLayoutNamespace { }
-}
-
 namespace AndroidX.Core.App
 {
 	public class NotificationCompat

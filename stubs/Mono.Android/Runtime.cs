@@ -350,9 +350,3 @@ namespace Java.IO
 		public bool SetReadable(bool readable) => Exists();
 	}
 }
-
-namespace Java.Interop
-{
-	// The generated binding imports this namespace but calls JNI in the classic JNIEnv style: none of its types is used.
-	static class InteropNamespace { }
-}

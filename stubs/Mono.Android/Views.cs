@@ -376,9 +376,3 @@ namespace Android.Text.Util
 	[Flags]
 	public enum MatchOptions { WebUrls = 1 }
 }
-
-namespace Android.Views.Animations
-{
-	// Imported by a renderer that uses none of its types.
-	static class AnimationsNamespace { }
-}

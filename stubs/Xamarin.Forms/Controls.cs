@@ -478,16 +478,17 @@ namespace Xamarin.Forms
 		public event EventHandler<EvalRequested> EvalRequested;
 		public event EvaluateJavaScriptDelegate EvaluateJavaScriptRequested;
 
-		/// <summary>A navigation starts (new Source, a tapped link, GoBack): unless a Navigating handler cancels it, the page is shown and Navigated follows.</summary>
+		/// <summary>A navigation starts (new Source, a tapped link, GoBack): unless a Navigating handler cancels it or loads another Source, the page is shown and Navigated follows.</summary>
 		public void SendNavigating(WebNavigatingEventArgs args)
 		{
+			var antes = Source;
 			Navigating?.Invoke(this, args);
-			if (args.Cancel) return;
+			if (args.Cancel || !ReferenceEquals(Source, antes)) return;
 			var target = args.Source ?? new UrlWebViewSource { Url = args.Url };
 			if (args.NavigationEvent == WebNavigationEvent.Back) _back.RemoveAt(_back.Count - 1);
 			else if (args.NavigationEvent == WebNavigationEvent.NewPage && _current != null) _back.Add(_current);
 			_current = target;
-			_moving = true; Source = target; _moving = false;
+			_moving = true; SetLocal(SourceProperty, target, true); _moving = false; // as the renderer sets it: the Source binding stays
 			SetValue(CanGoBackPropertyKey, _back.Count > 0);
 			SendNavigated(new WebNavigatedEventArgs(args.NavigationEvent, target, args.Url, WebNavigationResult.Success));
 		}

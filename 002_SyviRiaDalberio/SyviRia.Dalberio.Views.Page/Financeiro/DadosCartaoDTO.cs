@@ -1,5 +1,6 @@
 using SyviRia.Dalberio.Model.DTO;
 using SyviRia.Lib.Xamarin.Localization;
+using SyviRia.Lib.Xamarin.Model;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -51,9 +52,14 @@ namespace SyviRia.Dalberio.Views.Page.Financeiro
 
     /// <summary>
     /// Dados do cartão e do pagamento que passam de página em página no fluxo de pagamento por cartão
+    /// (avisa as páginas quando a carteira, as parcelas ou o pagamento automático mudam)
     /// </summary>
-    public class DadosCartaoDTO
+    public class DadosCartaoDTO : SOLRITRANotifyObject
     {
+        private ObservableCollection<DigitalWalletDto> _listaCarteiraDigital = new ObservableCollection<DigitalWalletDto>();
+        private int _numeroParcelas;
+        private bool _habilitarPagamentoAutomatico;
+
         public FuncaoPaginaDadosCartaoEnum FuncaoPagina { get; set; }
         public string TituloPagina { get; set; }
         public bool HabilitaPagamento { get; set; } = true;
@@ -61,19 +67,32 @@ namespace SyviRia.Dalberio.Views.Page.Financeiro
         public BoletoItem BoletoSelecionado { get; set; }
         public List<BankBilletDto> BankBilletList { get; set; } = new List<BankBilletDto>();
         public decimal ValorLiquidoBoleto { get; set; }
+        public decimal ValorDasParcelas => NumeroParcelas > 1 ? Math.Round(ValorLiquidoBoleto / NumeroParcelas, 2) : ValorLiquidoBoleto;
         public string Amount { get; set; }
         public int MaxNumberInstallments { get; set; }
-        public int NumeroParcelas { get; set; }
+        public int NumeroParcelas
+        {
+            get => _numeroParcelas;
+            set { _numeroParcelas = value; RaisePropertyChanged(nameof(NumeroParcelas)); RaisePropertyChanged(nameof(ValorDasParcelas)); }
+        }
         public string PaymentType { get; set; }
         public string ProductDescription { get; set; }
         public DateTime DataVencimento { get; set; }
         public byte[] ImagemUsuario { get; set; }
 
-        public ObservableCollection<DigitalWalletDto> ListaCarteiraDigital { get; set; } = new ObservableCollection<DigitalWalletDto>();
+        public ObservableCollection<DigitalWalletDto> ListaCarteiraDigital
+        {
+            get => _listaCarteiraDigital;
+            set { _listaCarteiraDigital = value; RaisePropertyChanged(nameof(ListaCarteiraDigital)); }
+        }
         public int? DigitalWalletCode { get; set; }
         public bool? SaveCard { get; set; }
         public bool EscolheuPagamentoAutomatico { get; set; }
-        public bool HabilitarPagamentoAutomatico { get; set; }
+        public bool HabilitarPagamentoAutomatico
+        {
+            get => _habilitarPagamentoAutomatico;
+            set { _habilitarPagamentoAutomatico = value; RaisePropertyChanged(nameof(HabilitarPagamentoAutomatico)); }
+        }
         public bool HabilitarPagamentoAutomaticoEnabled => HabilitaPagamento && FuncaoPagina != FuncaoPaginaDadosCartaoEnum.Incluir;
 
         public CardFlagEnum CardFlag { get; set; }

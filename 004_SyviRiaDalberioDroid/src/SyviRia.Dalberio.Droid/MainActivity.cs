@@ -10,7 +10,6 @@ using Xamarin.Forms.Platform.Android;
 using AndroidX.AppCompat.Widget;
 using Android.Views;
 using AndroidX.AppCompat.App;
-using AndroidX.DrawerLayout.Widget;
 using Android.Text;
 using Java.Lang;
 using Android.Text.Style;

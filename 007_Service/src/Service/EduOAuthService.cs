@@ -28,7 +28,7 @@ namespace SyviRia.Dalberio.Service
                     switch (tipoProvedor)
                     {
                         case RMSOAuthTypeEnum.Google:
-                            url = "https://accounts.google.com/o/oauth2/revoke";
+                            url = Common.DalberioConstants.UrlInstituicao(Common.DalberioConstants.GOOGLE_SIGNIN_PATH + "o/oauth2/revoke");
                             break;
                     }
 

@@ -138,9 +138,9 @@ namespace SyviRia.Dalberio.Views.Page
             Resources.Add("ButtonFloatStyle", buttonFloatStyle);
 
             // Data templates
-            Resources.Add("GrupoMensagemDataTemplate", new DataTemplate(CreateGrupoMensagemTemplate));
-            Resources.Add("GrupoPeriodoDataTemplate", new DataTemplate(CreateGrupoPeriodoTemplate));
-            Resources.Add("GrupoCategoriaDataTemplate", new DataTemplate(CreateGrupoCategoriaTemplate));
+            Resources.Add("GrupoMensagemDataTemplate", CriarTemplateFiltro());
+            Resources.Add("GrupoPeriodoDataTemplate", CriarTemplateFiltro());
+            Resources.Add("GrupoCategoriaDataTemplate", new DataTemplate(LoadDataTemplate));
 
             // Layout
             grid = new Grid { Margin = new OnIdiom<Thickness> { Phone = new Thickness(10, 10, 10, 0), Tablet = new Thickness(20, 20, 20, 0) } };

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Android.Runtime;
-using Java.Interop;
 using static Com.Threatmetrix.TrustDefender.RL.TMXStrongAuth;
 
 namespace Com.Threatmetrix.TrustDefender.RL

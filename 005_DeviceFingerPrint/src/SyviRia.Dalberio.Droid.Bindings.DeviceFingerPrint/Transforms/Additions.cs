@@ -1,5 +1,4 @@
 using System;
-using Java.Interop;
 using Android.Runtime;
 using System.Runtime.CompilerServices;
 using Java.Util.Concurrent;

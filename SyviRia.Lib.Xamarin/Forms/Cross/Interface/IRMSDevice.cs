@@ -7,7 +7,7 @@ namespace SyviRia.Lib.Xamarin.Forms.Cross.Interface
     {
         string IdentifierID { get; }
         string VersionApp { get; }
-        string SaveFile(string baseDirectory, byte[] file, string fileName, string barTintHexColor, string backHexColor, bool openFile = true, bool returnFullPath = true);
+        string SaveFile(string baseDirectory, byte[] file, string fileName, string barTintHexColor, string backHexColor, bool openFile = true, bool returnFullPath = false);
         void HideKeyboard();
         void CopyTextToClipBobard(string text);
         string GetPackageName();

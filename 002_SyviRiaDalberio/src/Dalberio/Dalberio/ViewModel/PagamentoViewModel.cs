@@ -289,6 +289,7 @@ namespace SyviRia.Dalberio.ViewModel
 
                     RaisePropertyChanged(nameof(PaymentWithCardEnabled));
                     RaisePropertyChanged(nameof(PaymentWithBarCodeEnabled));
+                    RaisePropertyChanged(nameof(DadosCartao));
                 }
             }
             catch (Exception e)

@@ -72,7 +72,7 @@ namespace SyviRia.Dalberio.Views.Page
 
         protected override bool OnBackButtonPressed()
         {
-            var model = BindingContext as IMsgPessoalPainelViewModel;
+            var model = (BindingContext as IRootTabViewModel)?.SelectedMenu as IMsgPessoalPainelViewModel;
 
             if (model != null && model.IsItemSelected)
             {

@@ -5,7 +5,6 @@ using SyviRia.Lib.Xamarin.Forms.View.Controls;
 using Android.Graphics;
 using Android.Content;
 using Android.Util;
-using Android.Views.Animations;
 using Android.Views;
 using Android.Widget;
 using SyviRia.Lib.Xamarin.Droid.Helpers;

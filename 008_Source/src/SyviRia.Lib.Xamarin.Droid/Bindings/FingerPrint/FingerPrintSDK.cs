@@ -5,13 +5,11 @@ using SyviRia.Lib.Xamarin.Bindings.FingerPrint;
 namespace SyviRia.Lib.Xamarin.Droid.Bindings.FingerPrint
 {
     /// <summary>
-    /// Impressão digital do aparelho (ThreatMetrix) para o antifraude da Cybersource.
+    /// Impressão digital do aparelho (ThreatMetrix) para o antifraude da Cybersource. O org id de cada ambiente
+    /// vem da configuração do aparelho: THREATMETRIX_ORG_ID_PRODUCAO e THREATMETRIX_ORG_ID_TESTE.
     /// </summary>
     public class FingerPrintSDK : IFingerPrintSDK
     {
-        const string ORG_ID_PRODUCAO = "k8vif92e";
-        const string ORG_ID_TESTE = "1snn5n9w";
-
         /// <summary>
         /// Cria o id de sessão, perfila o aparelho com ele e o devolve para ser enviado com o pagamento.
         /// </summary>
@@ -23,7 +21,8 @@ namespace SyviRia.Lib.Xamarin.Droid.Bindings.FingerPrint
 
             if (trustDefender != null)
             {
-                trustDefender.Init(Android.App.Application.Context, ambienteProducao ? ORG_ID_PRODUCAO : ORG_ID_TESTE);
+                trustDefender.Init(Android.App.Application.Context,
+                    Environment.GetEnvironmentVariable(ambienteProducao ? "THREATMETRIX_ORG_ID_PRODUCAO" : "THREATMETRIX_ORG_ID_TESTE"));
                 trustDefender.DoProfileRequest(sessionId, null);
             }
 

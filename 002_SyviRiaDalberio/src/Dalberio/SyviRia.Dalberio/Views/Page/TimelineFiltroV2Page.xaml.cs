@@ -157,14 +157,6 @@ namespace SyviRia.Dalberio.Views.Page
         {
             return (global::Xamarin.Forms.Style)ObterRecurso(chave);
         }
-
-        private object ObterRecurso(string chave)
-        {
-            if (Resources != null && Resources.TryGetValue(chave, out var valor))
-                return valor;
-
-            return Application.Current.Resources[chave];
-        }
         #endregion
     }
 }

@@ -6,6 +6,7 @@ namespace SyviRia.Dalberio.Views.Page
         private global::Xamarin.Forms.ContentView viewProximoVencimento;
         private global::Xamarin.Forms.ListView lvBoletosVencidos;
         private global::Xamarin.Forms.ListView lvBoletosPagos;
+        private global::Xamarin.Forms.ListView lvBoletosAVencer;
 
         private void InitializeComponent()
         {
@@ -14,9 +15,11 @@ namespace SyviRia.Dalberio.Views.Page
             viewProximoVencimento = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.ContentView>(this, "viewProximoVencimento");
             lvBoletosVencidos = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.ListView>(this, "lvBoletosVencidos");
             lvBoletosPagos = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.ListView>(this, "lvBoletosPagos");
+            lvBoletosAVencer = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.ListView>(this, "lvBoletosAVencer");
 
             viewProximoVencimento.Content = (global::Xamarin.Forms.View)LoadProximoVencimentoTemplate();
             lvBoletosVencidos.ItemTemplate = CreateBoletosVencidosTemplate();
+            lvBoletosAVencer.ItemTemplate = CreateBoletosVencidosTemplate();
             lvBoletosPagos.ItemTemplate = new global::Xamarin.Forms.DataTemplate(CriarItemCellBoletosPagos);
         }
     }

@@ -1,6 +1,5 @@
 using Android.Runtime;
 
-using Java.Interop;
 using Java.Lang;
 
 using System;

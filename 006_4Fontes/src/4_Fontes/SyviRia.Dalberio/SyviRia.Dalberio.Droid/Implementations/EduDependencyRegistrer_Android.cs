@@ -23,6 +23,7 @@ namespace SyviRia.Dalberio.Droid.Implementations
             SOLRITRAInject<IFingerPrintSDK, FingerPrintSDK>();
             SOLRITRAInject<IEduTrackingAthorization, EduTrackingAthorization_Android>();
             SOLRITRAInject<IEduPermissionReadMediaService, EduPermissionReadMediaService_Android>();
+            SOLRITRAInject<IEduQRCodeReader, EduQRCodeReader_Android>();
 
             IUnityContainer container = SOLRITRADependencyContainerFactory.GetContainer(this.dependencies);
             SOLRITRADependencyResolver.Container.UnityInjection(container);

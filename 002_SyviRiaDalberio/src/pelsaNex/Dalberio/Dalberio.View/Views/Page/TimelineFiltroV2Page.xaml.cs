@@ -1,17 +1,12 @@
-using SyviRia.Dalberio.Common.Model;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
-using SyviRia.Lib.Xamarin.Forms.Page;
 using SyviRia.Lib.Xamarin.Forms.View.Controls;
-using SyviRia.Lib.Xamarin.Service.Localization;
-using SyviRia.Lib.Xamarin.Service.Support;
-using SyviRia.Lib.Xamarin.Utils;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace SyviRia.Dalberio.Views.Page
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    using Style = Xamarin.Forms.Style;
     public partial class TimelineFiltroV2Page : ContentPage, ITimelineFiltroV2Page, IRMSPage
     {
         private DataTemplate CriarTemplateFiltro()

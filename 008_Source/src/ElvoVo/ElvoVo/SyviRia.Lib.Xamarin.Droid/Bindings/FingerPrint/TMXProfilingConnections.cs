@@ -3,7 +3,6 @@ using Com.Threatmetrix.TrustDefender;
 using System;
 using System.Collections.Generic;
 using Java.Lang;
-using Com.Threatmetrix.TrustDefender.Internal;
 using Android.Util;
 
 namespace SyviRia.Lib.Xamarin.Droid.Bindings.FingerPrint
