@@ -50,6 +50,9 @@ namespace SyviRia.Dalberio.Common
         public const string FACEBOOK_SIGNIN_PATH = "ext/facebook/";
         public const string IP_LOOKUP_PATH = "ext/ipify";
 
+        /// <summary>Serviço de tokens de cartão da Cybersource (Flex), no Host.</summary>
+        public const string CYBERSOURCE_FLEX_TOKENS_PATH = "ext/cybersource/flex/v1/tokens";
+
         /// <summary>Páginas de política de privacidade, no Host da instituição.</summary>
         public static string PRIVACY_POLITICS => UrlInstituicao("privacidade/pt");
         public static string PRIVACY_POLITICS_INGLES => UrlInstituicao("privacidade/en");

@@ -186,16 +186,34 @@ namespace SyviRia.Dalberio.Service
             return pagamento;
         }
 
+        /// <summary>
+        /// Token do cartão na Cybersource (Flex): a chave pública vem da API educacional; o número do cartão vai
+        /// cifrado (FlexTokenUtils) ao serviço de tokens da Cybersource configurado no Host.
+        /// </summary>
         public async Task<FlexibleTokenTokenizeResponseDto> GetFlexibleToken(SocialLoginDTO usuarioLogado, DadosCartaoDTO dadosCartao)
         {
+            var chave = await LerResposta<FlexibleTokenKeysDto>(await PostFinanceiro(usuarioLogado, FinanceiroRotas.TokenFlexivel, new JObject()));
             var corpo = new JObject
             {
-                { "CardNumber", dadosCartao.CardNumber },
-                { "CardType", ((int)dadosCartao.CardType).ToString() },
-                { "ExpirationMonth", dadosCartao.ExpirationMonth.ToString() },
-                { "ExpirationYear", dadosCartao.ExpirationYear.ToString() }
+                { "keyId", chave.KeyId },
+                { "cardInfo", new JObject
+                    {
+                        { "cardNumber", FlexTokenUtils.Encrypt(dadosCartao.CardNumber, chave) },
+                        { "cardType", ((int)dadosCartao.CardFlag).ToString("000") },
+                        { "cardExpirationMonth", dadosCartao.ExpirationMonth.ToString("00") },
+                        { "cardExpirationYear", dadosCartao.ExpirationYear.ToString() }
+                    }
+                }
             };
-            return await LerResposta<FlexibleTokenTokenizeResponseDto>(await PostFinanceiro(usuarioLogado, FinanceiroRotas.TokenFlexivel, corpo));
+            using (var client = new HttpClient())
+            {
+                var resposta = await client.PostAsync(DalberioConstants.UrlInstituicao(DalberioConstants.CYBERSOURCE_FLEX_TOKENS_PATH),
+                    new StringContent(corpo.ToString(), System.Text.Encoding.UTF8, "application/json"));
+                var json = await resposta.Content.ReadAsStringAsync();
+                if (!resposta.IsSuccessStatusCode)
+                    throw new Exception(JObject.Parse(json)["responseStatus"]?["message"]?.ToString() ?? SOLRITRATranslator.Instance["SEduSemAcessoInternet"]);
+                return SOLRITRAJsonHelper<FlexibleTokenTokenizeResponseDto>.JsonToObject(json);
+            }
         }
 
         public async Task<FinancialParametersDto> ParametrosFinanceiro(SocialLoginDTO usuarioLogado, int codColigada, int codFilial)

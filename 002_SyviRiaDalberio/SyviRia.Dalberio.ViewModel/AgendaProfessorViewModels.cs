@@ -138,17 +138,14 @@ namespace SyviRia.Dalberio.ViewModel
 
         private async Task LiberarEventosAluno(AgendaParametersDTO parametros, string ra)
         {
-            var respostas = new List<RespostaAgendaDTO>();
-            var pagina = 1;
-            ItensRespostaAlunoAgendaDTO itens;
-            do
+            // Respostas do professor (eventos de destino R) ainda não liberadas, por evento.
+            var naoLiberadas = new List<(int Evento, RespostaAgendaDTO Resposta)>();
+            var eventos = await AgendaService.GetEventos(parametros, true);
+            foreach (var evento in eventos?.items ?? new List<EventoAgendaDTO>())
             {
-                itens = await AgendaService.GetRespostaTimelineProfessor(parametros, pagina++, ra);
-                respostas.AddRange(itens?.items ?? new List<RespostaAgendaDTO>());
+                var itens = await AgendaService.GetRespostaEvento(parametros, evento.scheduleCode, evento.eventCode, ra, true);
+                naoLiberadas.AddRange((itens?.items ?? new List<RespostaAgendaDTO>()).Where(r => r.Released != "S").Select(r => (evento.eventCode, r)));
             }
-            while (itens != null && itens.hasNext);
-
-            var naoLiberadas = respostas.Where(r => r.Released != "S" && r.StudentCode == ra).ToList();
             if (naoLiberadas.Count == 0)
                 return;
 
@@ -159,7 +156,7 @@ namespace SyviRia.Dalberio.ViewModel
                 ScheduleCode = parametros.CodAgenda,
                 RegisterDate = DateTime.Now,
                 DisciplineClass = new List<DisciplineClass> { new DisciplineClass { DisciplineClassCode = parametros.IdTurmaDisc, Students = new List<string> { ra } } },
-                Events = naoLiberadas.GroupBy(r => r.EventCode).Select(g => new EventoAgendaBatchDTO
+                Events = naoLiberadas.GroupBy(r => r.Evento, r => r.Resposta).Select(g => new EventoAgendaBatchDTO
                 {
                     EventCode = g.Key,
                     Actions = g.Select(r => new AcaoEventoBatchDTO { ActionCode = r.ActionCode, Code = r.Code, Released = "S", Read = r.Read ?? "N" }).ToList()
@@ -318,6 +315,11 @@ namespace SyviRia.Dalberio.ViewModel
 
         public IAgendaEventoViewModel AgendaEventoViewModel { get; }
 
+        /// <summary>Recados dos responsáveis do aluno escolhido (com a permissão de vê-los).</summary>
+        public IAgendaTimelineViewModel AgendaTimelineViewModel { get; }
+
+        public bool RecadosIsVisible => (AgendaPermissoes?.IsAcessoVisualizarRecadoDoResp ?? false) && Alunos?.Count == 1;
+
         public ICommand SalvarCommand => _salvarCommand ?? (_salvarCommand = new Command(async () => await Salvar(false)));
 
         public ICommand LiberarCommand => _liberarCommand ?? (_liberarCommand = new Command(async () => await Salvar(true)));
@@ -325,6 +327,8 @@ namespace SyviRia.Dalberio.ViewModel
         public AgendaProfessorViewModel()
         {
             AgendaEventoViewModel = SOLRITRADependencyResolver.Container.GetService<IAgendaEventoViewModel>();
+            AgendaTimelineViewModel = SOLRITRADependencyResolver.Container.GetService<IAgendaTimelineViewModel>();
+            AgendaTimelineViewModel.UserIsTeacher = true;
         }
 
         public override async void BeforeBinding()
@@ -341,6 +345,16 @@ namespace SyviRia.Dalberio.ViewModel
             {
                 var eventos = await AgendaEventoViewModel.GetEventosAgenda();
                 AgendaEventoViewModel.EventosAgenda = new ObservableCollection<AgendaEventoItem>(eventos);
+
+                RaisePropertyChanged(nameof(RecadosIsVisible));
+                if (RecadosIsVisible)
+                {
+                    AgendaTimelineViewModel.RAFiltroProfessor = Alunos[0].RA;
+                    var recados = await AgendaTimelineViewModel.GetRespostasAgenda(AgendaParametersDTO);
+                    AgendaTimelineViewModel.IsEmptyAgenda = recados.EventosAgenda.Count == 0;
+                    AgendaTimelineViewModel.AgendaItem = recados;
+                    await AgendaTimelineViewModel.SalvarEventosComoLido(AgendaParametersDTO, recados.EventosAgenda);
+                }
             }
             catch (Exception ex)
             {
@@ -374,7 +388,8 @@ namespace SyviRia.Dalberio.ViewModel
                     var resposta = AgendaEventoViewModel.GetRespostaAgendaDTOConverter(eventos, Alunos.Count > 1, Alunos);
                     foreach (var acao in resposta.Events.SelectMany(e => e.Actions))
                     {
-                        acao.Released = liberar ? "S" : "N";
+                        if (liberar)
+                            acao.Released = "S";
                         if (Alunos.Count > 1)
                             acao.Code = 0;
                     }

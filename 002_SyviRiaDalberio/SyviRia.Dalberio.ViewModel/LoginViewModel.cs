@@ -121,6 +121,14 @@ namespace SyviRia.Dalberio.ViewModel
             }
         }
 
+        /// <summary>De volta ao login (configuração ou "Meus GUIDs" fechados): mostra a instituição e o tema atuais.</summary>
+        public override void OnAppearing()
+        {
+            base.OnAppearing();
+            AtualizaTela();
+            RootTabViewModel.RefreshNavigationBar?.Invoke(MenuTextColor, MenuBackGroundColor);
+        }
+
         /// <summary>Avisa a tela da instituição, do tema e das opções de login.</summary>
         protected void AtualizaTela()
         {
@@ -351,9 +359,9 @@ namespace SyviRia.Dalberio.ViewModel
                 GuardaSessao(retorno.Content, login);
                 retorno.Content[0] = GetUsuarioLogadoDTO();
             }
-            else
+            else if (retorno.StatusCode == System.Net.HttpStatusCode.Unauthorized || retorno.StatusCode == System.Net.HttpStatusCode.Forbidden)
             {
-                Settings.UserAccessExpired = true;
+                Settings.UserAccessExpired = true; // recusado pelo servidor (sem rede a sessão continua)
             }
 
             return retorno;
@@ -452,6 +460,7 @@ namespace SyviRia.Dalberio.ViewModel
             }
 
             var configViewModel = SOLRITRADependencyResolver.Container.GetService<IConfigViewModel>();
+            ((Lib.Xamarin.Forms.Cross.Base.SOLRITRAViewModelBase)configViewModel).PageContext = PageContext; // o aviso da instituição aparece sobre o login
             var configAtual = Config;
             await configViewModel.ChangeContext(partes[0].Trim(), partes[1].Trim(),
                 configAtual.HoraInicioExecucaoServicoBackground, configAtual.InterValoExecucaoBackground);

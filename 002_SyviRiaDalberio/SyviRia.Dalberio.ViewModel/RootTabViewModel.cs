@@ -290,6 +290,7 @@ namespace SyviRia.Dalberio.ViewModel
 
             var selecionado = SelectedMenu;
             Menu = new ObservableCollection<BaseTabItemViewModel<IRootTabViewModel>>(abas);
+            RaisePropertyChanged(nameof(PermitePgtoAutomatico));
 
             if (selecionado != null && Menu.Contains(selecionado))
                 PositionSelected = Menu.IndexOf(selecionado);

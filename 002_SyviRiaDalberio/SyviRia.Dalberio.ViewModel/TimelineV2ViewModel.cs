@@ -630,8 +630,10 @@ namespace SyviRia.Dalberio.ViewModel
                     dataAccess.Save(mensagem);
                 }
             }
-            else if (marcarLeitura && mensagem != null && !mensagem.MensagemLida)
+            else if (marcarLeitura && mensagem != null && !mensagem.MensagemLida
+                && (string.IsNullOrEmpty(mensagem.CodUsuario) || mensagem.CodUsuario == Settings.Usuario?.CodUsuario))
             {
+                // Só a notificação do próprio usuário (ou a geral) fica lida; a de um dependente é dele.
                 mensagem.MensagemLida = true;
                 dataAccess.Save(mensagem);
             }
@@ -649,7 +651,7 @@ namespace SyviRia.Dalberio.ViewModel
             }
             else if (marcarLeitura)
             {
-                item.MensagemLida = true;
+                item.MensagemLida = mensagem?.MensagemLida ?? true;
             }
 
             AjustaControles();

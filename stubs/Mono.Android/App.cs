@@ -487,7 +487,7 @@ namespace Android.App
 	public class Activity : Context
 	{
 		internal int state;   // 0 created or stopped, 1 started, 2 resumed
-		internal bool finishing, menuCreated;
+		internal bool finishing, menuCreated, stopped;
 
 		public Intent Intent { get; set; }
 		public Android.Views.Window Window { get; } = new Android.Views.Window();
@@ -495,6 +495,7 @@ namespace Android.App
 
 		// The base calls tell the Application's lifecycle callbacks, as Android's do.
 		protected virtual void OnCreate(Bundle savedInstanceState) => Application.Dispatch(c => c.OnActivityCreated(this, savedInstanceState));
+		protected virtual void OnRestart() { }
 		protected virtual void OnStart() => Application.Dispatch(c => c.OnActivityStarted(this));
 		protected virtual void OnResume() => Application.Dispatch(c => c.OnActivityResumed(this));
 		protected virtual void OnPause() => Application.Dispatch(c => c.OnActivityPaused(this));
@@ -503,10 +504,10 @@ namespace Android.App
 		public virtual bool OnCreateOptionsMenu(Android.Views.IMenu menu) => true;
 
 		internal void CallOnCreate() => OnCreate(null);
-		internal void CallOnStart() => OnStart();
+		internal void CallOnStart() { if (stopped) OnRestart(); OnStart(); }
 		internal void CallOnResume() => OnResume();
 		internal void CallOnPause() => OnPause();
-		internal void CallOnStop() => OnStop();
+		internal void CallOnStop() { stopped = true; OnStop(); }
 		internal void CallOnDestroy() => OnDestroy();
 
 		public virtual void Finish()

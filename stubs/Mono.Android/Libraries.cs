@@ -97,7 +97,17 @@ namespace Firebase
 	{
 		static FirebaseApp instance;
 		public FirebaseOptions Options { get; } = new FirebaseOptions();
-		public static FirebaseApp InitializeApp(Context context) => instance ?? (instance = new FirebaseApp());
+
+		/// <summary>Starts Firebase once per process; Messaging's auto-init then gets the device its push token.</summary>
+		public static FirebaseApp InitializeApp(Context context)
+		{
+			if (instance == null)
+			{
+				instance = new FirebaseApp();
+				_ = Firebase.Iid.FirebaseInstanceId.Instance.Token;
+			}
+			return instance;
+		}
 	}
 }
 

@@ -100,16 +100,16 @@ namespace ServerStub
                 return u == null ? H.Err(401, "Credenciais inválidas.") : H.Ok(s.TokenJwt(u));
             });
 
-            // E3: academic portal login (HTML form in the web view, or JSON): session cookie, then back to UrlReturnEducaMobile.
+            // E3: academic portal login (HTML form in the web view, or JSON): session cookie, then back to UrlReturnEducaMobile (a refused form goes to Account/Login?errorCode=).
             app.MapPost("/Account/LoginExternoApp", async (HttpContext c) =>
             {
                 var s = H.S(c);
                 if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(401, "Usuário ou senha inválidos.");
                 var u = Autenticar(s, b, out var erro);
-                if (u == null) return H.Err(401, erro);
+                if (u == null) return c.Request.HasFormContentType ? Results.Redirect("/Account/Login?errorCode=InvalidLogin") : H.Err(401, erro);
                 s.AbrirSessao(c, u);
                 var volta = b["UrlReturnEducaMobile"].Str();
-                return c.Request.HasFormContentType ? Results.Redirect(string.IsNullOrEmpty(volta) ? "/Home/Index" : volta) : H.Ok(new { Success = true });
+                return c.Request.HasFormContentType ? Results.Redirect("/" + (string.IsNullOrEmpty(volta) ? "Home/Index" : volta.TrimStart('/'))) : H.Ok(new { Success = true });
             });
 
             // E4: the portal's home page and its downloads (the report card, as PDF).

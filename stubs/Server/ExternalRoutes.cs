@@ -42,6 +42,13 @@ namespace ServerStub
             return soma % 10 == 0;
         }
 
+        /// <summary>A card field encrypted with the gateway's public key (RSA-OAEP SHA-1, base64), or null.</summary>
+        public static string Decifrar(Store s, string cifrado)
+        {
+            try { return Encoding.UTF8.GetString(s.ChaveFlex.Decrypt(Convert.FromBase64String(cifrado ?? ""), RSAEncryptionPadding.OaepSHA1)); }
+            catch (Exception e) when (e is CryptographicException || e is FormatException) { return null; }
+        }
+
         public static string Mascara(string numero) => numero.Length < 10 ? numero : numero.Substring(0, 6) + new string('X', numero.Length - 10) + numero.Substring(numero.Length - 4);
 
         /// <summary>Tokenise a card: valid number (Luhn) and expiry; the token is kept for payments and wallet cards.</summary>
@@ -118,9 +125,8 @@ namespace ServerStub
             {
                 var s = H.S(c); var b = await H.Corpo(c.Request) as JsonObject; var card = b?["cardInfo"] as JsonObject;
                 if (card == null) return Results.Json(new { responseStatus = new { reason = "VALIDATION_ERROR", message = "cardInfo obrigatório" } }, statusCode: 422);
-                string numero;
-                try { numero = Encoding.UTF8.GetString(s.ChaveFlex.Decrypt(Convert.FromBase64String(card["cardNumber"].Str() ?? ""), RSAEncryptionPadding.OaepSHA1)); }
-                catch (Exception e) when (e is CryptographicException || e is FormatException) { return Results.Json(new { responseStatus = new { reason = "DECRYPTION_ERROR", message = "Número do cartão não pôde ser decifrado." } }, statusCode: 422); }
+                var numero = Gateway.Decifrar(s, card["cardNumber"].Str());
+                if (numero == null) return Results.Json(new { responseStatus = new { reason = "DECRYPTION_ERROR", message = "Número do cartão não pôde ser decifrado." } }, statusCode: 422);
                 var t = Gateway.Tokenizar(s, numero, card["cardType"].Str(), card["cardExpirationMonth"].Str(), card["cardExpirationYear"].Str());
                 if (t.Erro != null) return Results.Json(new { responseStatus = new { reason = "VALIDATION_ERROR", message = t.Erro } }, statusCode: 422);
                 return H.Ok(new { keyId = b["keyId"].Str(), token = t.Token, maskedPan = t.MaskedPan, cardType = card["cardType"].Str(), timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() });

@@ -50,6 +50,30 @@ namespace ServerStub
             };
         }
 
+        public record ItemPainel(string Assunto, string CodUsuario, DateTime DataHora, int IdMsgPessoal, string Imagem, string Mensagem, string Nome,
+            int TotalDestinatario, int TotalMsgNaoLida, bool MensagemLida);
+
+        /// <summary>The user's panel (E11, also in the service-room panel), newest first.</summary>
+        public static List<ItemPainel> Painel(Store s, string u)
+        {
+            var parceiros = s.MsgPessoais.Where(x => Participa(x, u))
+                .SelectMany(x => Eq(x.CodUsrEnvio, u) ? (x.Comunicado ? new string[0] : x.Destinos.Select(d => d.CodUsuario)) : new[] { x.CodUsrEnvio })
+                .Distinct(StringComparer.OrdinalIgnoreCase);
+            var itens = parceiros.Select(p =>
+            {
+                var conv = Conversa(s, u, p).OrderByDescending(x => x.DataEnvio).ToList();
+                if (conv.Count == 0) return null;
+                var pu = s.Usuario(p); var ult = conv[0];
+                return new ItemPainel(ult.Assunto, p, ult.DataEnvio, 0, pu?.Imagem, ult.Mensagem, pu?.NomeUsuario ?? p, 1,
+                    conv.Count(x => Eq(x.CodUsrEnvio, p) && !x.Destinos.First(d => Eq(d.CodUsuario, u)).Lida),
+                    Eq(ult.CodUsrEnvio, u) || ult.Destinos.First(d => Eq(d.CodUsuario, u)).Lida);
+            }).Where(x => x != null).ToList();
+            itens.AddRange(s.MsgPessoais.Where(x => x.Comunicado && Eq(x.CodUsrEnvio, u) && !x.ExcluidaEnvio).GroupBy(x => x.Assunto)
+                .Select(g => g.OrderByDescending(x => x.DataEnvio).First())
+                .Select(x => new ItemPainel(x.Assunto, null, x.DataEnvio, x.IdMsgPessoal, null, x.Mensagem, x.Assunto, x.Destinos.Count, 0, true)));
+            return itens.OrderByDescending(x => x.DataHora).ToList();
+        }
+
         public static void Map(WebApplication app)
         {
             // E5: personal-message permissions of the institution for a known user.
@@ -107,32 +131,9 @@ namespace ServerStub
             // E11: panel: one item per conversation partner and one per subject of the broadcasts the user sent.
             m.MapGet("/Mensagens/Paineis", (HttpContext c) =>
             {
-                var s = H.S(c); var u = H.U(c).CodUsuario;
-                var parceiros = s.MsgPessoais.Where(x => Participa(x, u))
-                    .SelectMany(x => Eq(x.CodUsrEnvio, u) ? (x.Comunicado ? new string[0] : x.Destinos.Select(d => d.CodUsuario)) : new[] { x.CodUsrEnvio })
-                    .Distinct(StringComparer.OrdinalIgnoreCase);
-                var itens = parceiros.Select(p =>
-                {
-                    var conv = Conversa(s, u, p).OrderByDescending(x => x.DataEnvio).ToList();
-                    if (conv.Count == 0) return null;
-                    var pu = s.Usuario(p); var ult = conv[0];
-                    return new
-                    {
-                        ult.Assunto, CodUsuario = p, DataHora = ult.DataEnvio, IdMsgPessoal = 0, Imagem = pu?.Imagem, Mensagem = ult.Mensagem,
-                        Nome = pu?.NomeUsuario ?? p, TotalDestinatario = 1,
-                        TotalMsgNaoLida = conv.Count(x => Eq(x.CodUsrEnvio, p) && !x.Destinos.First(d => Eq(d.CodUsuario, u)).Lida),
-                        MensagemLida = Eq(ult.CodUsrEnvio, u) || ult.Destinos.First(d => Eq(d.CodUsuario, u)).Lida
-                    };
-                }).Where(x => x != null).ToList();
-                itens.AddRange(s.MsgPessoais.Where(x => x.Comunicado && Eq(x.CodUsrEnvio, u) && !x.ExcluidaEnvio).GroupBy(x => x.Assunto)
-                    .Select(g => g.OrderByDescending(x => x.DataEnvio).First()).Select(x => new
-                    {
-                        x.Assunto, CodUsuario = (string)null, DataHora = x.DataEnvio, x.IdMsgPessoal, Imagem = (string)null, x.Mensagem,
-                        Nome = x.Assunto, TotalDestinatario = x.Destinos.Count, TotalMsgNaoLida = 0, MensagemLida = true
-                    }));
                 var busca = H.Q(c.Request, "searchPattern");
-                var lista = itens.Where(x => string.IsNullOrEmpty(busca) || new[] { x.Nome, x.Mensagem, x.Assunto }.Any(t => t?.Contains(busca, StringComparison.OrdinalIgnoreCase) == true))
-                    .OrderByDescending(x => x.DataHora);
+                var lista = Painel(H.S(c), H.U(c).CodUsuario)
+                    .Where(x => string.IsNullOrEmpty(busca) || new[] { x.Nome, x.Mensagem, x.Assunto }.Any(t => t?.Contains(busca, StringComparison.OrdinalIgnoreCase) == true));
                 return H.Items(lista, H.QI(c.Request, "page"), H.QI(c.Request, "pageSize"));
             });
 

@@ -10,6 +10,7 @@
 // Hub (IMensagensPessoaisHubAtendimentoService, SignalR JSON): {UrlEducaMobile}hubs/serviceroom?access_token={jwt}; methods JoinRoom(alias, groupName = internalId),
 //   SendGroup(alias, groupName, name, message), ConfirmMessageReceived(alias, groupName, roomInternalId, userCode, [{MessageId, UserMessageId}]);
 //   callbacks AddMessageOnConnected(alias), AddMessage(message), ConfirmMessageReceivedToUser(roomInternalId, userCode, messages), AddMessageError(text).
+// The room's staff (the institution's service desk) answers with RoomsRoutes.Atendente(internalId, userCode, text): stored and pushed to the user's group.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,6 +29,13 @@ namespace ServerStub
             s.SalaMensagens.Where(m => m.RoomInternalId == sala && string.Equals(m.UserCode, cod, StringComparison.OrdinalIgnoreCase) && !m.Deleted);
 
         static object Anexos(SalaMsg m) => m.Attachments.Select(a => new { a.FileId, a.FilePath, a.FileSize }).ToList();
+
+        public record ItemPainel(DateTime LastMessageDate, string UserPhoto, string LastMessage, int TotalUnreadMessages, bool IsLastMessageRead,
+            string DestinationUserCode, string DestinationUser, int? IdPersonalMessage, string Subject,
+            int? RoomCode = null, string Room = null, int? CompanyCode = null, int? BranchCode = null, int? LevelEducationCode = null);
+
+        /// <summary>The room's staff answers a user (the institution's service desk): stored, then pushed to the user's open conversation with the room.</summary>
+        public static Func<int, string, string, Task> Atendente { get; private set; }
 
         public static object Dto(SalaMsg m) => new { m.MessageId, UserMessageId = m.MessageId, RoomMessageId = m.MessageId, m.RoomInternalId, m.SentByUser, m.MessageDate, m.Message, m.IsRead, Attachments = Anexos(m) };
 
@@ -65,7 +73,8 @@ namespace ServerStub
         {
             var g = app.Logado("/api/educational/v1/students/{ctx}");
 
-            Ctx Validar(HttpContext c, string ctx) { var x = H.Contexto(ctx); return x != null && H.S(c).PodeRa(H.U(c), x.Codigo) && !H.U(c).EhProfessor ? x : null; }
+            // An empty RA is the logged student's or guardian's own context (the panel, a room opened from it).
+            Ctx Validar(HttpContext c, string ctx) { var x = H.Contexto(ctx); var u = H.U(c); return x != null && !u.EhProfessor && (x.Codigo == "" || H.S(c).PodeRa(u, x.Codigo)) ? x : null; }
             IEnumerable<Sala> Salas(Store s, Ctx x) => s.Salas.Where(r => r.companyCode == x.Col && r.branchCode == x.Fil && r.levelEducationCode.ToString() == x.Tipo);
             Sala Sala(HttpContext c, Ctx x, int id) => Salas(H.S(c), x).FirstOrDefault(r => r.internalId == id);
 
@@ -75,19 +84,17 @@ namespace ServerStub
                 return x == null ? H.Err(403, "Contexto não permitido para o usuário.") : H.Items(Salas(H.S(c), x));
             });
 
+            // The user's panel: personal conversations and sent broadcasts (E11) and the conversations with the context's rooms.
             g.MapGet("/ServiceRoomPanel", (HttpContext c, string ctx) =>
             {
                 var x = Validar(c, ctx); if (x == null) return H.Err(403, "Contexto não permitido para o usuário.");
                 var s = H.S(c); var u = H.U(c); var busca = H.Q(c.Request, "search");
-                var itens = Salas(s, x).Select(r => (r, conv: Conversa(s, r.internalId, u.CodUsuario).OrderByDescending(m => m.MessageDate).ToList())).Where(t => t.conv.Count > 0)
-                    .Select(t => new
-                    {
-                        LastMessageDate = t.conv[0].MessageDate, UserPhoto = (string)null, LastMessage = t.conv[0].Message,
-                        TotalUnreadMessages = t.conv.Count(m => !m.SentByUser && !m.IsRead), IsLastMessageRead = t.conv[0].SentByUser || t.conv[0].IsRead,
-                        DestinationUserCode = t.r.roomCode.ToString(), DestinationUser = t.r.room, IdPersonalMessage = t.conv[0].MessageId, Subject = t.r.roomDescription,
-                        RoomCode = t.r.roomCode, Room = t.r.room, RoomInternalId = t.r.internalId, CompanyCode = t.r.companyCode, BranchCode = t.r.branchCode, LevelEducationCode = t.r.levelEducationCode
-                    })
-                    .Where(i => string.IsNullOrEmpty(busca) || i.Room.Contains(busca, StringComparison.OrdinalIgnoreCase) || i.LastMessage?.Contains(busca, StringComparison.OrdinalIgnoreCase) == true)
+                var itens = MensagensRoutes.Painel(s, u.CodUsuario).Select(i => new ItemPainel(i.DataHora, i.Imagem, i.Mensagem,
+                        i.IdMsgPessoal > 0 ? i.TotalDestinatario : i.TotalMsgNaoLida, i.MensagemLida, i.CodUsuario, i.Nome, i.IdMsgPessoal > 0 ? i.IdMsgPessoal : null, i.Assunto))
+                    .Concat(Salas(s, x).Select(r => (r, conv: Conversa(s, r.internalId, u.CodUsuario).OrderByDescending(m => m.MessageDate).ToList())).Where(t => t.conv.Count > 0)
+                        .Select(t => new ItemPainel(t.conv[0].MessageDate, null, t.conv[0].Message, t.conv.Count(m => !m.SentByUser && !m.IsRead), t.conv[0].SentByUser || t.conv[0].IsRead,
+                            null, null, null, t.r.roomDescription, t.r.roomCode, t.r.room, t.r.companyCode, t.r.branchCode, t.r.levelEducationCode)))
+                    .Where(i => string.IsNullOrEmpty(busca) || new[] { i.DestinationUser, i.Room, i.Subject, i.LastMessage }.Any(t => t?.Contains(busca, StringComparison.OrdinalIgnoreCase) == true))
                     .OrderByDescending(i => i.LastMessageDate);
                 return H.Items(itens, H.QI(c.Request, "page"), H.QI(c.Request, "pageSize"));
             });
@@ -145,6 +152,21 @@ namespace ServerStub
             });
 
             app.MapHub<SalaAtendimentoHub>("/hubs/serviceroom");
+
+            Atendente = async (sala, codUsuario, texto) =>
+            {
+                var s = app.Services.GetRequiredService<Store>();
+                object dto;
+                await s.Gate.WaitAsync();
+                try
+                {
+                    var m = new SalaMsg { MessageId = s.NovoId(), RoomInternalId = sala, UserCode = codUsuario, MessageDate = DateTime.Now, Message = texto };
+                    s.SalaMensagens.Add(m);
+                    dto = DtoHub(s, m);
+                }
+                finally { s.Gate.Release(); }
+                await app.Services.GetRequiredService<IHubContext<SalaAtendimentoHub>>().Clients.Group(sala + "|" + codUsuario).SendAsync("AddMessage", dto);
+            };
         }
     }
 

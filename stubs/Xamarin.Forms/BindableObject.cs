@@ -77,6 +77,8 @@ namespace Xamarin.Forms
 		{
 			public object Local, Style, Trigger, Default; public bool HasLocal, HasStyle, HasTrigger, HasDefault;
 			public BindingExpression Binding; public bool BindingFromStyle; public string DynamicKey; public bool DynamicFromStyle;
+			/// <summary>Values of the active triggers, by setter; the last one applied wins, and leaving uncovers the one below.</summary>
+			public readonly List<KeyValuePair<object, object>> Triggers = new List<KeyValuePair<object, object>>();
 		}
 
 		internal readonly Dictionary<BindableProperty, Slot> Slots = new Dictionary<BindableProperty, Slot>();
@@ -236,11 +238,17 @@ namespace Xamarin.Forms
 			Change(property, () => { s.Style = set ? value : null; s.HasStyle = set; }, true);
 		}
 
-		internal void SetTriggerValue(BindableProperty property, object value, bool set)
+		internal void SetTriggerValue(BindableProperty property, object value, bool set, object setter = null)
 		{
 			var s = SlotOf(property);
 			if (set) value = Prepare(property, value);
-			Change(property, () => { s.Trigger = set ? value : null; s.HasTrigger = set; }, true);
+			Change(property, () =>
+			{
+				s.Triggers.RemoveAll(t => t.Key == setter);
+				if (set) s.Triggers.Add(new KeyValuePair<object, object>(setter, value));
+				s.HasTrigger = s.Triggers.Count > 0;
+				s.Trigger = s.HasTrigger ? s.Triggers[s.Triggers.Count - 1].Value : null;
+			}, true);
 		}
 
 		void Change(BindableProperty property, Action store, bool pushToSource)
@@ -251,9 +259,10 @@ namespace Xamarin.Forms
 			if (Equals(old, now)) return;
 			property.Changing?.Invoke(this, old, now);
 			OnPropertyChanging(property.PropertyName);
+			// As Forms: a two-way binding updates its source before the property's change callbacks run.
+			if (pushToSource && Slots.TryGetValue(property, out var s) && s.Binding != null) s.Binding.PushToSource();
 			property.Changed?.Invoke(this, old, now);
 			OnPropertyChanged(property.PropertyName);
-			if (pushToSource && Slots.TryGetValue(property, out var s) && s.Binding != null) s.Binding.PushToSource();
 		}
 
 		internal virtual object TemplatedParentForBinding => null;

@@ -77,7 +77,7 @@ namespace Xamarin.Forms
 			if (Value is BindingBase binding) target.SetBinding(Property, binding, fromStyle);
 			else if (Value is DynamicResource dyn && target is Element e) e.SetDynamicResource(Property, dyn.Key, fromStyle);
 			else if (fromStyle) target.SetStyleValue(Property, Value, true);
-			else target.SetTriggerValue(Property, Value, true);
+			else target.SetTriggerValue(Property, Value, true, this);
 		}
 
 		internal void UnApply(BindableObject target, bool fromStyle)
@@ -90,7 +90,7 @@ namespace Xamarin.Forms
 				if (fromStyle) target.SetStyleValue(Property, null, false); else target.ClearValue(Property);
 			}
 			else if (fromStyle) target.SetStyleValue(Property, null, false);
-			else target.SetTriggerValue(Property, null, false);
+			else target.SetTriggerValue(Property, null, false, this);
 		}
 	}
 

@@ -27,6 +27,13 @@ namespace SyviRia.Dalberio.Tests
 		/// <summary>Address of the in-process server (the host a user types on the Config page).</summary>
 		public static string Servidor => Server.Address(servidor ??= Server.Start(0));
 
+		/// <summary>Replaces the shared server by a new one with the seed data (earlier tests may have changed it).</summary>
+		public static void NovoServidor()
+		{
+			servidor?.StopAsync().Wait();
+			servidor = Server.Start(0);
+		}
+
 		public const string Guid = "B81D1A1D-04E3-4B48-A9DD-C9ACF105E76D";
 
 		public static void Iniciar()
@@ -39,6 +46,7 @@ namespace SyviRia.Dalberio.Tests
 			AndroidDevice.StartedIntents.Clear();
 			AndroidDevice.Activities.Clear();
 			Dialogs.Pending.Clear();
+			Xamarin.Essentials.FilePicker.ToPick.Clear();
 			SyviRia.Lib.Xamarin.Droid.MainActivity.instance = null;
 
 			var application = new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
@@ -46,11 +54,11 @@ namespace SyviRia.Dalberio.Tests
 			application.StartActivity(application.PackageManager.GetLaunchIntentForPackage(application.PackageName));
 		}
 
-		/// <summary>Waits (10 s at most) until <paramref name="condicao"/> holds: the app's commands run asynchronously.</summary>
+		/// <summary>Waits (30 s at most: a loaded machine is slow) until <paramref name="condicao"/> holds: the app's commands run asynchronously.</summary>
 		public static void Esperar(Func<bool> condicao, string oQue = "the expected screen")
 		{
 			bool feito = condicao();
-			for (int i = 0; i < 200 && !feito; i++)
+			for (int i = 0; i < 600 && !feito; i++)
 			{
 				Thread.Sleep(50);
 				feito = condicao();
@@ -91,7 +99,7 @@ namespace SyviRia.Dalberio.Tests
 			login.UsuarioLogin.CodUsuario = usuario;
 			login.UsuarioLogin.Senha = senha;
 			login.LoginCommand.Execute(null);
-			Esperar(() => !(Tela.BindingContext is ILoginViewModel), "the login to close");
+			Esperar(() => Tela.BindingContext is IRootTabViewModel root && root.SelectedMenu != null, "the login to close and the tabs to be built");
 			
 		}
 

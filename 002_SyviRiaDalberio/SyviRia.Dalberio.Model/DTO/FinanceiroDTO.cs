@@ -169,6 +169,9 @@ namespace SyviRia.Dalberio.Model.DTO
     public class FinancialParametersDto
     {
         public int TransactionModel { get; set; }
+
+        /// <summary>Chave pública (JWK) da criptografia dos dados do cartão no Adyen (TransactionModel 7).</summary>
+        public FlexibleTokenJwkDto AdyenPublicKey { get; set; }
     }
 
     public class DefinedDataAntifraudeDto

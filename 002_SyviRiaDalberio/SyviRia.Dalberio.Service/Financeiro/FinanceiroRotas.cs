@@ -4,8 +4,8 @@ namespace SyviRia.Dalberio.Service.Financeiro
 {
     /// <summary>
     /// Rotas financeiras da API educacional (relativas à UrlEducaMobile), as mesmas do servidor
-    /// (stubs/Server FinanceRoutes.cs). O gateway de cartão e a cobrança ficam atrás destas rotas:
-    /// o aplicativo nunca fala com eles por endereço fixo.
+    /// (stubs/Server FinanceRoutes.cs). A cobrança do cartão fica atrás destas rotas; só a tokenização Flex da
+    /// Cybersource vai direto ao serviço, no endereço do Host configurado: nenhum endereço fixo.
     /// </summary>
     public static class FinanceiroRotas
     {

@@ -41,6 +41,7 @@ namespace SyviRia.Dalberio.ViewModel.Interface
         AgendaItem AgendaItem { get; set; }
         bool IsEmptyAgenda { get; set; }
         bool UserIsTeacher { get; set; }
+        string RAFiltroProfessor { get; set; }
         Task<AgendaItem> GetRespostasAgenda(AgendaParametersDTO agendaParametersDTO);
         Task SalvarEventosComoLido(AgendaParametersDTO agendaParametersDTO, ObservableCollection<AgendaEventoItem> eventosAgenda);
     }

@@ -52,13 +52,12 @@ namespace SyviRia.Dalberio.Views.Page.Financeiro
 
     /// <summary>
     /// Dados do cartão e do pagamento que passam de página em página no fluxo de pagamento por cartão
-    /// (avisa as páginas quando a carteira, as parcelas ou o pagamento automático mudam)
+    /// (avisa as páginas quando a carteira ou as parcelas mudam)
     /// </summary>
     public class DadosCartaoDTO : SOLRITRANotifyObject
     {
         private ObservableCollection<DigitalWalletDto> _listaCarteiraDigital = new ObservableCollection<DigitalWalletDto>();
         private int _numeroParcelas;
-        private bool _habilitarPagamentoAutomatico;
 
         public FuncaoPaginaDadosCartaoEnum FuncaoPagina { get; set; }
         public string TituloPagina { get; set; }
@@ -88,11 +87,7 @@ namespace SyviRia.Dalberio.Views.Page.Financeiro
         public int? DigitalWalletCode { get; set; }
         public bool? SaveCard { get; set; }
         public bool EscolheuPagamentoAutomatico { get; set; }
-        public bool HabilitarPagamentoAutomatico
-        {
-            get => _habilitarPagamentoAutomatico;
-            set { _habilitarPagamentoAutomatico = value; RaisePropertyChanged(nameof(HabilitarPagamentoAutomatico)); }
-        }
+        public bool HabilitarPagamentoAutomatico { get; set; }
         public bool HabilitarPagamentoAutomaticoEnabled => HabilitaPagamento && FuncaoPagina != FuncaoPaginaDadosCartaoEnum.Incluir;
 
         public CardFlagEnum CardFlag { get; set; }

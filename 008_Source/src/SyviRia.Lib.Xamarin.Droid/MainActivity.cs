@@ -38,6 +38,16 @@ namespace SyviRia.Lib.Xamarin.Droid
         }
 
         /// <summary>
+        /// Com o aplicativo aberto, o contador (badge) do ícone é apagado.
+        /// </summary>
+        protected override void OnResume()
+        {
+            base.OnResume();
+
+            SOLRITRADependencyResolver.Container.GetService<ITelviTix>()?.ClearBadge();
+        }
+
+        /// <summary>
         /// Registra os serviços do Android na injeção de dependência.
         /// </summary>
         public virtual void RegisterPlatformDependencies()
@@ -52,6 +62,7 @@ namespace SyviRia.Lib.Xamarin.Droid
                 Dependency<IRMSBarcodeService, SOLRITRABarcodeService_Android>(),
                 Dependency<IRMSShareableService, SOLRITRAShareableService>(),
                 Dependency<IRMSFileService, SOLRITRAFileService>(),
+                Dependency<IRMSFilePickerService, SOLRITRAFilePickerService>(),
                 Dependency<ITelviTix, TelviTix_Android>()
             };
 

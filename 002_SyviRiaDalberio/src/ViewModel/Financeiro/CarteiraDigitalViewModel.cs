@@ -131,10 +131,9 @@ namespace SyviRia.Dalberio.ViewModel
         {
             get
             {
-                DadosCartao.HabilitarPagamentoAutomatico = false;
-
                 return _pagarComOutroCartaoCommand ??= new Command(async () =>
                     {
+                        DadosCartao.HabilitarPagamentoAutomatico = false;
                         await PageContext.PushAsync<IDadosCartaoPage, IDadosCartaoViewModel>(vm =>
                         {
                             vm.DadosCartao = DadosCartao;

@@ -74,6 +74,9 @@ namespace SyviRia.Lib.Xamarin.Forms.Cross.Base
             object viewModel = viewModelType == null ? null : SOLRITRADependencyResolver.Container.Resolve(viewModelType);
             if (viewModel != null)
             {
+                // A inicialização já enxerga a página nova (ex.: MessageViewModel.MsgIndividual redesenha a barra da página).
+                if (viewModel is SOLRITRAViewModelBase baseViewModel)
+                    baseViewModel.PageContext = new SOLRITRAPageContext(page);
                 init?.Invoke(viewModel);
                 SOLRITRAPageBinder.Bind(page, viewModel);
             }

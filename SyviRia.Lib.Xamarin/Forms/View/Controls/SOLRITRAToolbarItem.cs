@@ -3,8 +3,8 @@ using global::Xamarin.Forms;
 namespace SyviRia.Lib.Xamarin.Forms.View.Controls
 {
     /// <summary>
-    /// Item da barra que só aparece na plataforma <see cref="OnPlatformVisible"/> (se dada) e, com
-    /// <see cref="IsVisibleConditional"/>, só enquanto <see cref="IsVisible"/>: entra e sai dos ToolbarItems da página.
+    /// Item da barra que só aparece na plataforma <see cref="OnPlatformVisible"/> (se dada) e enquanto
+    /// <see cref="IsVisibleConditional"/> e <see cref="IsVisible"/> valem: entra e sai dos ToolbarItems da página.
     /// </summary>
     public class SOLRITRAToolbarItem : ToolbarItem
     {
@@ -12,7 +12,7 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
             BindableProperty.Create(nameof(IsVisible), typeof(bool), typeof(SOLRITRAToolbarItem), true, propertyChanged: Changed);
 
         public static readonly BindableProperty IsVisibleConditionalProperty =
-            BindableProperty.Create(nameof(IsVisibleConditional), typeof(bool), typeof(SOLRITRAToolbarItem), false, propertyChanged: Changed);
+            BindableProperty.Create(nameof(IsVisibleConditional), typeof(bool), typeof(SOLRITRAToolbarItem), true, propertyChanged: Changed);
 
         public static readonly BindableProperty OnPlatformVisibleProperty =
             BindableProperty.Create(nameof(OnPlatformVisible), typeof(string), typeof(SOLRITRAToolbarItem), null, propertyChanged: Changed);
@@ -45,7 +45,7 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
                 return;
 
             bool visible = (string.IsNullOrEmpty(OnPlatformVisible) || OnPlatformVisible == Device.RuntimePlatform)
-                && (!IsVisibleConditional || IsVisible);
+                && IsVisibleConditional && IsVisible;
 
             if (visible && !_page.ToolbarItems.Contains(this))
                 _page.ToolbarItems.Add(this);

@@ -134,6 +134,7 @@ namespace SyviRia.Dalberio.ViewModel
                                     RA = _usuarioLogado.RA,
                                     SalaAtendimento = new SalaAtendimentoDTO
                                     {
+                                        Id = sala.Id,
                                         CodColigada = sala.CodColigada,
                                         CodFilial = sala.CodFilial,
                                         CodTipoCurso = sala.CodTipoCurso,

@@ -47,7 +47,7 @@ namespace SyviRia.Dalberio.Views.Page {
 
 		private static DataTrigger CreateReadOnlyTrigger (Type targetType, bool isReadOnly, bool isVisible) {
 			var trigger = new DataTrigger (targetType) {
-				Binding = new Binding ("IsReadOnly", source: RelativeBindingSource.TemplatedParent),
+				Binding = new Binding ("BindingContext.IsReadOnly", source: RelativeBindingSource.TemplatedParent),
 				Value = isReadOnly
 			};
 			trigger.Setters.Add (new Setter { Property = VisualElement.IsVisibleProperty, Value = isVisible });

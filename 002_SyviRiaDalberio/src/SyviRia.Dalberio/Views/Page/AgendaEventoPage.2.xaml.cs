@@ -18,8 +18,8 @@ namespace SyviRia.Dalberio.Views.Page
             };
 
             stackLayout.Children.Add(CreateEmoticonImage("0", "SyviRia.Dalberio.Images.icon-emoticon-happy.png", "BindingContext.EmoticonHappyCommand"));
-            stackLayout.Children.Add(CreateEmoticonImage("1", "SyviRia.Dalberio.Images.icon-emoticon-neutral.png", "BindingContext.EmoticonNeutralCommand"));
-            stackLayout.Children.Add(CreateEmoticonImage("2", "SyviRia.Dalberio.Images.icon-emoticon-sad.png", "BindingContext.EmoticonSadCommand"));
+            stackLayout.Children.Add(CreateEmoticonImage("2", "SyviRia.Dalberio.Images.icon-emoticon-neutral.png", "BindingContext.EmoticonNeutralCommand"));
+            stackLayout.Children.Add(CreateEmoticonImage("1", "SyviRia.Dalberio.Images.icon-emoticon-sad.png", "BindingContext.EmoticonSadCommand"));
 
             return stackLayout;
         }

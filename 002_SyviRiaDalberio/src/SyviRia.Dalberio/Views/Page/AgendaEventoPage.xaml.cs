@@ -49,7 +49,7 @@ namespace SyviRia.Dalberio.Views.Page {
 
         private DataTrigger CreateReadOnlyTrigger(Type targetType, string isReadOnly, bool isVisible) {
             var trigger = new DataTrigger(targetType) {
-                Binding = new Binding("IsReadOnly", source: RelativeBindingSource.TemplatedParent),
+                Binding = new Binding("BindingContext.IsReadOnly", source: RelativeBindingSource.TemplatedParent),
                 Value = isReadOnly
             };
             trigger.Setters.Add(new Setter { Property = VisualElement.IsVisibleProperty, Value = isVisible });

@@ -1065,6 +1065,8 @@ namespace SyviRia.Dalberio.ViewModel
 
                         MsgIndividual.OpcaoSelecionada = respEnquete.Resposta;
                     }
+                    else
+                        throw new Exception(); // recusada pelo servidor (ex.: já respondida em outro aparelho)
                 }
 
                 IsBusy = false;

@@ -488,7 +488,7 @@ namespace SyviRia.Dalberio.Droid.Implementations
 				{
 					var agendaVM = mainRootPage.SelectedMenu as AgendaBaseViewModel;
 
-					if (agendaVM.TipoRegistro == ViewModel.Item.Interface.TypeItem.COORDENADOR &&
+					if (agendaVM.TipoRegistro == ViewModel.Item.Interface.TypeItem.Responsavel &&
 						agendaVM.AgendaAlunoViewModel != null)
 					{
 						Device.BeginInvokeOnMainThread(() =>

@@ -2,6 +2,7 @@ using SyviRia.Dalberio.Helpers;
 using SyviRia.Dalberio.Model;
 using SyviRia.Dalberio.Model.DTO;
 using SyviRia.Dalberio.Model.Enums;
+using SyviRia.Dalberio.Service;
 using SyviRia.Dalberio.Service.Interface;
 using SyviRia.Dalberio.Views.Page.Financeiro;
 using SyviRia.Lib.Xamarin.Common.DependencyService;
@@ -62,6 +63,20 @@ namespace SyviRia.Dalberio.Negocio.Financeiro
 
 		private void CriptografarDadosCartao()
 		{
+			DadosCartaoDTO dadosCartao = base.ParametrosGateway.DadosCartao;
+			FlexibleTokenKeysDto chave = new FlexibleTokenKeysDto { Jwk = base.ParametrosGateway.ParametrosFinanceiro?.AdyenPublicKey };
+
+			if (dadosCartao.DigitalWalletCode == null) // Cartão armazenado: o número e a validade ficam no Adyen
+			{
+				dadosCartao.EncryptedCardNumber = FlexTokenUtils.Encrypt(dadosCartao.CardNumber, chave);
+				dadosCartao.EncryptedExpiryMonth = FlexTokenUtils.Encrypt(dadosCartao.ExpirationMonth.ToString("00"), chave);
+				dadosCartao.EncryptedExpiryYear = FlexTokenUtils.Encrypt(dadosCartao.ExpirationYear.ToString(), chave);
+			}
+
+			if (!string.IsNullOrEmpty(dadosCartao.SecurityCode))
+			{
+				dadosCartao.EncryptedSecurityCode = FlexTokenUtils.Encrypt(dadosCartao.SecurityCode, chave);
+			}
 		}
 
 		protected override async Task PreencheDadosAntifraude(DadosCartaoDTO dadosCartaoTela, SocialLoginDTO usuarioLogado)

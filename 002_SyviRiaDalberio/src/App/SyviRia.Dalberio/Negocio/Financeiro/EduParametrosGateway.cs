@@ -15,6 +15,7 @@ namespace SyviRia.Dalberio.Negocio.Financeiro
 		FinancialParametersDto fla; // Campo privado para impedir de acessar o campo direto. Tem que setar pela propriedade ParametrosFinanceiro
 		public FinancialParametersDto ParametrosFinanceiro
 		{
+			get { return this.fla; }
 			set
 			{
 				this.fla = value;

@@ -591,7 +591,7 @@ namespace SyviRia.Dalberio.ViewModel
             if (eventos == null || eventos.Any() == false)
                 return false;
 
-            var evento = eventos.First();
+            foreach (var evento in eventos)
             foreach (var acao in evento.AcoesEventoAgenda.Where(a => a.Obrigatorio))
             {
                 switch (acao.TipoAcaoEvento)

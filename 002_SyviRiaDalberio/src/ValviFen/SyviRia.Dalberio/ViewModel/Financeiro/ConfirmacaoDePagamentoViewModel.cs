@@ -65,6 +65,7 @@ namespace SyviRia.Dalberio.ViewModel
                 switch (this.DadosCartao.FuncaoPagina)
                 {
                     case FuncaoPaginaDadosCartaoEnum.PagarCartao:
+                    case FuncaoPaginaDadosCartaoEnum.PagamentoCarteiraDigital:
                         this.Title = base.Translator["SEduTituloPagamento"];
                         break;
                     case FuncaoPaginaDadosCartaoEnum.CadastroCartaoCarteiraDigital:

@@ -144,6 +144,7 @@ namespace SyviRia.Dalberio.ViewModel.Financeiro
             {
                 _termoAceito = value;
                 RaisePropertyChanged(nameof(TermoAceito));
+                HabilitaBtnConfirmar = PodeConfirmar;
                 (ContinuarCommand as Command).ChangeCanExecute();
             }
         }
