@@ -8,7 +8,7 @@
 //   POST  api/educational/v1/ServiceRooms/DeleteConversations {ServiceRoom:[{CompanyCode, BranchCode, LevelEducationCode, RoomCode, UserCode}]} -> the same  DeletaConversaSalaAtendimento
 //   GET   api/educational/v1/students/{ctx}/ServiceRooms/{internalId}/Messages/{messageId}/Attachments/{fileId} -> {FileId, FilePath, FileSize, File(b64)}  GetAnexoSalaAtendimento
 // Hub (IMensagensPessoaisHubAtendimentoService, SignalR JSON): {UrlEducaMobile}hubs/serviceroom?access_token={jwt}; methods JoinRoom(alias, groupName = internalId),
-//   SendGroup(alias, groupName, name, message), ConfirmMessageReceived(alias, groupName, roomInternalId, userCode, [{MessageId, UserMessageId}]);
+//   SendGroup(alias, groupName, name, message: stored unless it carries the MessageId of one already sent), ConfirmMessageReceived(alias, groupName, roomInternalId, userCode, [{MessageId, UserMessageId}]);
 //   callbacks AddMessageOnConnected(alias), AddMessage(message), ConfirmMessageReceivedToUser(roomInternalId, userCode, messages), AddMessageError(text).
 // The room's staff (the institution's service desk) answers with RoomsRoutes.Atendente(internalId, userCode, text): stored and pushed to the user's group.
 using System;
@@ -199,8 +199,10 @@ namespace ServerStub
             {
                 var sala = Sala(groupName);
                 if (sala == null) return ((object)null, "Sala de atendimento não encontrada.", (string)null);
-                var e = RoomsRoutes.Enviar(S, U, sala, message?["Message"].Str(), message?["Attachments"] as JsonArray);
-                return (e.Msg == null ? null : RoomsRoutes.DtoHub(S, e.Msg), e.Erro, Grupo(groupName));
+                // A message already stored through the REST route (it has its MessageId) is only passed on to the room; any other is stored first.
+                var salva = S.SalaMensagens.FirstOrDefault(m => m.MessageId == message?["MessageId"].Int() && m.RoomInternalId == sala.internalId && m.UserCode == U.CodUsuario);
+                var e = salva != null ? (salva, null) : RoomsRoutes.Enviar(S, U, sala, message?["Message"].Str(), message?["Attachments"] as JsonArray);
+                return (e.Item1 == null ? null : RoomsRoutes.DtoHub(S, e.Item1), e.Item2, Grupo(groupName));
             });
             if (r.Item2 != null) await Clients.Caller.SendAsync("AddMessageError", r.Item2);
             else await Clients.Group(r.Item3).SendAsync("AddMessage", r.Item1);

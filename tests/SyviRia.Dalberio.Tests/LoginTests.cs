@@ -70,7 +70,7 @@ namespace SyviRia.Dalberio.Tests
 			Assert.True(login.LoginOnGoogleButtonVisible);
 			login.UsuarioLogin.CodUsuario = "g-carla-001";
 			login.LoginOnGoogleCommand.Execute(null);
-			Programa.Esperar(() => Programa.Tela.BindingContext is RootTabViewModel r && r.SelectedMenu != null, "the tabs");
+			Programa.Esperar(() => Programa.Tela.BindingContext is RootTabViewModel r && r.SelectedMenu?.AlreadyBind == true, "the tabs");
 			Assert.Equal("carla.resp", Settings.Usuario.CodUsuario);
 			string token = Settings.GoogleUser.OAuthToken.access_token;
 

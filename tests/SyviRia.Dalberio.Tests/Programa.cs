@@ -99,7 +99,7 @@ namespace SyviRia.Dalberio.Tests
 			login.UsuarioLogin.CodUsuario = usuario;
 			login.UsuarioLogin.Senha = senha;
 			login.LoginCommand.Execute(null);
-			Esperar(() => Tela.BindingContext is IRootTabViewModel root && root.SelectedMenu != null, "the login to close and the tabs to be built");
+			Esperar(() => Tela.BindingContext is IRootTabViewModel root && root.SelectedMenu?.AlreadyBind == true, "the login to close and the first tab to show");
 			
 		}
 

@@ -807,6 +807,8 @@ namespace SyviRia.Dalberio.ViewModel
             {
                 Title = NomeUsrConversa;
             }
+            if (_conversaSalaAtendimento)
+                HubAtendimentoService.Disconnect();
             InitLista();
             IsLoadingMsgPessoal = true;
             if (!_conversaSalaAtendimento)
