@@ -341,6 +341,7 @@ namespace SyviRia.Dalberio.ViewModel
         /// </summary>
         public virtual async Task<SOLRITRAWebServiceListReturn<SocialLoginDTO>> LoginAutomatico(SocialLoginDTO usuario)
         {
+            var sessao = Settings?.LastLoginDate;
             var logado = GetUsuarioLogadoDTO() ?? usuario;
             var login = new SocialLoginDTO
             {
@@ -359,7 +360,8 @@ namespace SyviRia.Dalberio.ViewModel
                 GuardaSessao(retorno.Content, login);
                 retorno.Content[0] = GetUsuarioLogadoDTO();
             }
-            else if (retorno.StatusCode == System.Net.HttpStatusCode.Unauthorized || retorno.StatusCode == System.Net.HttpStatusCode.Forbidden)
+            else if ((retorno.StatusCode == System.Net.HttpStatusCode.Unauthorized || retorno.StatusCode == System.Net.HttpStatusCode.Forbidden)
+                     && Settings.LastLoginDate == sessao) // não a sessão de um login feito enquanto esperava
             {
                 Settings.UserAccessExpired = true; // recusado pelo servidor (sem rede a sessão continua)
             }

@@ -164,6 +164,7 @@ namespace SyviRia.Dalberio.ViewModel
             if (usuario == null)
                 return;
 
+            var sessao = Settings.LastLoginDate;
             try
             {
                 IsRefreshing = true;
@@ -182,7 +183,8 @@ namespace SyviRia.Dalberio.ViewModel
             }
             catch (UnauthorizedAccessException)
             {
-                await SOLRITRADependencyResolver.Container.GetService<IRootTabViewModel>().ShowLoginPage(true);
+                if (Settings.LastLoginDate == sessao) // a recusa vale para a sessão atual, não para uma anterior a um novo login
+                    await SOLRITRADependencyResolver.Container.GetService<IRootTabViewModel>().ShowLoginPage(true);
             }
             catch (Exception ex)
             {

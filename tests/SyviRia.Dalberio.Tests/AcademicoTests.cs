@@ -19,8 +19,10 @@ using Xunit;
 namespace SyviRia.Dalberio.Tests
 {
 	/// <summary>J28 academic portal, J29 library, J30 digital student card, J31 class check-in.</summary>
-	public class AcademicoTests
+	public class AcademicoTests : IDisposable
 	{
+		public void Dispose() => Programa.Encerrar();
+
 		static IRootTabViewModel Abas => (IRootTabViewModel)((RootTabPage)Programa.Tela).BindingContext;
 
 		/// <summary>The tab of <typeparamref name="T"/>, once the permissions have shown it.</summary>
@@ -92,6 +94,8 @@ namespace SyviRia.Dalberio.Tests
 		public void PortalRefusingTheStoredPasswordAsksToLogInAgain()
 		{
 			Programa.Entrar("ana.aluna", "ana123");
+			var timeline = Aba<TimelineV2ViewModel>();
+			Programa.Esperar(() => !timeline.IsRefreshing && timeline.Mensagens.Count > 0, "the first sync"); // the password changes after it
 			TrocarSenha("ana123", "ana456");
 			try
 			{

@@ -11,8 +11,10 @@ namespace SyviRia.Dalberio.Tests
 {
 	// The server keeps its state between tests: the family's notes use "Medicamento" (J12) and "Recado para o
 	// professor" (rules); the teacher answers "Sono" (J13) and "Alimentação" (J14).
-	public class AgendaTests
+	public class AgendaTests : IDisposable
 	{
+		public void Dispose() => Programa.Encerrar();
+
 		static string T(string chave) => SOLRITRATranslator.Instance[chave];
 
 		static bool Visivel(Element e) => e == null || (!(e is VisualElement v) || v.IsVisible) && Visivel(e.Parent);

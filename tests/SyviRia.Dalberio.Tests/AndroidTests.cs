@@ -25,8 +25,10 @@ using Xunit;
 
 namespace SyviRia.Dalberio.Tests
 {
-	public class AndroidTests
+	public class AndroidTests : IDisposable
 	{
+		public void Dispose() => Programa.Encerrar();
+
 		static RootTabViewModel Entrar()
 		{
 			Programa.Entrar("carla.resp", "carla123");

@@ -19,8 +19,10 @@ using Xunit;
 
 namespace SyviRia.Dalberio.Tests
 {
-	public class AppTests
+	public class AppTests : IDisposable
 	{
+		public void Dispose() => Programa.Encerrar();
+
 		const string HostPadrao = "https://dalberio-customer.example"; // the customer layer's default host
 		static IDalbeRioSettings Settings => SOLRITRADependencyResolver.Container.GetService<IDalbeRioSettings>();
 		static string T(string chave) => SOLRITRATranslator.Instance[chave];

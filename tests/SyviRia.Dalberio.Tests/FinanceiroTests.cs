@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using SyviRia.Dalberio.ViewModel;
@@ -10,8 +11,10 @@ using Xunit;
 
 namespace SyviRia.Dalberio.Tests
 {
-	public class FinanceiroTests
+	public class FinanceiroTests : IDisposable
 	{
+		public void Dispose() => Programa.Encerrar();
+
 		static string T(string chave) => SyviRia.Lib.Xamarin.Localization.SOLRITRATranslator.Instance[chave];
 		static int[] Codigos(IEnumerable<Model.DTO.BoletoItem> boletos) => boletos.Select(b => b.bankBilletCode.Value).ToArray();
 		static bool Visivel(Element e) { for (; e != null; e = e.Parent) if (e is VisualElement v && !v.IsVisible) return false; return true; }

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using SyviRia.Dalberio.ViewModel;
 using SyviRia.Dalberio.Views.Page;
@@ -9,8 +10,10 @@ using Xunit;
 
 namespace SyviRia.Dalberio.Tests
 {
-	public class LaunchTests
+	public class LaunchTests : IDisposable
 	{
+		public void Dispose() => Programa.Encerrar();
+
 		// J1: launcher → MainActivity → DI (app, customer and Android registers) → App → RootTabPage in the themed navigation page, login shown over it.
 		[Fact]
 		public void LaunchShowsTheRootTabsWithTheLoginOverThem()

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -11,8 +12,10 @@ using Xunit;
 
 namespace SyviRia.Dalberio.Tests
 {
-	public class LoginTests
+	public class LoginTests : IDisposable
 	{
+		public void Dispose() => Programa.Encerrar();
+
 		static IDalbeRioSettings Settings => SOLRITRADependencyResolver.Container.GetService<IDalbeRioSettings>();
 
 		static string Aviso()

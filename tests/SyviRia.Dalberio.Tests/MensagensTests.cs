@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using SyviRia.Dalberio.ViewModel;
@@ -12,8 +13,10 @@ using Xunit;
 
 namespace SyviRia.Dalberio.Tests
 {
-	public class MensagensTests
+	public class MensagensTests : IDisposable
 	{
+		public void Dispose() => Programa.Encerrar();
+
 		/// <summary>On a fresh server: logs in, opens the Messages tab and waits for the panel.</summary>
 		static MsgPessoalPainelViewModel Painel(string usuario, string senha)
 		{

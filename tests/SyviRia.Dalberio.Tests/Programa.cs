@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using SyviRia.Dalberio.ViewModel;
 using SyviRia.Dalberio.ViewModel.Interface;
@@ -36,6 +38,9 @@ namespace SyviRia.Dalberio.Tests
 
 		public const string Guid = "B81D1A1D-04E3-4B48-A9DD-C9ACF105E76D";
 
+		/// <summary>The device's main thread of the test's app.</summary>
+		static LinhaPrincipal linha;
+
 		public static void Iniciar()
 		{
 			_ = Servidor;
@@ -48,22 +53,47 @@ namespace SyviRia.Dalberio.Tests
 			Dialogs.Pending.Clear();
 			Xamarin.Essentials.FilePicker.ToPick.Clear();
 			SyviRia.Lib.Xamarin.Droid.MainActivity.instance = null;
+			SynchronizationContext.SetSynchronizationContext(linha = new LinhaPrincipal());
 
 			var application = new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
 			application.OnCreate();
 			application.StartActivity(application.PackageManager.GetLaunchIntentForPackage(application.PackageName));
 		}
 
+		/// <summary>
+		/// Ends what the test opened, whatever its outcome (each test class calls it from Dispose): answers the dialogs left on
+		/// screen (Cancel), so that no work of the app waits on them, then fails the test with what the app's work threw.
+		/// </summary>
+		public static void Encerrar()
+		{
+			while (Dialogs.Pending.TryDequeue(out object dialog))
+			{
+				if (dialog is ActionSheetArguments folha)
+					folha.SetResult(folha.Cancel);
+				else
+					(dialog as AlertArguments)?.SetResult(false);
+			}
+			if (linha != null && linha.Erros.TryDequeue(out var erro))
+				ExceptionDispatchInfo.Throw(erro);
+		}
+
 		/// <summary>Waits (30 s at most: a loaded machine is slow) until <paramref name="condicao"/> holds: the app's commands run asynchronously.</summary>
 		public static void Esperar(Func<bool> condicao, string oQue = "the expected screen")
 		{
-			bool feito = condicao();
+			bool feito = Vale(condicao);
 			for (int i = 0; i < 600 && !feito; i++)
 			{
 				Thread.Sleep(50);
-				feito = condicao();
+				feito = Vale(condicao);
 			}
 			Assert.True(feito, "waited in vain for " + oQue);
+		}
+
+		/// <summary>The condition, read again later if the app changed a list while it was read.</summary>
+		static bool Vale(Func<bool> condicao)
+		{
+			try { return condicao(); }
+			catch (InvalidOperationException) { return false; }
 		}
 
 		/// <summary>Waits for the next alert on screen and takes it; the caller answers it (SetResult).</summary>
@@ -101,6 +131,28 @@ namespace SyviRia.Dalberio.Tests
 			login.LoginCommand.Execute(null);
 			Esperar(() => Tela.BindingContext is IRootTabViewModel root && root.SelectedMenu?.AlreadyBind == true, "the login to close and the first tab to show");
 			
+		}
+
+		/// <summary>
+		/// The device's main thread for one test's app: the app's continuations and async void work run on the thread pool and
+		/// nobody waits for them (the test ends when its checks end); what that work throws is kept for <see cref="Encerrar"/>.
+		/// </summary>
+		sealed class LinhaPrincipal : SynchronizationContext
+		{
+			public readonly ConcurrentQueue<Exception> Erros = new ConcurrentQueue<Exception>();
+
+			public override void Post(SendOrPostCallback d, object state) => ThreadPool.QueueUserWorkItem(_ => Send(d, state));
+
+			public override void Send(SendOrPostCallback d, object state)
+			{
+				var anterior = Current;
+				SetSynchronizationContext(this);
+				try { d(state); }
+				catch (Exception e) { Erros.Enqueue(e); }
+				finally { SetSynchronizationContext(anterior); }
+			}
+
+			public override SynchronizationContext CreateCopy() => this;
 		}
 
 		/// <summary>The page the user sees: the top of the modal stack, else the current page of the navigation.</summary>

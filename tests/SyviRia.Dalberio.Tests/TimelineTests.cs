@@ -13,8 +13,10 @@ using Xunit;
 
 namespace SyviRia.Dalberio.Tests
 {
-	public class TimelineTests
+	public class TimelineTests : IDisposable
 	{
+		public void Dispose() => Programa.Encerrar();
+
 		static SOLRITRATranslator T => SOLRITRATranslator.Instance;
 		static Page Tela => Programa.Tela;
 		static TimelineV2Page Timeline() => Tela.Descendants().OfType<TimelineV2Page>().FirstOrDefault();
