@@ -234,11 +234,12 @@ namespace SyviRia.Dalberio.ViewModel
         {
             var logado = ParaUsuario(usuarios[0]);
             logado.Senha = login.Senha;
-            logado.CodUsuarioInformado = login.CodUsuario;
+            if (string.IsNullOrEmpty(login.OAuthAccessToken)) // no login social o informado é a conta do provedor, não o usuário
+                logado.CodUsuarioInformado = login.CodUsuario;
 
             var settings = Settings;
             settings.Usuario = logado;
-            settings.Dependentes = usuarios.Skip(1).Select(d => (IUsuario)ParaUsuario(d)).ToList();
+            settings.Dependentes = usuarios.Select(d => (IUsuario)ParaUsuario(d)).ToList();
             settings.Config = Config;
             settings.LastCodUsuario = login.CodUsuario;
             settings.LastLoginDate = DateTime.Now.AddMinutes(DalberioConstants.CacheMinutesLogin);

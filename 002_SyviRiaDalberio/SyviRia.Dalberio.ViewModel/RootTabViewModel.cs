@@ -450,7 +450,7 @@ namespace SyviRia.Dalberio.ViewModel
             PositionSelected = Menu.IndexOf(aba);
             Title = aba.LabelMenu;
 
-            if (aba is AgendaBaseViewModel agenda && !aba.AlreadyBind)
+            if (aba is AgendaBaseViewModel agenda)
                 agenda.TipoRegistro = Settings.PermissoesAgenda?.IsAcessoProfessor == true ? TypeItem.Professor : TypeItem.Responsavel;
 
             if (aba.VMType == typeof(IMsgPessoalPainelViewModel))
@@ -709,6 +709,10 @@ namespace SyviRia.Dalberio.ViewModel
         {
             await Executa(async () =>
             {
+                SOLRITRADependencyResolver.Container.GetService<IDalbeRioPush>()?.AzureRegister();
+                for (int i = 0; i < 50 && string.IsNullOrEmpty(Settings.ControleInterno?.InstallationId); i++)
+                    await Task.Delay(200); // o registro no Azure (assíncrono) grava a instalação deste login
+
                 var usuario = LoginVM.GetUsuarioLogadoDTO();
                 var device = SOLRITRADependencyResolver.Container.GetService<IRMSDevice>();
                 if (usuario == null || device == null)
@@ -735,8 +739,6 @@ namespace SyviRia.Dalberio.ViewModel
                 Settings.DispositivoUsuario = string.IsNullOrWhiteSpace(atual?.Id)
                     ? await service.PostDispositivoUsuario(usuario, dispositivo)
                     : await service.PutDispositivoUsuario(usuario, dispositivo);
-
-                SOLRITRADependencyResolver.Container.GetService<IDalbeRioPush>()?.AzureRegister();
             });
         }
 

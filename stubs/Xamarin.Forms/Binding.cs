@@ -94,7 +94,7 @@ namespace Xamarin.Forms
 		readonly BindingBase _binding;
 		readonly List<Part> _parts = new List<Part>();
 		readonly List<Action> _unsubscribe = new List<Action>();
-		bool _applying, _pushing, _active = true;
+		bool _applying, _pushing, _reapply, _active = true;
 
 		public BindingExpression(BindableObject target, BindableProperty property, BindingBase binding)
 		{
@@ -134,7 +134,8 @@ namespace Xamarin.Forms
 
 		public void Apply()
 		{
-			if (!_active || _pushing) return;
+			if (!_active) return;
+			if (_pushing) { _reapply = true; return; } // the source changed while taking the target's value: given back after
 			Unsubscribe();
 			var mode = Mode;
 			if (mode == BindingMode.OneWayToSource) { PushToSource(); return; }
@@ -241,8 +242,11 @@ namespace Xamarin.Forms
 			var value = _binding.GetTargetValue(_target.GetValue(_property), p.PropertyType);
 			if (!ValueConverter.TryConvert(ref value, p.PropertyType)) return;
 			_pushing = true;
+			_reapply = false;
 			try { p.SetValue(owner, value, key == null ? null : new[] { key }); }
 			finally { _pushing = false; }
+			if (_reapply && !Equals(p.GetValue(owner, key == null ? null : new[] { key }), value))
+				Apply();
 		}
 	}
 

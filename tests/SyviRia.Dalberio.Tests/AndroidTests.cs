@@ -66,13 +66,14 @@ namespace SyviRia.Dalberio.Tests
 		public void PushGoesToTheTimelineOrToANotificationThatOpensTheNotice()
 		{
 			var root = Entrar();
-			Programa.Esperar(() => !string.IsNullOrEmpty(Settings.ControleInterno.RegistrationID), "the Azure push registration");
+			Programa.Esperar(() => !string.IsNullOrEmpty(Settings.ControleInterno.RegistrationID) && Settings.DispositivoUsuario != null, "the Azure push registration and the device's record");
 			Assert.Equal(FirebaseInstanceId.Instance.Token, Settings.ControleInterno.RegistrationID);
 			var servico = SOLRITRADependencyResolver.Container.GetService<IDispositivoUsuarioService>();
 			servico.InitService(Settings.Config.APIAdrres);
 			var usuario = ((LoginViewModel)SOLRITRADependencyResolver.Container.GetService<ViewModel.Interface.ILoginViewModel>()).GetUsuarioLogadoDTO();
 			var dispositivo = servico.GetDispositivoUsuarioPorParametro(usuario, 1, 1, Android.OS.Build.Serial).Result;
-			Assert.Equal(("carla.resp", "1.0.0.0"), (dispositivo.CodUsuario, dispositivo.VersaoAPP));
+			Assert.Equal(("carla.resp", "1.0.0.0", Settings.ControleInterno.InstallationId), (dispositivo.CodUsuario, dispositivo.VersaoAPP, dispositivo.CodInstalacaoAzure));
+			Assert.NotEmpty(dispositivo.CodInstalacaoAzure);
 			FirebaseInstanceId.Instance.DeleteInstanceId();
 			var novo = FirebaseInstanceId.Instance.Token;
 			Programa.Esperar(() => Settings.ControleInterno.RegistrationID == novo, "the new token registered");

@@ -205,7 +205,8 @@ namespace SyviRia.Dalberio.Tests
 			Programa.Esperar(() => mensagens.Badge == 1 && mensagens.BadgeVisible && mensagens.LstMsgPessoalPainel.Count > 0, "the badge on the Messages tab");
 		}
 
-		// J5 rule: a teacher's tabs follow his permissions: agenda as teacher, no finance nor student card.
+		// J5 rule: a teacher's tabs follow his permissions: agenda as teacher, no finance nor student card; a parent who logs
+		// in after him on the same device gets the agenda as parent.
 		[Fact]
 		public void TeacherSeesOnlyTheTabsHisPermissionsAllow()
 		{
@@ -213,6 +214,14 @@ namespace SyviRia.Dalberio.Tests
 			Assert.Equal(new[] { "Timeline", "Mensagens", "Agenda", "Acadêmico", "Biblioteca", T("SEduLabelConfiguracoes"), T("SEduLabelSobre") },
 				Raiz.Menu.Select(m => m.LabelMenu));
 			Assert.Equal(ViewModel.Item.Interface.TypeItem.Professor, Aba<AgendaBaseViewModel>().TipoRegistro);
+
+			Sair();
+			var login = (LogoutViewModel)Programa.Tela.BindingContext;
+			login.UsuarioLogin.CodUsuario = "carla.resp";
+			login.UsuarioLogin.Senha = "carla123";
+			login.LoginCommand.Execute(null);
+			Programa.Esperar(() => Programa.Tela is RootTabPage && Programa.Tela.FindByName<CollectionView>("CollectionViewMenu").TemplatedItems.Any(v => v.BindingContext is FinanceiroViewModel), "the parent's tabs");
+			Assert.Equal(ViewModel.Item.Interface.TypeItem.Responsavel, Aba<AgendaBaseViewModel>().TipoRegistro);
 		}
 
 		// J32: the Settings tab shows the user; change the password, read the privacy terms and the version, log out
@@ -247,8 +256,11 @@ namespace SyviRia.Dalberio.Tests
 				Assert.Contains(((AboutViewModel)Programa.Tela.BindingContext).VersionAPP, Textos(Programa.Tela));
 				Assert.Contains(Settings.Theme.Nome, Textos(Programa.Tela));
 				Application.Current.MainPage.Navigation.PopAsync();
+				Ajuste(2); // the same row again
+				Programa.Esperar(() => Programa.Tela is AboutPage, "the about page again");
+				Application.Current.MainPage.Navigation.PopAsync();
 
-				Assert.NotNull(Settings.DispositivoUsuario?.Id);
+				Programa.Esperar(() => Settings.DispositivoUsuario?.Id != null, "the device's record");
 				Sair();
 				Assert.False(Settings.UsuarioLogado);
 				using (var http = new HttpClient())
@@ -310,7 +322,7 @@ namespace SyviRia.Dalberio.Tests
 				var notificacoes = SOLRITRADependencyResolver.Container.GetService<Data.Interface.IMensagemNotifDataAccess>();
 				Programa.Esperar(() => notificacoes.Get(m => true).Count > 0, "the notices kept on the device");
 				var sobre = Aba<CompartilharAppViewModel>();
-				Assert.Equal(new[] { T("SEduLabelAppleStore"), T("SEduLabelGooglePlay"), T("SEduLabelQRCodeConfig") }, sobre.TemplatesCompartilhar.Select(t => t.Titulo));
+				Programa.Esperar(() => sobre.TemplatesCompartilhar.Select(t => t.Titulo).SequenceEqual(new[] { T("SEduLabelAppleStore"), T("SEduLabelGooglePlay"), T("SEduLabelQRCodeConfig") }), "the store entries and the QR code");
 
 				var loja = sobre.TemplatesCompartilhar[1];
 				Assert.StartsWith(Programa.Servidor, loja.UrlLoja);

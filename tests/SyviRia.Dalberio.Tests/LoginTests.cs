@@ -42,7 +42,7 @@ namespace SyviRia.Dalberio.Tests
 
 			Assert.IsType<RootTabPage>(Programa.Tela);
 			Assert.Equal("carla.resp", Settings.Usuario.CodUsuario);
-			Assert.Equal(2, Settings.Dependentes.Count);
+			Assert.Equal(new[] { "carla.resp", "ana.aluna", "bruno.aluno" }, Settings.Dependentes.Select(d => d.CodUsuario));
 			Assert.IsType<TimelineV2ViewModel>(((RootTabViewModel)Programa.Tela.BindingContext).SelectedMenu);
 		}
 
@@ -81,6 +81,7 @@ namespace SyviRia.Dalberio.Tests
 			var ajustes = root.Menu.OfType<SettingsViewModel>().Single();
 			root.SelectedMenuCommand.Execute(ajustes);
 			Assert.True(Settings.LogadoNoGoogle);
+			Assert.Equal("carla.resp", ajustes.CodUsuario);
 			var lista = Programa.Tela.Descendants().OfType<SettingsListView>().Single();
 			lista.NotifyRowTapped(3);
 			Programa.Alerta().SetResult(true);

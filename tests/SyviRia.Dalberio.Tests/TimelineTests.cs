@@ -96,6 +96,7 @@ namespace SyviRia.Dalberio.Tests
 			var filtro = Filtro();
 			Func<FiltroTimelineV2Enum, object> item = f => filtro.GrupoMensagem.Concat(filtro.GrupoPeriodo).First(i => i.Filtro == f);
 			Assert.Contains(filtro.GrupoCategoria, c => c.Titulo == "Eventos" && c.SubTitulo.EndsWith(": 1"));
+			Assert.Contains(filtro.GrupoCategoria, c => c.Titulo == "Financeiro"); // the parent's own notice
 			Tocar(filtro.FiltroSelecionadoCommand, item(FiltroTimelineV2Enum.eMensagem));
 			Tocar(filtro.FiltroSelecionadoCommand, item(FiltroTimelineV2Enum.eEnquete));
 			Tocar(filtro.FiltroSelecionadoCommand, item(FiltroTimelineV2Enum.eUltimos7Dias));
