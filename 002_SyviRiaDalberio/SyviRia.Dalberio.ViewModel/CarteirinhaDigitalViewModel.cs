@@ -128,17 +128,21 @@ namespace SyviRia.Dalberio.ViewModel
 
         #region Comandos
 
-        /// <summary>Abre/fecha o QR code de acesso em tela cheia.</summary>
-        public ICommand MostrarQrCodePopupCommand => _mostrarQrCodePopupCommand ?? (_mostrarQrCodePopupCommand = new Command(() =>
+        /// <summary>Abre (na carteirinha tocada) / fecha o QR code de acesso em tela cheia.</summary>
+        public ICommand MostrarQrCodePopupCommand => _mostrarQrCodePopupCommand ?? (_mostrarQrCodePopupCommand = new Command<CarteirinhaDigitalItem>(carteirinha =>
         {
+            if (carteirinha != null)
+                Position = Carteirinhas.IndexOf(carteirinha);
             if (!QrCodePopupIsVisible && QrCodePopup == null)
                 return;
             QrCodePopupIsVisible = !QrCodePopupIsVisible;
         }));
 
-        /// <summary>Abre/fecha o quadro de validação de autenticidade.</summary>
-        public ICommand ValidarAutenticidadePopupCommand => _validarAutenticidadePopupCommand ?? (_validarAutenticidadePopupCommand = new Command(() =>
+        /// <summary>Abre (na carteirinha tocada) / fecha o quadro de validação de autenticidade.</summary>
+        public ICommand ValidarAutenticidadePopupCommand => _validarAutenticidadePopupCommand ?? (_validarAutenticidadePopupCommand = new Command<CarteirinhaDigitalItem>(carteirinha =>
         {
+            if (carteirinha != null)
+                Position = Carteirinhas.IndexOf(carteirinha);
             if (!ValidarAutenticidadePopupIsVisible && QrCodeValidacaoAutenticidade == null)
                 return;
             ValidarAutenticidadePopupIsVisible = !ValidarAutenticidadePopupIsVisible;

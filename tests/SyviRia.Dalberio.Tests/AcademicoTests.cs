@@ -151,12 +151,34 @@ namespace SyviRia.Dalberio.Tests
 			Assert.Equal(new[] { "Ana Souza", "Bruno Souza" }, carteirinha.Carteirinhas.Select(c => c.Nome).OrderBy(n => n));
 			Assert.All(carteirinha.Carteirinhas, c => Assert.True(c.QrCode.Length > 0 && c.QrCodeValidacao.Length > 0));
 
+			// the second card's QR and authenticity text open their popups with that card's data
+			Programa.Esperar(() => !carteirinha.IsLoading, "the cards on screen");
+			var pagina = Vista<CarteirinhaDigitalPage>();
+			var popups = pagina.Descendants().OfType<AbsoluteLayout>().First().Children;
+			var toques = pagina.Descendants().OfType<Frame>().First(f => f.BindingContext == carteirinha.Carteirinhas[1])
+				.Descendants().OfType<View>().SelectMany(v => v.GestureRecognizers.OfType<TapGestureRecognizer>()).ToList();
+			toques.Single(t => t.Command == carteirinha.MostrarQrCodePopupCommand).SendTapped(null);
+			Assert.True(popups[1].IsVisible);
+			Assert.Equal(carteirinha.Carteirinhas[1].QrCode, Imagem(popups[1]));
+			popups[1].Descendants().OfType<Image>().Single().GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(null);
+			Assert.False(popups[1].IsVisible);
+			toques.Single(t => t.Command == carteirinha.ValidarAutenticidadePopupCommand).SendTapped(null);
+			Assert.True(popups[2].IsVisible);
+			Assert.Equal(carteirinha.Carteirinhas[1].QrCodeValidacao, Imagem(popups[2]));
+
 			carteirinha.Position = 1;
 			var link = Vista<CarteirinhaDigitalPage>().Descendants().OfType<Span>().SelectMany(s => s.GestureRecognizers.OfType<TapGestureRecognizer>()).First();
 			while (Launcher.Opened.TryDequeue(out _)) { }
 			link.SendTapped(null);
 			Assert.True(Launcher.Opened.TryDequeue(out var validacao));
 			Assert.Contains($"Carteirinha válida</h1><p>{carteirinha.Carteirinhas[1].Nome}", new HttpClient().GetStringAsync(validacao).Result);
+		}
+
+		static byte[] Imagem(View popup)
+		{
+			var imagem = new System.IO.MemoryStream();
+			((StreamImageSource)popup.Descendants().OfType<Image>().Single().Source).Stream(default).Result.CopyTo(imagem);
+			return imagem.ToArray();
 		}
 
 		// J30/J31 tabs follow the permissions: a student without the check-in permission has only his own card.
