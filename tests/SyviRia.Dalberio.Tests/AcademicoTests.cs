@@ -235,11 +235,11 @@ namespace SyviRia.Dalberio.Tests
 			return aviso.Message;
 		}
 
-		/// <summary>The device's location permission (granted or refused when asked) and position.</summary>
+		/// <summary>The device's location permission (not asked yet on this device: granted or refused when asked) and position.</summary>
 		static void Localizacao(bool permitida, double latitude, double longitude)
 		{
 			Permissions.UserAnswer = p => permitida;
-			foreach (var p in new Permissions.LocationWhenInUse().RequiredPermissions) Permissions.Granted[p.androidPermission] = permitida;
+			foreach (var p in new Permissions.LocationWhenInUse().RequiredPermissions) Permissions.Granted.TryRemove(p.androidPermission, out _);
 			Geolocation.Current = new Location(latitude, longitude) { Accuracy = 5 };
 		}
 

@@ -528,7 +528,7 @@ namespace SyviRia.Dalberio.ViewModel
             if (permission == PermissionStatus.Denied && DeviceInfo.Platform == DevicePlatform.iOS)
                 return permission;
 
-            RequestLocationPermission();
+            permission = await Permissions.RequestAsync<Permissions.LocationWhenInUse>();
 
             return permission;
         }
