@@ -309,6 +309,7 @@ namespace SyviRia.Dalberio.Tests
 				Programa.Esperar(() => notificacoes.Get(m => true).Count > 0, "the notices kept on the device");
 				var sobre = Aba<CompartilharAppViewModel>();
 				Assert.Equal(new[] { T("SEduLabelAppleStore"), T("SEduLabelGooglePlay"), T("SEduLabelQRCodeConfig") }, sobre.TemplatesCompartilhar.Select(t => t.Titulo));
+				Assert.All(sobre.TemplatesCompartilhar.Take(2), t => Assert.NotEmpty(t.Imagem));
 
 				var loja = sobre.TemplatesCompartilhar[1];
 				Assert.StartsWith(Programa.Servidor, loja.UrlLoja);

@@ -78,6 +78,7 @@ namespace SyviRia.Dalberio.Tests
 			var ajustes = root.Menu.OfType<SettingsViewModel>().Single();
 			root.SelectedMenuCommand.Execute(ajustes);
 			Assert.True(Settings.LogadoNoGoogle);
+			Programa.Esperar(() => ajustes.IsImagemOAuthConnected, "the Google badge on Configurações");
 			var lista = Programa.Tela.Descendants().OfType<SettingsListView>().Single();
 			lista.NotifyRowTapped(3);
 			Programa.Alerta().SetResult(true);
