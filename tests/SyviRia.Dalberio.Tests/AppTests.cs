@@ -323,6 +323,7 @@ namespace SyviRia.Dalberio.Tests
 				Programa.Esperar(() => notificacoes.Get(m => true).Count > 0, "the notices kept on the device");
 				var sobre = Aba<CompartilharAppViewModel>();
 				Programa.Esperar(() => sobre.TemplatesCompartilhar.Select(t => t.Titulo).SequenceEqual(new[] { T("SEduLabelAppleStore"), T("SEduLabelGooglePlay"), T("SEduLabelQRCodeConfig") }), "the store entries and the QR code");
+				Assert.All(sobre.TemplatesCompartilhar.Take(2), t => Assert.NotEmpty(t.Imagem));
 
 				var loja = sobre.TemplatesCompartilhar[1];
 				Assert.StartsWith(Programa.Servidor, loja.UrlLoja);

@@ -82,6 +82,7 @@ namespace SyviRia.Dalberio.Tests
 			root.SelectedMenuCommand.Execute(ajustes);
 			Assert.True(Settings.LogadoNoGoogle);
 			Assert.Equal("carla.resp", ajustes.CodUsuario);
+			Programa.Esperar(() => ajustes.IsImagemOAuthConnected, "the Google badge on Configurações");
 			var lista = Programa.Tela.Descendants().OfType<SettingsListView>().Single();
 			lista.NotifyRowTapped(3);
 			Programa.Alerta().SetResult(true);
