@@ -710,7 +710,7 @@ namespace SyviRia.Dalberio.ViewModel
             await Executa(async () =>
             {
                 SOLRITRADependencyResolver.Container.GetService<IDalbeRioPush>()?.AzureRegister();
-                for (int i = 0; i < 50 && string.IsNullOrEmpty(Settings.ControleInterno?.InstallationId); i++)
+                for (int i = 0; i < 50 && Settings.UsuarioLogado && string.IsNullOrEmpty(Settings.ControleInterno?.InstallationId); i++)
                     await Task.Delay(200); // o registro no Azure (assíncrono) grava a instalação deste login
 
                 var usuario = LoginVM.GetUsuarioLogadoDTO();

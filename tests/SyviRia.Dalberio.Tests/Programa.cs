@@ -61,20 +61,28 @@ namespace SyviRia.Dalberio.Tests
 		}
 
 		/// <summary>
-		/// Ends what the test opened, whatever its outcome (each test class calls it from Dispose): answers the dialogs left on
-		/// screen (Cancel), so that no work of the app waits on them, then fails the test with what the app's work threw.
+		/// Ends what the test opened, whatever its outcome (each test class calls it from Dispose): answers the dialogs on
+		/// screen (Cancel) until the app's asynchronous work has ended (30 s at most, then the test fails instead of the run
+		/// waiting), so that none of it acts on the next test's app; then fails the test with what that work threw.
 		/// </summary>
 		public static void Encerrar()
 		{
-			while (Dialogs.Pending.TryDequeue(out object dialog))
+			if (linha == null)
+				return;
+			for (int i = 0; i < 600 && (linha.Abertas > 0 || !Dialogs.Pending.IsEmpty); i++)
 			{
-				if (dialog is ActionSheetArguments folha)
-					folha.SetResult(folha.Cancel);
-				else
-					(dialog as AlertArguments)?.SetResult(false);
+				while (Dialogs.Pending.TryDequeue(out object dialog))
+				{
+					if (dialog is ActionSheetArguments folha)
+						folha.SetResult(folha.Cancel);
+					else
+						(dialog as AlertArguments)?.SetResult(false);
+				}
+				Thread.Sleep(50);
 			}
-			if (linha != null && linha.Erros.TryDequeue(out var erro))
+			if (linha.Erros.TryDequeue(out var erro))
 				ExceptionDispatchInfo.Throw(erro);
+			Assert.True(linha.Abertas == 0, "the app's work did not end");
 		}
 
 		/// <summary>Waits (30 s at most: a loaded machine is slow) until <paramref name="condicao"/> holds: the app's commands run asynchronously.</summary>
@@ -134,12 +142,18 @@ namespace SyviRia.Dalberio.Tests
 		}
 
 		/// <summary>
-		/// The device's main thread for one test's app: the app's continuations and async void work run on the thread pool and
-		/// nobody waits for them (the test ends when its checks end); what that work throws is kept for <see cref="Encerrar"/>.
+		/// The device's main thread for one test's app: the app's continuations and async void work run on the thread pool;
+		/// it counts the async void work still open and keeps what that work throws, for <see cref="Encerrar"/>.
 		/// </summary>
 		sealed class LinhaPrincipal : SynchronizationContext
 		{
 			public readonly ConcurrentQueue<Exception> Erros = new ConcurrentQueue<Exception>();
+			int abertas;
+			public int Abertas => Volatile.Read(ref abertas);
+
+			public override void OperationStarted() => Interlocked.Increment(ref abertas);
+
+			public override void OperationCompleted() => Interlocked.Decrement(ref abertas);
 
 			public override void Post(SendOrPostCallback d, object state) => ThreadPool.QueueUserWorkItem(_ => Send(d, state));
 
