@@ -199,11 +199,12 @@ namespace SyviRia.Dalberio.Tests
 			Assert.Same(pagina, Programa.Tela);
 		}
 
-		// J22: pay by boleto: registered, the barcode line shown and copied.
+		// J22: pay by boleto: registered, the barcode line shown and copied; an overdue boleto's line carries the net amount shown (fine and interest).
 		[Fact]
 		public void PayingByBoletoShowsAndCopiesTheBarcodeLine()
 		{
-			Pagar(Financeiro(), 1004, "SEduBoleto");
+			var financeiro = Financeiro();
+			Pagar(financeiro, 1004, "SEduBoleto");
 
 			var pagina = Tela<PagamentoComBoletoPage>();
 			const string linha = "00190.00009 00001.000017 00000.010041 2 16610000065550";
@@ -211,6 +212,12 @@ namespace SyviRia.Dalberio.Tests
 			Botao(pagina).SendClicked();
 			Programa.Esperar(() => Copiado?.StartsWith(linha.Substring(0, 37)) == true, "the copied line");
 			Assert.Contains(T("SEduLinhaDigitavelCopiadaAreaTransferencia"), ((Acr.UserDialogs.UserDialogsImpl)Acr.UserDialogs.UserDialogs.Instance).Toasts);
+
+			Programa.Tela.Navigation.PopToRootAsync().Wait();
+			Pagar(financeiro, 1005, "SEduBoleto");
+			var textos = Textos(Tela<PagamentoComBoletoPage>());
+			Assert.Contains("R$ 711,77", textos);
+			Assert.Contains(textos, t => t?.EndsWith("0000071177") == true);
 		}
 
 		/// <summary>Negotiate → values → template and installments → term accepted (the confirm button waits for it) → done.</summary>
