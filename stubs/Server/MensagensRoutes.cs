@@ -206,7 +206,7 @@ namespace ServerStub
                 foreach (var a in arquivos)
                 {
                     if (exts.Length > 0 && !exts.Any(e => a.NomeArquivo.EndsWith(e, StringComparison.OrdinalIgnoreCase))) return H.Err(422, $"Tipo de arquivo não permitido: {a.NomeArquivo}.");
-                    if (p["TamanhoMaximoUploadsMsg"].Int() > 0 && Store.Bytes(a.Conteudo).Length > p["TamanhoMaximoUploadsMsg"].Int() * 1024 * 1024) return H.Err(422, $"Arquivo muito grande: {a.NomeArquivo}.");
+                    if (p["TamanhoMaximoUploadsMsg"].Int() > 0 && Store.Bytes(a.Conteudo).Length / 1024 > p["TamanhoMaximoUploadsMsg"].Int()) return H.Err(422, $"Arquivo muito grande: {a.NomeArquivo}.");
                     a.IdMsgPessoalAnexo = s.NovoId();
                 }
                 var msg = new MsgPessoal

@@ -58,12 +58,12 @@ namespace SyviRia.Dalberio.Tests
 			return conversa;
 		}
 
-		/// <summary>Attaches a new file <paramref name="nome"/> as a document (media access allowed) or as a photo from the gallery.</summary>
-		static void Anexar(MsgPessoalConversaViewModel conversa, string nome, bool documento = true)
+		/// <summary>Attaches a new file <paramref name="nome"/> (<paramref name="kb"/> KB more) as a document (media access allowed) or as a photo from the gallery.</summary>
+		static void Anexar(MsgPessoalConversaViewModel conversa, string nome, bool documento = true, int kb = 0)
 		{
 			var caminho = Path.Combine(Path.GetTempPath(), "dalberio-tests", nome);
 			Directory.CreateDirectory(Path.GetDirectoryName(caminho));
-			File.WriteAllText(caminho, "conteúdo de " + nome);
+			File.WriteAllText(caminho, "conteúdo de " + nome + new string('x', kb * 1024));
 			foreach (var p in new[] { Android.Manifest.Permission.ReadMediaImages, Android.Manifest.Permission.ReadMediaVideo, Android.Manifest.Permission.ReadMediaAudio })
 				Permissions.Granted[p] = true;
 			FilePicker.ToPick.Enqueue(caminho);
@@ -213,7 +213,8 @@ namespace SyviRia.Dalberio.Tests
 			Conversa(2);
 		}
 
-		// Rules: the panel searches with 5 characters or more; a conversation sends no empty text and no file of a type the institution refuses.
+		// Rules: the panel searches with 5 characters or more; a conversation sends no empty text and no file of a type the institution refuses
+		// nor one over its size limit (in KB); a 40 KB document goes.
 		[Fact]
 		public void SearchNeedsFiveCharactersAndConversationRefusesEmptyTextAndForbiddenFiles()
 		{
@@ -229,7 +230,11 @@ namespace SyviRia.Dalberio.Tests
 
 			Anexar(conversa, "programa.exe");
 			Assert.Equal(T("SEduNaoEPermitidoEsseTipoDeArquivo"), Alerta());
+			Anexar(conversa, "grande.pdf", kb: 5121);
+			Assert.Equal(string.Format(T("SEduNaoTamanhoNaoPermitido"), 5120), Alerta());
 			Assert.Equal(3, conversa.LstItens.Count);
+			Anexar(conversa, "documento.pdf", kb: 40);
+			Programa.Esperar(() => conversa.LstItens.Count == 4, "the 40 KB document sent");
 		}
 	}
 }
