@@ -1,4 +1,4 @@
-// Stand-in for the school's back end: log in (EducaMobile Auth, RM api/connect/token, academic portal form login), password change, RM menu permissions, context menus.
+// Stand-in for the school's back end: log in (EducaMobile Auth, RM api/connect/token, academic portal form login), password change, RM menu permissions, context menus, the privacy and app store pages.
 using System;
 using System.Linq;
 using System.Text;
@@ -152,6 +152,15 @@ namespace ServerStub
                 var i = s.Instituicao;
                 return H.Items(new[] { new { Guid = i.Guid, i.CodColigada, i.CodFilial, CodTipoCurso = i.CodTipoCurso.ToString(), MenuApp = i.MenuApp } });
             });
+
+            // The institution's pages the app links to: the privacy terms (DalberioConstants.PRIVACY_POLITICS*) and the store pages of the app (URL_GOOGLE_PLAY, URL_APPLE_STORE).
+            var paginas = new System.Collections.Generic.Dictionary<string, string>
+            {
+                ["privacidade/pt"] = "Política de privacidade", ["privacidade/en"] = "Privacy policy", ["privacidade/es"] = "Política de privacidad",
+                ["app/android"] = "dalbeRio no Google Play", ["app/ios"] = "dalbeRio na App Store"
+            };
+            foreach (var pagina in paginas)
+                app.MapGet("/" + pagina.Key, (HttpContext c) => Results.Content($"<html><body><h1>{pagina.Value}</h1><p>{H.S(c).Instituicao.Nome}</p></body></html>", "text/html; charset=utf-8"));
         }
 
         /// <summary>A one-page PDF with one line of text.</summary>
