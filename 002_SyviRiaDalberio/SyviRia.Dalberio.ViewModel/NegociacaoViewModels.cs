@@ -332,7 +332,7 @@ namespace SyviRia.Dalberio.ViewModel
                 var texto = string.Join(Environment.NewLine,
                     Translator["SEduComprovantePagamento"],
                     DadosRecibo.companyName,
-                    $"{Translator["SEduValor"]}: {DadosRecibo.totalAmmount:C}",
+                    $"{Translator["SEduValor"]}: {new Helpers.Converter.ConverterNumberToMoney().Convert(DadosRecibo.totalAmmount, null, null, null)}",
                     $"{Translator["SEduDataPagamento"]}: {DadosRecibo.paymentDateTime:dd/MM/yyyy HH:mm}",
                     $"{DadosRecibo.paymentType} {DadosRecibo.cardNumber} ({DadosRecibo.installments}x)",
                     $"{Translator["SEduAutorizacao"]}: {DadosRecibo.authorizationCode}",

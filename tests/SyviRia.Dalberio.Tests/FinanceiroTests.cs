@@ -327,6 +327,8 @@ namespace SyviRia.Dalberio.Tests
 
 			Botao(comprovante, T("SEduCompartilhar")).SendClicked();
 			Programa.Esperar(() => Android.Runtime.AndroidDevice.StartedIntents.Any(i => i.ToString().Contains("CHOOSER")), "the share sheet");
+			var texto = ((Android.Content.Intent)Android.Runtime.AndroidDevice.StartedIntents.Last().Extras["android.intent.extra.INTENT"]).GetStringExtra(Android.Content.Intent.ExtraText);
+			Assert.Contains(T("SEduValor") + ": R$ 320,00", texto);
 		}
 	}
 }
