@@ -320,7 +320,7 @@ namespace SyviRia.Dalberio.Tests
 			{
 				Programa.Entrar("carla.resp", "carla123");
 				var notificacoes = SOLRITRADependencyResolver.Container.GetService<Data.Interface.IMensagemNotifDataAccess>();
-				Programa.Esperar(() => notificacoes.Get(m => true).Count > 0, "the notices kept on the device");
+				Sincronizado(); // the notices kept on the device
 				var sobre = Aba<CompartilharAppViewModel>();
 				Programa.Esperar(() => sobre.TemplatesCompartilhar.Select(t => t.Titulo).SequenceEqual(new[] { T("SEduLabelAppleStore"), T("SEduLabelGooglePlay"), T("SEduLabelQRCodeConfig") }), "the store entries and the QR code");
 				Assert.All(sobre.TemplatesCompartilhar.Take(2), t => Assert.NotEmpty(t.Imagem));
