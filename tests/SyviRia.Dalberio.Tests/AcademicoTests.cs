@@ -109,7 +109,7 @@ namespace SyviRia.Dalberio.Tests
 			Assert.True(new HttpClient().PostAsync(Programa.Servidor + "/ChangePassword", new StringContent(
 				$"{{\"CodUsuario\":\"ana.aluna\",\"Senha\":\"{atual}\",\"NovaSenha\":\"{nova}\"}}", System.Text.Encoding.UTF8, "application/json")).Result.IsSuccessStatusCode);
 
-		// J29: the units and search fields of the library; a search that finds nothing says so; by author it lists the publications; one opens with its copies.
+		// J29: the units and search fields of the library; a search that finds nothing says so; by author it lists the publications; one opens with its copies, reference and MARC fields.
 		[Fact]
 		public void LibrarySearchByAuthorOpensAPublicationWithItsCopies()
 		{
@@ -139,6 +139,7 @@ namespace SyviRia.Dalberio.Tests
 			Assert.Contains("Exemplares 101-2", textos);
 			Assert.Contains("Emprestado", textos);
 			Assert.Contains("ASSIS, Machado de. Dom Casmurro. Rio de Janeiro: Garnier, 1899.", textos);
+			Assert.Contains("$a Dom Casmurro", textos);
 		}
 
 		// J30: a parent's digital cards, one per child, with the QR codes; the authenticity link opens the school's validation page.

@@ -79,7 +79,7 @@ namespace SyviRia.Dalberio.Tests
 			item.Command.Execute(null);
 		}
 
-		// J19: the parent's tab: both children's overdue, to-be-due (the next due on top) and paid boletos; negotiation offered.
+		// J19: the parent's tab: both children's overdue, to-be-due (the next due on top, the one paid automatically marked) and paid boletos; negotiation offered.
 		[Fact]
 		public void ParentSeesOverdueDueAndPaidBoletos()
 		{
@@ -89,6 +89,8 @@ namespace SyviRia.Dalberio.Tests
 			Assert.Equal(new[] { 1004, 1001, 1006 }, Codigos(financeiro.BoletosAVencer));
 			Assert.Equal(new[] { 1003 }, Codigos(financeiro.BoletosPagos));
 			var pagina = Raiz.Descendants().OfType<FinanceiroPage>().Single();
+			Assert.Equal(new[] { true, false, false }, pagina.FindByName<ListView>("lvBoletosAVencer").TemplatedItems.Select(c => c.Descendants().OfType<Views.Components.EduLabel>()
+				.Any(l => l.IsVisible && l.IconText == SyviRia.Lib.Xamarin.Forms.View.Controls.SOLRITRALabelIcons.PagamentoAutomatico)));
 			Assert.Equal(1004, ((Model.DTO.BoletoItem)pagina.FindByName<ContentView>("viewProximoVencimento").BindingContext).bankBilletCode);
 			Programa.Esperar(() => Visivel(Botao(Raiz, T("SEduTituloNegociacao"))), "the negotiate button");
 		}

@@ -22,5 +22,10 @@ namespace SyviRia.Dalberio.Views.Page
         private global::Xamarin.Forms.StackLayout slBotoes;
         private global::SyviRia.Lib.Xamarin.Forms.View.Controls.SOLRITRAButton btLimpar;
         private global::SyviRia.Lib.Xamarin.Forms.View.Controls.SOLRITRAButton btAplicar;
+
+        private sealed partial class dl
+        {
+            internal object[] parentValues;
+        }
     }
 }

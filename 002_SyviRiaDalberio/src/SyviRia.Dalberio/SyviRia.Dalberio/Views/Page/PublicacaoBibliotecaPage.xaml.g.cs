@@ -20,18 +20,11 @@ namespace SyviRia.Dalberio.Views.Page
 
         private object CreateMarcDataTemplate() => CriarCartao(CriarLista("BindingContext.Marc", "CamposMarcDataTemplate"));
 
-        private object CreateCamposMarcDataTemplate()
+        private object CreateCamposMarcDataTemplate() => new dd { parentValues = new object[] { this } }.LoadDataTemplate();
+
+        private sealed partial class dd
         {
-            var grid = new Grid { Padding = new Thickness(0), ColumnSpacing = 5, Style = (Style)Resources["GridStyle"] };
-            foreach (var (coluna, largura) in new[] { ("Id", 20d), ("Numero", 20d), ("Campo", 60d) })
-            {
-                grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(largura, GridUnitType.Star) });
-                var texto = new SOLRITRABaseLabel { LineBreakMode = LineBreakMode.TailTruncation, Style = (Style)Resources["LabelStyle"] };
-                texto.SetBinding(Label.TextProperty, coluna);
-                Grid.SetColumn(texto, grid.Children.Count);
-                grid.Children.Add(texto);
-            }
-            return grid;
+            internal object[] parentValues;
         }
 
         private StackLayout CriarLista(string caminho, string template)

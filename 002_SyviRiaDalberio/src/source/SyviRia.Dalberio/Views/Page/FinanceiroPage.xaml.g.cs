@@ -19,8 +19,13 @@ namespace SyviRia.Dalberio.Views.Page
 
             viewProximoVencimento.Content = (global::Xamarin.Forms.View)LoadProximoVencimentoTemplate();
             lvBoletosVencidos.ItemTemplate = CreateBoletosVencidosTemplate();
-            lvBoletosAVencer.ItemTemplate = CreateBoletosVencidosTemplate();
+            lvBoletosAVencer.ItemTemplate = new global::Xamarin.Forms.DataTemplate(new ck { parentValues = new object[] { this } }.LoadDataTemplate);
             lvBoletosPagos.ItemTemplate = new global::Xamarin.Forms.DataTemplate(CriarItemCellBoletosPagos);
+        }
+
+        private sealed partial class ck
+        {
+            internal object[] parentValues;
         }
     }
 }

@@ -5,6 +5,7 @@ using SyviRia.Lib.Xamarin.Forms.View.Controls;
 
 namespace SyviRia.Dalberio.Views.Page
 {
+    using Style = Xamarin.Forms.Style;
     public partial class PublicacaoBibliotecaPage : global::SyviRia.Lib.Xamarin.Forms.View.Pages.SOLRITRAContentPage, global::SyviRia.Dalberio.Views.Page.Interface.IPublicacaoBibliotecaPage, global::SyviRia.Lib.Xamarin.Forms.Cross.Interface.IRMSPage
     {
         private sealed partial class dd
