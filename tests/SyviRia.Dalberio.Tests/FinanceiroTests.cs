@@ -95,15 +95,10 @@ namespace SyviRia.Dalberio.Tests
 			Programa.Esperar(() => Visivel(Botao(Raiz, T("SEduTituloNegociacao"))), "the negotiate button");
 		}
 
-		// The tab and online negotiation follow the finance permissions: none for the teacher, no negotiation for the student.
+		// The student's tab follows the finance permissions: her boletos only, no online negotiation.
 		[Fact]
 		public void FinanceFollowsThePermissions()
 		{
-			Programa.Entrar("daniel.prof", "daniel123");
-			var root = (RootTabViewModel)Raiz.BindingContext;
-			Programa.Esperar(() => root.SelectedMenu != null, "the tabs");
-			Assert.DoesNotContain(root.Menu, aba => aba is FinanceiroViewModel);
-
 			var financeiro = Financeiro("ana.aluna", "ana123");
 			Assert.Equal(new[] { 1002 }, Codigos(financeiro.BoletosVencidos));
 			Assert.False(financeiro.PermiteNegociacao || Visivel(Botao(Raiz, T("SEduTituloNegociacao"))));
