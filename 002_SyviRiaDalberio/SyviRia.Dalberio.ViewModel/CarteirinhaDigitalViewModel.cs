@@ -187,12 +187,6 @@ namespace SyviRia.Dalberio.ViewModel
                 var itens = (dto?.items ?? new List<CarteirinhaDigitalDTO>()).Select(c => new CarteirinhaDigitalItem
                 {
                     Nome = c.name,
-                    RA = c.ra,
-                    Curso = c.course,
-                    Instituicao = c.companyName,
-                    Foto = c.photo,
-                    DataNascimento = c.birthDate,
-                    Validade = c.validity,
                     ConteudoQrCode = c.qrCode,
                     UrlValidacao = c.validationUrl
                 }).ToList();

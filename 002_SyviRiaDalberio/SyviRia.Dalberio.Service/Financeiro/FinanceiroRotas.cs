@@ -14,11 +14,6 @@ namespace SyviRia.Dalberio.Service.Financeiro
         /// <summary>Menu pai das permissões financeiras (tagMenu 1 = financeiro, 2 = negociação on-line, 3 = DalbeRio Pay por coligada, 4 = extrato financeiro).</summary>
         public const string MenuFinanceiro = "e3b0c44298fc1c149afbf4c8996fb924";
 
-        public const int TagMenuFinanceiro = 1;
-        public const int TagMenuNegociacao = 2;
-        public const int TagMenuDalbeRioPay = 3;
-        public const int TagMenuExtrato = 4;
-
         public const string Boletos = "bankbillets";
         public const string ResumoPagamento = "paymentsummary";
         public const string RegistroBoleto = "bankbillets/register";

@@ -23,9 +23,6 @@ namespace SyviRia.Dalberio.ViewModel.Item
         public string SubTitulo { get; set; }
         public AgendaParametersDTO AgendaParametersDTO { get; set; }
 
-        /// <summary>Próxima página de respostas a buscar (0 = não há mais).</summary>
-        public int ProximaPagina { get; set; }
-
         /// <summary>Busca a próxima página de respostas (definido por quem monta o item).</summary>
         public ICommand LoadMoreCommand { get; set; }
 

@@ -35,7 +35,7 @@ namespace SyviRia.Dalberio.Views.Page
         {
             int imageSize = 160;
             var userImage = new SOLRITRAImageCircle { WidthRequest = imageSize, HeightRequest = imageSize, BorderThickness = 1, Aspect = Xamarin.Forms.Aspect.AspectFill, FillColor = Color.White, HorizontalOptions = LayoutOptions.CenterAndExpand, BorderColor = Color.FromHex(Theme.ThemeColor), Opacity = .5 };
-            userImage.SetBinding(Image.SourceProperty, nameof(ViewModel.MeusDadosViewModel.ImagemUsuario), BindingMode.OneWay, new ConverterByteArraytoImage());
+            userImage.SetBinding(Image.SourceProperty, nameof(ViewModels.MeusDadosPageViewModel.ImagemUsuario), BindingMode.OneWay, new ConverterByteArraytoImage());
 
             StackContent.Children.Add(userImage);
         }
@@ -53,7 +53,7 @@ namespace SyviRia.Dalberio.Views.Page
             var lblUserName = SOLRITRABaseControl<SOLRITRALabel>.Control;
             lblUserName.HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Start;
             lblUserName.SetBinding(Label.TextColorProperty, "TextColorPrimary");
-            lblUserName.SetBinding(Label.TextProperty, nameof(ViewModel.MeusDadosViewModel.NomeUsuario), BindingMode.OneWay);
+            lblUserName.SetBinding(Label.TextProperty, nameof(ViewModels.MeusDadosPageViewModel.NomeUsuario), BindingMode.OneWay);
 
             grid.Children.Add(lblUserNameLabel, 0, 0);
             grid.Children.Add(lblUserName, 1, 0);
@@ -74,7 +74,7 @@ namespace SyviRia.Dalberio.Views.Page
             var lblUserCode = SOLRITRABaseControl<SOLRITRALabel>.Control;
             lblUserCode.HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Start;
             lblUserCode.SetBinding(Label.TextColorProperty, "TextColorPrimary");
-            lblUserCode.SetBinding(Label.TextProperty, nameof(ViewModel.MeusDadosViewModel.CodUsuario));
+            lblUserCode.SetBinding(Label.TextProperty, nameof(ViewModels.MeusDadosPageViewModel.CodUsuario));
 
             grid.Children.Add(lblUserCodeLabel, 0, 0);
             grid.Children.Add(lblUserCode, 1, 0);
@@ -85,8 +85,8 @@ namespace SyviRia.Dalberio.Views.Page
         public void AddMeusDadosListView()
         {
             var listView = new ListView { VerticalOptions = LayoutOptions.FillAndExpand, SeparatorVisibility = SeparatorVisibility.None, BackgroundColor = Color.Transparent };
-            listView.SetBinding(ListView.ItemsSourceProperty, nameof(ViewModel.MeusDadosViewModel.MenuList), BindingMode.TwoWay);
-            listView.SetBinding(ListView.SelectedItemProperty, nameof(ViewModel.MeusDadosViewModel.SelectedMenu), BindingMode.TwoWay);
+            listView.SetBinding(ListView.ItemsSourceProperty, nameof(ViewModels.MeusDadosPageViewModel.MenuList), BindingMode.TwoWay);
+            listView.SetBinding(ListView.SelectedItemProperty, nameof(ViewModels.MeusDadosPageViewModel.SelectedMenu), BindingMode.TwoWay);
             listView.ItemTemplate = new DataTemplate(typeof(SettingsListViewDataTemplate));
 
             StackContent.Children.Add(listView);
