@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Dalberio.Localization;
-using SyviRia.Dalberio.ViewModels;
 using SyviRia.Lib.Xamarin.Forms.Utils;
 using SyviRia.Dalberio.Views.Page.Interface;
 

@@ -4,7 +4,6 @@ using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 using SyviRia.Lib.Xamarin.Forms;
 using SyviRia.Dalberio.Views.Page.Interface;
 using SyviRia.Dalberio.Helpers;
-using SyviRia.Dalberio.ViewModels;
 using Acr.UserDialogs;
 using SyviRia.Dalberio.Views.Behaviors;
 
