@@ -227,6 +227,9 @@ namespace SyviRia.Dalberio.ViewModel
 
         public async Task ShowLoginPage(bool showMessage)
         {
+            if (Application.Current?.MainPage?.Navigation.ModalStack.LastOrDefault() is ILoginPage)
+                return; // o login já está na tela: um login basta
+
             await PageContext.PushModalAsync<ILoginPage, ILoginViewModel>(vm =>
             {
                 vm.UsuarioLogin = null;

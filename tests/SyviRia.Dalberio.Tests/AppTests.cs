@@ -350,7 +350,7 @@ namespace SyviRia.Dalberio.Tests
 		}
 
 		// J35: the users database is kept offline and renewed on a later start (the session kept); asleep past the cache times the app logs in again and refreshes the
-		// institution's data; a session the server refuses (password changed elsewhere) shows the login on resume.
+		// institution's data; a session the server refuses (password changed elsewhere) shows the login on resume, once.
 		[Fact]
 		public void SleepRefreshesTheSessionAndResumeAfterARefusedOneShowsTheLogin()
 		{
@@ -384,6 +384,14 @@ namespace SyviRia.Dalberio.Tests
 				Application.Current.SendResume();
 				Assert.Equal(T("SEduSessaoExpirada"), Aviso());
 				Assert.IsType<LoginPage>(Programa.Tela);
+
+				Application.Current.SendSleep(); // Home and back again: the login shown is enough
+				Application.Current.SendResume();
+				var login = (LoginViewModel)Programa.Tela.BindingContext;
+				login.UsuarioLogin.Senha = "carla999";
+				login.LoginCommand.Execute(null);
+				Programa.Esperar(() => Programa.Tela is RootTabPage && Raiz.SelectedMenu?.AlreadyBind == true, "the tabs after one login");
+				Assert.Empty(Xamarin.Forms.Internals.Dialogs.Pending);
 			}
 			finally
 			{
