@@ -88,20 +88,21 @@ namespace SyviRia.Dalberio.Tests
 		/// <summary>Waits (30 s at most: a loaded machine is slow) until <paramref name="condicao"/> holds: the app's commands run asynchronously.</summary>
 		public static void Esperar(Func<bool> condicao, string oQue = "the expected screen")
 		{
-			bool feito = Vale(condicao);
+			Exception erro = null;
+			bool feito = Vale(condicao, ref erro);
 			for (int i = 0; i < 600 && !feito; i++)
 			{
 				Thread.Sleep(50);
-				feito = Vale(condicao);
+				feito = Vale(condicao, ref erro);
 			}
-			Assert.True(feito, "waited in vain for " + oQue);
+			Assert.True(feito, "waited in vain for " + oQue + (erro == null ? "" : " (" + erro.Message + ")"));
 		}
 
-		/// <summary>The condition, read again later if the app changed a list while it was read.</summary>
-		static bool Vale(Func<bool> condicao)
+		/// <summary>The condition, read again later if it failed while the app was changing what it reads (a list being refilled).</summary>
+		static bool Vale(Func<bool> condicao, ref Exception erro)
 		{
 			try { return condicao(); }
-			catch (InvalidOperationException) { return false; }
+			catch (Exception e) { erro = e; return false; }
 		}
 
 		/// <summary>Waits for the next alert on screen and takes it; the caller answers it (SetResult).</summary>
