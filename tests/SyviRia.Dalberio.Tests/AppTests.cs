@@ -391,6 +391,7 @@ namespace SyviRia.Dalberio.Tests
 				login.UsuarioLogin.Senha = "carla999";
 				login.LoginCommand.Execute(null);
 				Programa.Esperar(() => Programa.Tela is RootTabPage && Raiz.SelectedMenu?.AlreadyBind == true, "the tabs after one login");
+				Sincronizado(); // no request of this session is left when the password is put back
 				Assert.Empty(Xamarin.Forms.Internals.Dialogs.Pending);
 			}
 			finally

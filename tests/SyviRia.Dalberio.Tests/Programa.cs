@@ -62,14 +62,15 @@ namespace SyviRia.Dalberio.Tests
 
 		/// <summary>
 		/// Ends what the test opened, whatever its outcome (each test class calls it from Dispose): answers the dialogs on
-		/// screen (Cancel) until the app's asynchronous work has ended (30 s at most, then the test fails instead of the run
-		/// waiting), so that none of it acts on the next test's app; then fails the test with what that work threw.
+		/// screen (Cancel) until the app's asynchronous work has been quiet for half a second (30 s at most, then the test fails
+		/// instead of the run waiting), so that none of it acts on the next test's app; then fails the test with what it threw.
 		/// </summary>
 		public static void Encerrar()
 		{
 			if (linha == null)
 				return;
-			for (int i = 0; i < 600 && (linha.Abertas > 0 || !Dialogs.Pending.IsEmpty); i++)
+			int quieta = 0;
+			for (int i = 0; i < 600 && quieta < 10; i++)
 			{
 				while (Dialogs.Pending.TryDequeue(out object dialog))
 				{
@@ -79,10 +80,11 @@ namespace SyviRia.Dalberio.Tests
 						(dialog as AlertArguments)?.SetResult(false);
 				}
 				Thread.Sleep(50);
+				quieta = linha.Quieta && Dialogs.Pending.IsEmpty ? quieta + 1 : 0;
 			}
 			if (linha.Erros.TryDequeue(out var erro))
 				ExceptionDispatchInfo.Throw(erro);
-			Assert.True(linha.Abertas == 0, "the app's work did not end");
+			Assert.True(quieta >= 10, "the app's work did not end");
 		}
 
 		/// <summary>Waits (30 s at most: a loaded machine is slow) until <paramref name="condicao"/> holds: the app's commands run asynchronously.</summary>
@@ -95,7 +97,8 @@ namespace SyviRia.Dalberio.Tests
 				Thread.Sleep(50);
 				feito = Vale(condicao, ref erro);
 			}
-			Assert.True(feito, "waited in vain for " + oQue + (erro == null ? "" : " (" + erro.Message + ")"));
+			Assert.True(feito, "waited in vain for " + oQue + (erro == null ? "" : " (" + erro.Message + ")") + "; on screen " + Tela?.GetType().Name
+				+ ", dialogs: " + string.Join(" | ", Dialogs.Pending.Select(d => (d as AlertArguments)?.Message ?? d.GetType().Name)));
 		}
 
 		/// <summary>The condition, read again later if it failed while the app was changing what it reads (a list being refilled).</summary>
@@ -144,19 +147,29 @@ namespace SyviRia.Dalberio.Tests
 
 		/// <summary>
 		/// The device's main thread for one test's app: the app's continuations and async void work run on the thread pool;
-		/// it counts the async void work still open and keeps what that work throws, for <see cref="Encerrar"/>.
+		/// it counts the work still open or waiting and keeps what that work throws, for <see cref="Encerrar"/>.
 		/// </summary>
 		sealed class LinhaPrincipal : SynchronizationContext
 		{
 			public readonly ConcurrentQueue<Exception> Erros = new ConcurrentQueue<Exception>();
-			int abertas;
-			public int Abertas => Volatile.Read(ref abertas);
+			int abertas, emCurso;
+
+			/// <summary>No async void work open and no continuation waiting or running.</summary>
+			public bool Quieta => Volatile.Read(ref abertas) == 0 && Volatile.Read(ref emCurso) == 0;
 
 			public override void OperationStarted() => Interlocked.Increment(ref abertas);
 
 			public override void OperationCompleted() => Interlocked.Decrement(ref abertas);
 
-			public override void Post(SendOrPostCallback d, object state) => ThreadPool.QueueUserWorkItem(_ => Send(d, state));
+			public override void Post(SendOrPostCallback d, object state)
+			{
+				Interlocked.Increment(ref emCurso);
+				ThreadPool.QueueUserWorkItem(_ =>
+				{
+					try { Send(d, state); }
+					finally { Interlocked.Decrement(ref emCurso); }
+				});
+			}
 
 			public override void Send(SendOrPostCallback d, object state)
 			{
