@@ -126,7 +126,7 @@ namespace SyviRia.Dalberio.ViewModel
                 return false;
             if (ano < 100)
                 ano += 2000;
-            return new DateTime(ano, mes, 1).AddMonths(1) > DateTime.Today;
+            return ano > DateTime.Today.Year || (ano == DateTime.Today.Year && mes >= DateTime.Today.Month);
         }
 
         public override void BeforeBinding()
