@@ -432,6 +432,11 @@ namespace SyviRia.Dalberio.ViewModel
                 IsBusy = false;
                 await PageContext.DisplayAlert(Translator["SDalbeRio"], Translator["SEduSemAcessoInternet"], Translator["SEduCaptionOk"]);
             }
+            catch (Exception)
+            {
+                IsBusy = false;
+                await PageContext.DisplayAlert(Translator["SDalbeRio"], Translator["SEduFalhaLoginOAuth"], Translator["SEduCaptionOk"]);
+            }
         }
 
         #endregion
