@@ -293,7 +293,7 @@ namespace SyviRia.Dalberio.ViewModel
             if (!File.Exists(arquivo))
             {
                 var tarefa = App.TaskDownloadSQLiteUsers;
-                if (tarefa == null)
+                if (tarefa == null || tarefa.IsCompleted)
                 {
                     tarefa = App.TaskDownloadSQLiteUsers = Task.Run(async () => await BaixaSQLiteUsuarios(arquivo));
                 }
