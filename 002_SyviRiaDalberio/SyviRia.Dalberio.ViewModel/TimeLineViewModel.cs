@@ -246,8 +246,11 @@ namespace SyviRia.Dalberio.ViewModel
                 ? new List<string> { SelectedDependente.CodUsuario }
                 : (Settings.Dependentes ?? new List<IUsuario>()).Select(d => d.CodUsuario).Append(Settings.Usuario?.CodUsuario).ToList();
 
-            var mensagens = SOLRITRADependencyResolver.Container.GetService<IMensagemNotifDataAccess>()
+            var lidas = SOLRITRADependencyResolver.Container.GetService<IMensagemNotifDataAccess>()
                 .GetMensagens(Config.GUID, usuarios, Skip, Take)
+                .ToList();
+
+            var mensagens = lidas
                 .Where(m => string.IsNullOrWhiteSpace(SearchParameter)
                             || (m.Assunto ?? string.Empty).IndexOf(SearchParameter, StringComparison.OrdinalIgnoreCase) >= 0
                             || (m.Texto ?? string.Empty).IndexOf(SearchParameter, StringComparison.OrdinalIgnoreCase) >= 0)
@@ -260,7 +263,7 @@ namespace SyviRia.Dalberio.ViewModel
                 foreach (var mensagem in mensagens)
                     Mensagens.Add(mensagem);
 
-            IsLoadMoreEnabled = mensagens.Count >= Take;
+            IsLoadMoreEnabled = lidas.Count >= Take;
             return Task.CompletedTask;
         }
 
@@ -291,7 +294,7 @@ namespace SyviRia.Dalberio.ViewModel
                 return;
 
             LoadMoreExecuting = true;
-            Skip = Mensagens.Count;
+            Skip += Take;
             await CarregaNotificacoes();
             LoadMoreExecuting = false;
         }
