@@ -119,6 +119,9 @@ namespace SyviRia.Dalberio.Tests
 			Assert.Contains("Mensalidade - Ensino Fundamental 5º ano", Textos(pagina));
 			Botao(pagina).SendClicked();
 			Programa.Esperar(() => Carteira().ListaCarteiraDigital.Count == 3 && Carteira().ListaNumeroParcelas.Count == 6, "2 cards, 'add', 6 installments");
+			Programa.Tela.Navigation.PopAsync().Wait();
+			Botao(Tela<PagamentoPage>()).SendClicked(); // back and on again: the boleto is paid once
+			Assert.Single(Carteira().DadosCartao.BankBilletList);
 		}
 
 		// J21 (a test's gateway pays) and J25 chosen while paying: a new card through Cybersource (Flex token), saved, with automatic payment.

@@ -118,6 +118,7 @@ namespace SyviRia.Dalberio.ViewModel
                 DadosCartao.Amount = DadosCartao.ValorLiquidoBoleto.ToString("0.00");
                 DadosCartao.FuncaoPagina = FuncaoPaginaDadosCartaoEnum.PagarCartao;
                 DadosCartao.BoletoSelecionado = BoletoSelecionado;
+                DadosCartao.BankBilletList.Clear();
                 DadosCartao.BankBilletList.Add(new BankBilletDto
                 {
                     CompanyCode = BoletoSelecionado.companyCode.GetValueOrDefault(),
@@ -140,6 +141,7 @@ namespace SyviRia.Dalberio.ViewModel
                 DadosCartao.FuncaoPagina = FuncaoPaginaDadosCartaoEnum.PagarCartao;
                 DadosCartao.BoletoSelecionado = BoletoSelecionado;
                 DadosCartao.PaymentType = "billet";
+                DadosCartao.BankBilletList.Clear();
                 DadosCartao.BankBilletList.Add(new BankBilletDto
                 {
                     CompanyCode = BoletoSelecionado.companyCode.GetValueOrDefault(),
