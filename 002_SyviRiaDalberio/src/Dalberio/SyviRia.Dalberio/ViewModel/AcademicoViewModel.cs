@@ -306,7 +306,7 @@ namespace SyviRia.Dalberio.ViewModel
                         BeforeBinding();
                     }
 
-                    if (this.Settings.Parametros != null)
+                    else if (this.Settings.Parametros != null)
                     {
                         Html = this.GetHtmlHome();
                     }
@@ -360,16 +360,16 @@ namespace SyviRia.Dalberio.ViewModel
             else if (url.ToLower().Contains("external") && Device.RuntimePlatform == Device.Android)
             {
                 string[] urlSplit = url.Split(new[] { '=' }, 2);
-                String urlAbrir = (urlSplit.Length >= 2 ? urlSplit[1] : urlSplit[0]).ToLower();
+                String urlAbrir = (urlSplit.Length >= 2 ? urlSplit[1] : urlSplit[0]);
 
-                if (urlAbrir.Contains("&setcontext"))
+                if (urlAbrir.ToLower().Contains("&setcontext"))
                 {
-                    urlAbrir = urlAbrir.Replace("&setcontext", "?setcontext");
+                    urlAbrir = Regex.Replace(urlAbrir, "&setcontext", "?setcontext", RegexOptions.IgnoreCase);
                 }
 
-                if (urlSplit.Length >= 2 || urlAbrir.Contains("&openexternalbrowser"))
+                if (urlSplit.Length >= 2 || urlAbrir.ToLower().Contains("&openexternalbrowser"))
                 {
-                    urlAbrir = urlAbrir.Replace("&openexternalbrowser", String.Empty);
+                    urlAbrir = Regex.Replace(urlAbrir, "&openexternalbrowser", String.Empty, RegexOptions.IgnoreCase);
 
                     Html = new Xamarin.Forms.UrlWebViewSource
                     {
