@@ -13,12 +13,18 @@ namespace SyviRia.Dalberio.Helpers.Converter
                 return string.Empty;
             }
 
-            if (DateTimeOffset.Parse(value.ToString()) == DateTimeOffset.MinValue)
+            DateTimeOffset parsed;
+            if (!DateTimeOffset.TryParse(value.ToString(), CultureInfo.CurrentCulture, DateTimeStyles.AssumeUniversal, out parsed))
+            {
+                return value;
+            }
+
+            if (parsed == DateTimeOffset.MinValue)
             {
                 return string.Empty;
             }
 
-            if (DateTimeOffset.Parse(value.ToString()) == DateTime.MinValue)
+            if (parsed.DateTime == DateTime.MinValue)
             {
                 return string.Empty;
             }
