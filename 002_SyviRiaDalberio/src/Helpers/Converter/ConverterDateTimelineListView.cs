@@ -44,7 +44,7 @@ namespace SyviRia.Dalberio.Helpers.Converter
                     }
 
                     _minCompare = (DateTimeOffset.Now - dataComparer).Minutes;
-                    _dayCompare = (DateTimeOffset.Now - dataComparer).Days;
+                    _dayCompare = (DateTimeOffset.Now.Date - dataComparer.Date).Days;
                     _hourCompare = (DateTimeOffset.Now - dataComparer).Hours;
                     dateNormal = dataComparer.ToString("dd/MM");
                     hour = dataComparer.Hour.ToString("00") + ":" + dataComparer.Minute.ToString("00");
@@ -64,7 +64,7 @@ namespace SyviRia.Dalberio.Helpers.Converter
 
                     }
                     _minCompare = (DateTime.Now - dateTime).Minutes;
-                    _dayCompare = (DateTime.Now - dateTime).Days;
+                    _dayCompare = (DateTime.Now.Date - dateTime.Date).Days;
                     _hourCompare = (DateTime.Now - dateTime).Hours;
                     dateNormal = dateTime.ToString("dd/MM");
                     hour = ((DateTime)value).Hour.ToString("00") + ":" + ((DateTime)value).Minute.ToString("00");
