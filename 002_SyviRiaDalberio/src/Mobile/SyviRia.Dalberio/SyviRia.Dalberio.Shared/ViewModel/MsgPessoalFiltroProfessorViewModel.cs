@@ -304,7 +304,13 @@ namespace SyviRia.Dalberio.ViewModel
                     }
                     else
                     {
-                        await Task.WhenAll(App.TaskDownloadSQLiteUsers);
+                        try
+                        {
+                            await Task.WhenAll(App.TaskDownloadSQLiteUsers);
+                        }
+                        catch (Exception)
+                        {
+                        }
                         if (App.TaskDownloadSQLiteUsers.Status == TaskStatus.RanToCompletion && App.TaskDownloadSQLiteUsers.IsCompleted)
                         {
                             LoadTurmasDisciplinas();
