@@ -49,7 +49,7 @@ namespace SyviRia.Dalberio.Helpers
 
         public static bool EmailValido(string email)
         {
-            var emailRegex =new Regex(@"^[A-Za-z0-9](([_\.\-]?[a-zA-Z0-9]+)*)@([A-Za-z0-9]+)(([\.\-]?[a-zA-Z0-9]+)*)\.([A-Za-z]{2,})$");
+            var emailRegex =new Regex(@"^[A-Za-z0-9]+(([_\.\-][a-zA-Z0-9]+)*)@([A-Za-z0-9]+)(([\.\-][a-zA-Z0-9]+)*)\.([A-Za-z]{2,})$");
             return emailRegex.IsMatch(email);
         }
 
