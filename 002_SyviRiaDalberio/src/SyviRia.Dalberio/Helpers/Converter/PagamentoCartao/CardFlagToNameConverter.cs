@@ -9,6 +9,8 @@ namespace SyviRia.Dalberio.Helpers.Converter.PagamentoCartao
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
+            if (value == null || value.ToString() == EMPTY_CARD_NUMBER)
+                return string.Empty;
             CardFlagEnum flag = (CardFlagEnum)Enum.Parse(typeof(CardFlagEnum), value.ToString());
             switch (flag)
             {
