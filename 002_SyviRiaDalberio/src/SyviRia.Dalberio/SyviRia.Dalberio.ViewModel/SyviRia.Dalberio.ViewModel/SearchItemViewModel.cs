@@ -402,7 +402,7 @@ namespace SyviRia.Dalberio.ViewModel
                 var usuarios = Settings.Dependentes;
                 usuarios?.Add(Settings.Usuario);
 
-                string[] codUsuarios = usuarios.Select(f => f.CodUsuario).ToArray();
+                string[] codUsuarios = usuarios != null ? usuarios.Select(f => f.CodUsuario).ToArray() : new[] { Settings.Usuario.CodUsuario };
                 mensagens = await MensagemIndividualManager.GetTasksAsync(f => f.CodInstituicao == Config.GUID && codUsuarios.Contains(f.CodUsuario));
                 List<Categoria> categoriaMensagemGroup = mensagens != null ? mensagens.GroupBy(x => new { x.CodColigada, x.CodFilial, x.NivelEnsino, x.IdCategoria })
                                               .Select(y => new Categoria
@@ -479,7 +479,7 @@ namespace SyviRia.Dalberio.ViewModel
             var usuarios = Settings.Dependentes;
             usuarios?.Add(Settings.Usuario);
 
-            string[] codUsuarios = usuarios.Select(f => f.CodUsuario).ToArray();
+            string[] codUsuarios = usuarios != null ? usuarios.Select(f => f.CodUsuario).ToArray() : new[] { Settings.Usuario.CodUsuario };
             if (SelectedCategoria?.Categoria != null)
             {
                 await SerchAndNaviagate(
@@ -556,7 +556,7 @@ namespace SyviRia.Dalberio.ViewModel
 
             var usuarios = Settings.Dependentes;
             usuarios?.Add(Settings.Usuario);
-            string[] codUsuarios = usuarios.Select(f => f.CodUsuario).ToArray();
+            string[] codUsuarios = usuarios != null ? usuarios.Select(f => f.CodUsuario).ToArray() : new[] { Settings.Usuario.CodUsuario };
             await SerchAndNaviagate(
               f => f.CodInstituicao == Settings.Usuario.CodInstituicao
                         && f.DataEnvioMensagem >= dataInicioPesquisa
@@ -608,6 +608,8 @@ namespace SyviRia.Dalberio.ViewModel
             }
             catch (Exception)
             {
+                SearchViewModel.IsBusy = false;
+                await Application.Current.MainPage.DisplayAlert("Ops...", "Não foi possível realizar a pesquisa.", "OK");
             }
         }
 
