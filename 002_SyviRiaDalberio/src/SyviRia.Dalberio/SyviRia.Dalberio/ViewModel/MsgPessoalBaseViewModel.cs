@@ -415,7 +415,7 @@ namespace SyviRia.Dalberio.ViewModel
                         if (result.Success)
                         {
                             usuario = result.Content[0];
-                            response = await GetMensagensPessoaisService().Post<T>(usuario, rota, string.Empty, objeto, convertResponse);
+                            response = await GetMensagensPessoaisService().PostWithAttachment<T>(usuario, rota, objeto, attachmentConversa, convertResponse);
                         }
                     }
                 }
