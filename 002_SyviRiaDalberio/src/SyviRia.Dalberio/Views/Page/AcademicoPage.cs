@@ -58,7 +58,7 @@ namespace SyviRia.Dalberio.Views.Page
 
         Task<string> AcademicoWebView_EvaluateJavaScriptRequested(string script)
         {
-            return new Task<string>(() => script);
+            return Task.FromResult(script);
         }
 
         void AcademicoWebView_EvalRequested(object sender, EvalRequested e)
