@@ -61,6 +61,10 @@ namespace SyviRia.Dalberio.ViewModel
             set
             {
                 _selectedImagePosition = value;
+                if (value >= 0 && value < ListaCarteiraDigital.Count)
+                {
+                    DadosCartao.CardType = (CardTypeEnum) ListaCarteiraDigital[value].CardType.GetValueOrDefault();
+                }
                 RaisePropertyChanged(() => SelectedImagePosition);
                 RaisePropertyChanged(() => PagarButtonEnabled);
             }
