@@ -107,6 +107,9 @@ namespace SyviRia.Dalberio.Tests
 			filtro = Filtro();
 			Tocar(filtro.FiltroSelecionadoCommand, item(FiltroTimelineV2Enum.eEnquete));
 			Tocar(filtro.FiltroSelecionadoCommand, item(FiltroTimelineV2Enum.eEntreDatas));
+			Tocar(filtro.FiltroSelecionadoCommand, item(FiltroTimelineV2Enum.eMensagem));
+			Tocar(filtro.FiltroSelecionadoCommand, item(FiltroTimelineV2Enum.eMensagem));
+			Assert.True(filtro.PeriodoDataSelecionado); // the dates stay shown while "between dates" is chosen
 			filtro.DataFim = DateTime.Today.AddDays(1);
 			Botao(filtro.AplicarCommand);
 			Alerta(T["SEduValidDataFinalMaiorQueDataAtual"]);

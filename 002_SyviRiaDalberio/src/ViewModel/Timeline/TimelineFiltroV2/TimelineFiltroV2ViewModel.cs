@@ -110,7 +110,7 @@ namespace SyviRia.Dalberio.ViewModel
                             }
                         }
 
-                        PeriodoDataSelecionado = (itemFiltro.Filtro == FiltroTimelineV2Enum.eEntreDatas && itemFiltro.Selecionado);
+                        PeriodoDataSelecionado = GrupoPeriodo.Any(x => x.Filtro == FiltroTimelineV2Enum.eEntreDatas && x.Selecionado);
                     }
                 }));
             }
