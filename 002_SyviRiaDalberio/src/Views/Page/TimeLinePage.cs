@@ -99,7 +99,7 @@ namespace SyviRia.Dalberio.Views.Page
                 }
             };
 
-            VerTodos.SetBinding(HeightProperty, "Dependentes", BindingMode.OneWay, new ConverterSizeToZeroIfNotVisible { Size = 30 });
+            VerTodos.SetBinding(HeightRequestProperty, "Dependentes", BindingMode.OneWay, new ConverterSizeToZeroIfNotVisible { Size = 30 });
 
             return VerTodos;
         }
