@@ -547,7 +547,7 @@ namespace SyviRia.Dalberio.ViewModel
             if (permission == PermissionStatus.Denied && DeviceInfo.Platform == DevicePlatform.iOS)
                 return permission;
 
-            RequestCameraPermission();
+            permission = await Permissions.RequestAsync<Permissions.Camera>();
 
             return permission;
         }
