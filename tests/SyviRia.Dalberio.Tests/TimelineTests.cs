@@ -188,11 +188,15 @@ namespace SyviRia.Dalberio.Tests
 			Assert.Equal(linha, ((Android.Content.ClipboardManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.ClipboardService)).Text);
 
 			Permissions.Granted.Clear();
-			Tocar(msg.AdicionarAoCalendarioCommand);
-			Alerta(T["SEduSemPermissaoAgendaAdicionarEvento"], false);
-			Permissions.Granted["android.permission.READ_CALENDAR"] = Permissions.Granted["android.permission.WRITE_CALENDAR"] = true;
+			Permissions.UserAnswer = p => false;
+			try
+			{
+				Tocar(msg.AdicionarAoCalendarioCommand);
+				Alerta(T["SEduSemPermissaoAgendaAdicionarEvento"], false);
+			}
+			finally { Permissions.UserAnswer = p => true; }
 			Launcher.Opened.Clear();
-			Tocar(msg.AdicionarAoCalendarioCommand);
+			Tocar(msg.AdicionarAoCalendarioCommand); // asked again, the user allows
 			Alerta(T["SEduAlertaAdicionarMensagemComoEvento"]);
 			Programa.Esperar(() => Launcher.Opened.Any(u => u.AbsoluteUri.StartsWith("content://com.android.calendar/events/")), "the event in the calendar");
 

@@ -812,6 +812,8 @@ namespace SyviRia.Dalberio.ViewModel
 
 		private bool CheckMessageIsHTML(string html)
 		{
+			if (html == null)
+				return false;
 			return html.ToLower().Trim().StartsWith("<html>") || html.ToLower().Trim().StartsWith("<!doctype") || html.ToLower().Trim().StartsWith("<body>");
 		}
 
@@ -1249,6 +1251,10 @@ namespace SyviRia.Dalberio.ViewModel
 			{
 				return status;
 			}
+
+			status = await Permissions.RequestAsync<Permissions.CalendarWrite>();
+			if (status == Xamarin.Essentials.PermissionStatus.Granted)
+				return status;
 
 			var response = await PageContext.DisplayAlert(Translator["SEduAtencao"],
 														  Translator["SEduSemPermissaoAgendaAdicionarEvento"],
