@@ -166,8 +166,15 @@ namespace SyviRia.Dalberio.ViewModel.Financeiro
                 (
                     async () =>
                     {
-                        _canPayBoletoSelecionadoWithPayments = await CanPayBoletoSelecionadoWithPayments();
-                        await ExibePopupPagamento();
+                        try
+                        {
+                            _canPayBoletoSelecionadoWithPayments = await CanPayBoletoSelecionadoWithPayments();
+                            await ExibePopupPagamento();
+                        }
+                        catch (Exception ex)
+                        {
+                            SOLRITRADialogUtils.ShowAlert(ex.Message);
+                        }
                     },
                     () =>
                     {
