@@ -420,6 +420,7 @@ namespace SyviRia.Dalberio.ViewModel
                         }
                         else if (action == SOLRITRATranslator.Instance["SEduFotos"])
                         {
+                            Xamarin.Forms.MessagingCenter.Unsubscribe<List<SOLRITRAFilePath>>(this, "SelectedPreviewImages");
                             Xamarin.Forms.MessagingCenter.Subscribe<List<SOLRITRAFilePath>>(this, "SelectedPreviewImages", async rawListImages =>
                             {
                                 if (rawListImages != null)
@@ -1924,7 +1925,7 @@ namespace SyviRia.Dalberio.ViewModel
                 var anexos = new List<IMsgPessoalAttachment>();
                 foreach (var anexoSalaAtendimentoDTO in mensagemSalaAtendimentoDTO.Attachments)
                 {
-                    var anexo = ConverterAnexoSalaAtendimentoDTOParaItem((mensagemSalaAtendimentoDTO.MessageId ?? 0), anexoSalaAtendimentoDTO);
+                    var anexo = ConverterAnexoSalaAtendimentoDTOParaItem(anexoSalaAtendimentoDTO.FileId, anexoSalaAtendimentoDTO);
                     anexos.Add(anexo);
                 }
                 conversa.Arquivos = anexos;
@@ -2019,7 +2020,7 @@ namespace SyviRia.Dalberio.ViewModel
                             var anexosItem = new List<IMsgPessoalAttachment>();
                             foreach (var anexoSalaAtendimentoDTO in respondEnvioMsg.Attachments)
                             {
-                                var anexoItem = ConverterAnexoSalaAtendimentoDTOParaItem(respondEnvioMsg.MessageId, anexoSalaAtendimentoDTO);
+                                var anexoItem = ConverterAnexoSalaAtendimentoDTOParaItem(anexoSalaAtendimentoDTO.FileId, anexoSalaAtendimentoDTO);
                                 anexosItem.Add(anexoItem);
                             }
                             conversaItem.Arquivos = anexosItem;
