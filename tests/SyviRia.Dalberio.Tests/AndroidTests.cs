@@ -165,10 +165,14 @@ namespace SyviRia.Dalberio.Tests
 				Programa.Esperar(() => Dialogs.Pending.TryDequeue(out folha), "what to attach");
 				((ActionSheetArguments)folha).SetResult("Documentos");
 			}
-			Anexar();
-			Assert.Equal("Permita o acesso a fotos, vídeos e áudios para anexar arquivos.", Programa.Alerta().Message);
-			foreach (var p in midia) Permissions.Granted[p] = true;
-			Anexar();
+			Permissions.UserAnswer = p => false;
+			try
+			{
+				Anexar();
+				Assert.Equal("Permita o acesso a fotos, vídeos e áudios para anexar arquivos.", Programa.Alerta().Message);
+			}
+			finally { Permissions.UserAnswer = p => true; }
+			Anexar(); // asked again, the user allows
 			Programa.Esperar(() => conversa.LstItens.Count == itens + 1, "the document sent");
 		}
 	}

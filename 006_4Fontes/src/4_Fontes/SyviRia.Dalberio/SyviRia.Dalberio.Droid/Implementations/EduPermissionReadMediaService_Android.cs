@@ -21,6 +21,9 @@ namespace SyviRia.Dalberio.Droid.Implementations
             {
                 PermissionStatus status = await Xamarin.Essentials.Permissions.CheckStatusAsync<ReadMediaPermission>();
 
+                if (status != PermissionStatus.Granted)
+                    status = await Xamarin.Essentials.Permissions.RequestAsync<ReadMediaPermission>();
+
                 if (status == PermissionStatus.Granted)
                     return status == PermissionStatus.Granted;
 
@@ -42,6 +45,9 @@ namespace SyviRia.Dalberio.Droid.Implementations
             if ((int)Build.VERSION.SdkInt >= 33)
             {
                 PermissionStatus status = await Xamarin.Essentials.Permissions.CheckStatusAsync<ReadPhotoPermission>();
+
+                if (status != PermissionStatus.Granted)
+                    status = await Xamarin.Essentials.Permissions.RequestAsync<ReadPhotoPermission>();
 
                 if (status == PermissionStatus.Granted)
                     return status == PermissionStatus.Granted;
