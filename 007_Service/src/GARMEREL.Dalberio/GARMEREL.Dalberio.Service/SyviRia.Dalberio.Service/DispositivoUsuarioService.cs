@@ -36,6 +36,7 @@ namespace SyviRia.Dalberio.Service
                 {
                     DispositivoUsuarioDTO dispositivoDTO = dispositivos.items[0];
                     dispositivoUsuario.Id = dispositivoDTO.Id;
+                    dispositivoUsuario.CodInstituicao = dispositivoDTO.CodInstituicao;
                     dispositivoUsuario.CodColigada = dispositivoDTO.CodColigada;
                     dispositivoUsuario.CodFilial = dispositivoDTO.CodFilial;
                     dispositivoUsuario.CodUsuario = dispositivoDTO.CodUsuario;
