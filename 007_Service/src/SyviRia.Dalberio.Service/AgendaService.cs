@@ -103,7 +103,7 @@ namespace SyviRia.Dalberio.Service
             EventoAgendaDTO eventoDTO = new EventoAgendaDTO();
 
 
-            var expand = expandAction ? "?expand=actions?visible=S&page=1&pagesize=200&order=order" : string.Empty;
+            var expand = expandAction ? "?expand=actions&visible=S&page=1&pagesize=200&order=order" : string.Empty;
             var ra = userIsTeacher ? agendaParametersDTO.CodProf : agendaParametersDTO.RA;
 
             ra = ReplaceBarOnParameterUrl(ra);
