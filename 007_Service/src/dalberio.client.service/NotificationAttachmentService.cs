@@ -49,7 +49,7 @@ namespace SyviRia.Dalberio.Service
                     string nomeArquivoAux = nomeArquivo;
 
                     //tentar capturar nome de arquivo através dos cabeçalho
-                    if (string.IsNullOrEmpty(nomeArquivoAux))
+                    if (string.IsNullOrEmpty(nomeArquivoAux) && request.Content.Headers.ContentDisposition != null)
                     {
                         nomeArquivoAux = request.Content.Headers.ContentDisposition.FileName;
 
@@ -66,7 +66,7 @@ namespace SyviRia.Dalberio.Service
                         }
                     }
 
-                    nomeArquivoAux = nomeArquivoAux.Trim();
+                    nomeArquivoAux = nomeArquivoAux?.Trim();
 
                     retorno.Content = new EduApiReturnType<AttachmentDTO>();
                     retorno.Content.items = new List<AttachmentDTO>();
