@@ -34,7 +34,7 @@ namespace SyviRia.Lib.Xamarin.Droid
             Calendar calendar = Calendar.GetInstance(Java.Util.TimeZone.GetTimeZone(REGION_UTC));
             calendar.Set(CalendarField.DayOfMonth, date.Day);
             calendar.Set(CalendarField.HourOfDay, date.Hour);
-            calendar.Set(CalendarField.Minute, 0);
+            calendar.Set(CalendarField.Minute, date.Minute);
             calendar.Set(CalendarField.Month, date.Month - 1);
             calendar.Set(CalendarField.Year, date.Year);
 
