@@ -44,7 +44,7 @@ namespace SyviRia.Lib.Xamarin.Data
         {
             var mapping = Connection.GetMapping<T>();
             object key = mapping.PK?.GetValue(item);
-            bool isNew = key == null || key.Equals(Activator.CreateInstance(key.GetType()));
+            bool isNew = key == null || (key.GetType().IsValueType ? key.Equals(Activator.CreateInstance(key.GetType())) : Connection.Find<T>(key) == null);
             return isNew ? Connection.Insert(item) : Connection.Update(item);
         }
 
