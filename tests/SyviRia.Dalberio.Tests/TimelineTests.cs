@@ -107,6 +107,9 @@ namespace SyviRia.Dalberio.Tests
 			filtro = Filtro();
 			Tocar(filtro.FiltroSelecionadoCommand, item(FiltroTimelineV2Enum.eEnquete));
 			Tocar(filtro.FiltroSelecionadoCommand, item(FiltroTimelineV2Enum.eEntreDatas));
+			Tocar(filtro.FiltroSelecionadoCommand, item(FiltroTimelineV2Enum.eMensagem));
+			Tocar(filtro.FiltroSelecionadoCommand, item(FiltroTimelineV2Enum.eMensagem));
+			Assert.True(filtro.PeriodoDataSelecionado); // the dates stay shown while "between dates" is chosen
 			filtro.DataFim = DateTime.Today.AddDays(1);
 			Botao(filtro.AplicarCommand);
 			Alerta(T["SEduValidDataFinalMaiorQueDataAtual"]);
@@ -185,11 +188,15 @@ namespace SyviRia.Dalberio.Tests
 			Assert.Equal(linha, ((Android.Content.ClipboardManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.ClipboardService)).Text);
 
 			Permissions.Granted.Clear();
-			Tocar(msg.AdicionarAoCalendarioCommand);
-			Alerta(T["SEduSemPermissaoAgendaAdicionarEvento"], false);
-			Permissions.Granted["android.permission.READ_CALENDAR"] = Permissions.Granted["android.permission.WRITE_CALENDAR"] = true;
+			Permissions.UserAnswer = p => false;
+			try
+			{
+				Tocar(msg.AdicionarAoCalendarioCommand);
+				Alerta(T["SEduSemPermissaoAgendaAdicionarEvento"], false);
+			}
+			finally { Permissions.UserAnswer = p => true; }
 			Launcher.Opened.Clear();
-			Tocar(msg.AdicionarAoCalendarioCommand);
+			Tocar(msg.AdicionarAoCalendarioCommand); // asked again, the user allows
 			Alerta(T["SEduAlertaAdicionarMensagemComoEvento"]);
 			Programa.Esperar(() => Launcher.Opened.Any(u => u.AbsoluteUri.StartsWith("content://com.android.calendar/events/")), "the event in the calendar");
 
