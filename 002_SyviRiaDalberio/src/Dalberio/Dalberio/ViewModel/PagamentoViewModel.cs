@@ -256,16 +256,13 @@ namespace SyviRia.Dalberio.ViewModel
             //Exibe o loading
             try
             {
-                var dsiposable = SOLRITRADialogUtils
-                .ShowLoading(Translator["SEduCalculandoValores"]);
-                using (dsiposable)
+                using (SOLRITRADialogUtils.ShowLoading(Translator["SEduCalculandoValores"]))
                 {
                     IsLoading = true;
                     var lstParametrosBoleto = new List<Tuple<int, int, FinFormaPagtoCartaoEnum?>>();
                     lstParametrosBoleto.Add(new Tuple<int, int, FinFormaPagtoCartaoEnum?>(BoletoSelecionado.companyCode.GetValueOrDefault(),
                         BoletoSelecionado.bankBilletCode.GetValueOrDefault(), TipoPagamento));
-                    var lstTakZiplm = lstParametrosBoleto;
-                    var paymentSummaryVo = await financialService.GetValorLiquidoBoleto<PaymentSummaryDto>(lstTakZiplm, UsuarioLogado);
+                    var paymentSummaryVo = await financialService.GetValorLiquidoBoleto<PaymentSummaryDto>(lstParametrosBoleto, UsuarioLogado);
                     if (paymentSummaryVo != null)
                     {
                         DadosCartao.ValorLiquidoBoleto = paymentSummaryVo.paymentNetTotalAmount.GetValueOrDefault();
