@@ -134,8 +134,7 @@ namespace SyviRia.Dalberio.Tests
 		{
 			Iniciar();
 			Configurar();
-			var instituicao = Alerta();
-			instituicao.SetResult(true);
+			Alerta().SetResult(true);
 			Esperar(() => Tela.BindingContext is ILoginViewModel);
 			var login = (LoginViewModel)Tela.BindingContext;
 			login.UsuarioLogin.CodUsuario = usuario;

@@ -103,7 +103,7 @@ namespace SyviRia.Dalberio.Helpers.Converter
         public int Size { get; set; }
 
         public override object Convert(object value, Type targetType, object parameter, CultureInfo culture) =>
-            Preenchido(value) ? (double)Size : 0d;
+            Preenchido(value) ? Size : 0d;
     }
 
     /// <summary>A notificação é uma enquete.</summary>

@@ -48,7 +48,7 @@ namespace SyviRia.Lib.Xamarin.Droid
 
                     Android.Net.Uri uri;
 
-                    if ((int)Android.OS.Build.VERSION.SdkInt >= 24)
+                    if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.N)
                     {
                         intent.AddFlags(ActivityFlags.GrantReadUriPermission);
                         uri = AndroidX.Core.Content.FileProvider.GetUriForFile(Android.App.Application.Context, Android.App.Application.Context.PackageName + ".fileprovider", file);
