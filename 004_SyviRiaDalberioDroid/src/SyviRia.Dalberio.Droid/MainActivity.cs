@@ -63,7 +63,7 @@ namespace SyviRia.Dalberio.Droid
             var packageManager = this.PackageManager;
             Intent intent = packageManager.GetLaunchIntentForPackage(Android.App.Application.Context.PackageName);
 
-            SyviRia.Lib.Xamarin.Droid.TelviTix_Android.Init(Resource.Drawable.Icon, intent);
+            SyviRia.Lib.Xamarin.Droid.SOLRITRABadgeService_Android.Init(Resource.Drawable.Icon, intent);
         }
 
         public override void BeforeLoadApplication()

@@ -44,7 +44,7 @@ namespace SyviRia.Lib.Xamarin.Droid
         {
             base.OnResume();
 
-            SOLRITRADependencyResolver.Container.GetService<ITelviTix>()?.ClearBadge();
+            SOLRITRADependencyResolver.Container.GetService<IRMSBadgeService>()?.ClearBadge();
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace SyviRia.Lib.Xamarin.Droid
                 Dependency<IRMSShareableService, SOLRITRAShareableService>(),
                 Dependency<IRMSFileService, SOLRITRAFileService>(),
                 Dependency<IRMSFilePickerService, SOLRITRAFilePickerService>(),
-                Dependency<ITelviTix, TelviTix_Android>()
+                Dependency<IRMSBadgeService, SOLRITRABadgeService_Android>()
             };
 
             SOLRITRADependencyResolver.Container.UnityInjection(SOLRITRADependencyContainerFactory.GetContainer(dependencies));

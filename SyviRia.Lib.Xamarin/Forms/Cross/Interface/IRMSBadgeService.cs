@@ -3,7 +3,7 @@ namespace SyviRia.Lib.Xamarin.Forms.Cross.Interface
     /// <summary>
     /// Contador (badge) de notificações do ícone da aplicação.
     /// </summary>
-    public interface ITelviTix
+    public interface IRMSBadgeService
     {
         void ClearBadge();
     }

@@ -4,7 +4,7 @@ using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
 
 namespace SyviRia.Lib.Xamarin.Droid
 {
-    public class TelviTix_Android : ITelviTix
+    public class SOLRITRABadgeService_Android : IRMSBadgeService
     {
         static int _iconResId;
         static Intent _launchIntent;
