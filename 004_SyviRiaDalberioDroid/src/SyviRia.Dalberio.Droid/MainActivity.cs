@@ -85,7 +85,7 @@ namespace SyviRia.Dalberio.Droid
 
         protected override void OnPause()
         {
-            SyviRia.Lib.Xamarin.Droid.WeldeRo_Android.IsShow = false;
+            SyviRia.Lib.Xamarin.Droid.SOLRITRAActivityState_Android.IsShow = false;
             base.OnPause();
         }
 

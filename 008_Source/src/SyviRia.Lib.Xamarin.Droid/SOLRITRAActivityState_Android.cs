@@ -1,6 +1,6 @@
 namespace SyviRia.Lib.Xamarin.Droid
 {
-    public static class WeldeRo_Android
+    public static class SOLRITRAActivityState_Android
     {
         /// <summary>
         /// Se a atividade principal está em primeiro plano (a plataforma a marca como false ao pausar).
