@@ -102,7 +102,7 @@ namespace SyviRia.Dalberio.Droid
 
     [Android.Runtime.Preserve]
     [Application(Persistent = true)]
-    public class MainApplication : SyviRia.Lib.Xamarin.Droid.TorsaZo, Android.App.Application.IActivityLifecycleCallbacks
+    public class MainApplication : Android.App.Application, Android.App.Application.IActivityLifecycleCallbacks
     {
         public static Android.Content.Context AppContext;
 
