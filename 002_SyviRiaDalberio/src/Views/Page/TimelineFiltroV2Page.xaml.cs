@@ -139,7 +139,7 @@ namespace SyviRia.Dalberio.Views.Page
 
             // Data templates
             Resources.Add("GrupoMensagemDataTemplate", CriarTemplateFiltro());
-            Resources.Add("GrupoPeriodoDataTemplate", new DataTemplate(new dl { parentValues = new object[] { this } }.LoadDataTemplate));
+            Resources.Add("GrupoPeriodoDataTemplate", new DataTemplate(new GrupoPeriodoTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate));
             Resources.Add("GrupoCategoriaDataTemplate", new DataTemplate(LoadDataTemplate));
 
             // Layout

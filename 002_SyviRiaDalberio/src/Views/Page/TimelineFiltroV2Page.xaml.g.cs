@@ -23,7 +23,7 @@ namespace SyviRia.Dalberio.Views.Page
         private global::SyviRia.Lib.Xamarin.Forms.View.Controls.SOLRITRAButton btLimpar;
         private global::SyviRia.Lib.Xamarin.Forms.View.Controls.SOLRITRAButton btAplicar;
 
-        private sealed partial class dl
+        private sealed partial class GrupoPeriodoTemplateLoader
         {
             internal object[] parentValues;
         }

@@ -11,7 +11,7 @@ namespace SyviRia.Dalberio.Views.Page.Financeiro {
 	[XamlFilePath("Views/Page/Financeiro/CarteiraDigitalPage.xaml")]
 	public partial class CarteiraDigitalPage : SOLRITRAContentPage, ICarteiraDigitalPage, IRMSPage {
 
-		private sealed partial class ec {
+		private sealed partial class CartaoTemplateLoader {
 
 			internal object LoadDataTemplate() {
 				var nameScope = new NameScope();

@@ -136,7 +136,7 @@ namespace SyviRia.Dalberio.Views.Page.Financeiro
 			carouselView.SetValue (CarouselViewControl.ShowIndicatorsProperty, true);
 			carouselView.VerticalOptions = LayoutOptions.Start;
 
-			var cardTemplateLoader = new ec ();
+			var cardTemplateLoader = new CartaoTemplateLoader ();
 			var cardTemplate = new DataTemplate (cardTemplateLoader.LoadDataTemplate);
 			cardTemplateLoader.parentValues = new object[] { cardTemplate, carouselView, cardsStack, carouselContainer, mainStack, rootLayout, this };
 			cardTemplateLoader.root = this;

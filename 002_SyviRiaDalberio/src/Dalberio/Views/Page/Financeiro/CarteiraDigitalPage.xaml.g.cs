@@ -2,7 +2,7 @@ namespace SyviRia.Dalberio.Views.Page.Financeiro
 {
     partial class CarteiraDigitalPage
     {
-        private sealed partial class ec
+        private sealed partial class CartaoTemplateLoader
         {
             internal object[] parentValues;
             internal CarteiraDigitalPage root;

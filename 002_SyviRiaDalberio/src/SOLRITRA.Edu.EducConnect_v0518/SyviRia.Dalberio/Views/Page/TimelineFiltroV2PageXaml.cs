@@ -8,7 +8,7 @@ namespace SyviRia.Dalberio.Views.Page
 {
     public partial class TimelineFiltroV2Page : ContentPage, ITimelineFiltroV2Page, IRMSPage
     {
-        private sealed partial class dl
+        private sealed partial class GrupoPeriodoTemplateLoader
         {
             internal object LoadDataTemplate()
             {

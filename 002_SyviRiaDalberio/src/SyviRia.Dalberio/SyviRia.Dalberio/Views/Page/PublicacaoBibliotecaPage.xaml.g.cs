@@ -20,9 +20,9 @@ namespace SyviRia.Dalberio.Views.Page
 
         private object CreateMarcDataTemplate() => CriarCartao(CriarLista("BindingContext.Marc", "CamposMarcDataTemplate"));
 
-        private object CreateCamposMarcDataTemplate() => new dd { parentValues = new object[] { this } }.LoadDataTemplate();
+        private object CreateCamposMarcDataTemplate() => new CamposMarcTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate();
 
-        private sealed partial class dd
+        private sealed partial class CamposMarcTemplateLoader
         {
             internal object[] parentValues;
         }

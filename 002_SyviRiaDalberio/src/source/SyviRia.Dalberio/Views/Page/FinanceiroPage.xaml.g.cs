@@ -19,11 +19,11 @@ namespace SyviRia.Dalberio.Views.Page
 
             viewProximoVencimento.Content = (global::Xamarin.Forms.View)LoadProximoVencimentoTemplate();
             lvBoletosVencidos.ItemTemplate = CreateBoletosVencidosTemplate();
-            lvBoletosAVencer.ItemTemplate = new global::Xamarin.Forms.DataTemplate(new ck { parentValues = new object[] { this } }.LoadDataTemplate);
+            lvBoletosAVencer.ItemTemplate = new global::Xamarin.Forms.DataTemplate(new BoletoAVencerCellLoader { parentValues = new object[] { this } }.LoadDataTemplate);
             lvBoletosPagos.ItemTemplate = new global::Xamarin.Forms.DataTemplate(CriarItemCellBoletosPagos);
         }
 
-        private sealed partial class ck
+        private sealed partial class BoletoAVencerCellLoader
         {
             internal object[] parentValues;
         }

@@ -1,6 +1,6 @@
 namespace SyviRia.Dalberio.Views.Page {
     public partial class FinanceiroPage : global::SyviRia.Dalberio.Views.Page.BaseContentView, global::SyviRia.Dalberio.Views.Page.Interface.IFinanceiroPage, global::SyviRia.Lib.Xamarin.Forms.Cross.Interface.IRMSPage {
-        private sealed partial class ck {
+        private sealed partial class BoletoAVencerCellLoader {
             internal object LoadDataTemplate() {
                 var itemCellBoletosAVencer = new global::SyviRia.Lib.Xamarin.Forms.View.Controls.SOLRITRAViewCell();
                 var frame = new global::Xamarin.Forms.Frame();

@@ -8,7 +8,7 @@ namespace SyviRia.Dalberio.Views.Page
     using Style = Xamarin.Forms.Style;
     public partial class PublicacaoBibliotecaPage : global::SyviRia.Lib.Xamarin.Forms.View.Pages.SOLRITRAContentPage, global::SyviRia.Dalberio.Views.Page.Interface.IPublicacaoBibliotecaPage, global::SyviRia.Lib.Xamarin.Forms.Cross.Interface.IRMSPage
     {
-        private sealed partial class dd
+        private sealed partial class CamposMarcTemplateLoader
         {
             internal object LoadDataTemplate()
             {
