@@ -162,7 +162,7 @@ namespace SyviRia.Dalberio.Views.Page
             var numeroControlTemplate = CriarTemplateEntradaNumerica();
             resources.Add("NumeroControlTemplate", numeroControlTemplate);
 
-            var simNaoControlTemplate = new ControlTemplate(new bo { parentValues = new object[] { this } }.LoadDataTemplate);
+            var simNaoControlTemplate = new ControlTemplate(new SimNaoTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate);
             resources.Add("SimNaoControlTemplate", simNaoControlTemplate);
 
             var acaoConverter = new ConverterAcaoControlTemplate

@@ -5,7 +5,7 @@ namespace SyviRia.Dalberio.Views.Page
         private global::Xamarin.Forms.ContentView page;
         private global::Xamarin.Forms.Color TextColorPrimary;
 
-        private sealed partial class bo
+        private sealed partial class SimNaoTemplateLoader
         {
             internal object[] parentValues;
         }

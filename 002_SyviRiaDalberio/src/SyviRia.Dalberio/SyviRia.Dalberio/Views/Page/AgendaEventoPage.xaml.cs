@@ -14,7 +14,7 @@ namespace SyviRia.Dalberio.Views.Page
 {
     public partial class AgendaEventoPage : ContentView, IAgendaEventoPage, IRMSPage
     {
-        private sealed partial class bo
+        private sealed partial class SimNaoTemplateLoader
         {
             internal object LoadDataTemplate()
             {
