@@ -39,11 +39,11 @@ namespace ServerStub
         {
             var v1 = app.Logado("/api/educational/v1");
 
-            // R8: library units of the user's institution.
+            // Library units of the user's institution.
             v1.MapGet("/libraryunitcontexts", (HttpContext c) =>
                 H.Items(H.S(c).UnidadesBiblioteca.Where(x => x.companyCode == H.U(c).CodColigada).OrderBy(x => x.libraryUnitDescription)));
 
-            // R9: search fields of a unit "{col}|{fil}|{unit}" (the code is the query name for R10).
+            // Search fields of a unit "{col}|{fil}|{unit}" (the code is the query name of the publication search).
             v1.MapGet("/searchfields/{id}", (HttpContext c, string id) =>
             {
                 var p = H.Partes(id);
@@ -52,7 +52,7 @@ namespace ServerStub
                 return H.Items(new[] { new { code = "title", description = "Título" }, new { code = "author", description = "Autor" }, new { code = "subject", description = "Assunto" } });
             });
 
-            // R10: publications of a unit whose {field} contains the text (CompanyCode, BranchCode, LibraryUnitCode, title|author|subject).
+            // Publications of a unit whose {field} contains the text (CompanyCode, BranchCode, LibraryUnitCode, title|author|subject).
             v1.MapGet("/publications", (HttpContext c) =>
             {
                 var r = c.Request;
@@ -64,7 +64,7 @@ namespace ServerStub
                 return H.Items(lista);
             });
 
-            // R11/R12: a publication's cover (fields=cover) or its details with the copies (expand=Exemplaries).
+            // A publication's cover (fields=cover) or its details with the copies (expand=Exemplaries).
             v1.MapGet("/publications/{id}", (HttpContext c, string id) =>
             {
                 var x = H.S(c).Publicacoes.FirstOrDefault(p => p.id == Uri.UnescapeDataString(id));
@@ -74,7 +74,7 @@ namespace ServerStub
                 return H.Ok(new { x.id, x.title, x.author, x.subject, x.type, x.abnt, x.details, x.marc, x.catalogCard, exemplaries = exemplares ? x.exemplaries : null });
             });
 
-            // R13: digital student cards "{CodUsuario}|{GUID}": one per student the user answers for.
+            // Digital student cards "{CodUsuario}|{GUID}": one per student the user answers for.
             v1.MapGet("/students/{id}/carteirinhadigital", (HttpContext c, string id) =>
             {
                 var s = H.S(c); var u = H.U(c); var p = H.Partes(id);
@@ -100,10 +100,10 @@ namespace ServerStub
                     : Results.Content($"<html><body><h1>Carteirinha válida</h1><p>{a.NomeUsuario} - RA {a.RA} - {s.Instituicao.Nome}</p></body></html>", "text/html; charset=utf-8");
             });
 
-            // R14: the server's clock (latitude/longitude are ignored).
+            // The server's clock (latitude/longitude are ignored).
             v1.MapGet("/GeolocalizationDateTime", () => H.Items(new[] { new { CurrentTime = DateTime.Now } }));
 
-            // R15: decrypt the location token, check date, contexts and the class area; answer a server token for the portal.
+            // Decrypt the location token, check date, contexts and the class area; answer a server token for the portal.
             v1.MapPost("/GeolocalizationToken", async (HttpContext c) =>
             {
                 var s = H.S(c); var u = H.U(c);
@@ -139,7 +139,7 @@ namespace ServerStub
             app.MapGet("/web/app/Edu/PortalGestaoEducacional/", () =>
                 Results.Content("<html><body><h1>Portal Gestão Educacional</h1><p>Check-in de aula</p></body></html>", "text/html; charset=utf-8"));
 
-            // R16–R18: countries, states, ZIP codes for the card holder's address.
+            // Countries, states, ZIP codes for the card holder's address.
             v1.MapGet("/location/countries", (HttpContext c) => H.Items(H.S(c).Paises));
             v1.MapGet("/location/states", (HttpContext c) =>
                 H.Items(H.S(c).Estados.Where(e => string.Equals(e["countryAbbreviation"].Str(), H.Q(c.Request, "countryAbbreviation"), StringComparison.OrdinalIgnoreCase))));

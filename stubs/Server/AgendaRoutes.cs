@@ -47,7 +47,7 @@ namespace ServerStub
         {
             var g = app.Logado("/api/educational/v1/{who}/{ctx}");
 
-            // R2: events of an agenda for a destiny (P = filled by the family, R = by the teacher), visible ones, by order.
+            // Events of an agenda for a destiny (P = filled by the family, R = by the teacher), visible ones, by order.
             g.MapGet("/ScheduleEvents", (HttpContext c, string who, string ctx) =>
             {
                 var x = Validar(c, who, ctx, out var erro); if (erro != null) return erro;
@@ -61,7 +61,7 @@ namespace ServerStub
                 return H.Items(lista, H.QI(r, "page"), H.QI(r, "pagesize"));
             });
 
-            // R3: one event "{col}|{scheduleCode}|{eventCode}" with its image; expand=actions... (also the malformed "actions?visible=S") brings the visible actions.
+            // One event "{col}|{scheduleCode}|{eventCode}" with its image; expand=actions brings the visible actions.
             g.MapGet("/ScheduleEvents/{id}", (HttpContext c, string who, string ctx, string id) =>
             {
                 var x = Validar(c, who, ctx, out var erro); if (erro != null) return erro;
@@ -76,7 +76,7 @@ namespace ServerStub
                 });
             });
 
-            // R4: save answers for classes × students × events × actions; new rows get a code, existing ones (code or same key) are updated.
+            // Save answers for classes × students × events × actions; new rows get a code, existing ones (code or same key) are updated.
             g.MapPost("/ScheduleStudentBatches", async (HttpContext c, string who, string ctx) =>
             {
                 var x = Validar(c, who, ctx, out var erro); if (erro != null) return erro;
@@ -131,7 +131,7 @@ namespace ServerStub
                 return H.Ok(b);
             });
 
-            // R5–R7: answers filtered by the query (companyId, disciplineClassCode, classDate, scheduleCode, eventCode, studentCode, destiny, read);
+            // Answers filtered by the query (companyId, disciplineClassCode, classDate, scheduleCode, eventCode, studentCode, destiny, read);
             // families only see released answers and their own notes; fields=studentCode gives the distinct students.
             g.MapGet("/ScheduleStudents", (HttpContext c, string who, string ctx) =>
             {

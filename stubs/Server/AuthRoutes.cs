@@ -55,7 +55,7 @@ namespace ServerStub
 
         public static void Map(WebApplication app)
         {
-            // E1: log in; sets the session cookie and returns [user, dependants...] with TokenJwt.
+            // Log in; sets the session cookie and returns [user, dependants...] with TokenJwt.
             app.MapPost("/Auth", async (HttpContext c) =>
             {
                 var s = H.S(c);
@@ -67,7 +67,7 @@ namespace ServerStub
                 return H.Ok(ListaLogin(s, u, s.TokenJwt(u)));
             });
 
-            // E2: change password {CodUsuario, Senha (current), NovaSenha}; answers as Auth.
+            // Change password {CodUsuario, Senha (current), NovaSenha}; answers as Auth.
             app.MapPost("/ChangePassword", async (HttpContext c) =>
             {
                 var s = H.S(c);
@@ -84,7 +84,7 @@ namespace ServerStub
                 return H.Ok(ListaLogin(s, u, s.TokenJwt(u)));
             });
 
-            // R0: RM token (grant_type=password&username&password, or grant_type=refresh_token&refresh_token), form or JSON.
+            // RM token (grant_type=password&username&password, or grant_type=refresh_token&refresh_token), form or JSON.
             app.MapPost("/api/connect/token", async (HttpContext c) =>
             {
                 var s = H.S(c);
@@ -100,7 +100,7 @@ namespace ServerStub
                 return u == null ? H.Err(401, "Credenciais inválidas.") : H.Ok(s.TokenJwt(u));
             });
 
-            // E3: academic portal login (HTML form in the web view, or JSON): session cookie, then back to UrlReturnEducaMobile (a refused form goes to Account/Login?errorCode=).
+            // Academic portal login (HTML form in the web view, or JSON): session cookie, then back to UrlReturnEducaMobile (a refused form goes to Account/Login?errorCode=).
             app.MapPost("/Account/LoginExternoApp", async (HttpContext c) =>
             {
                 var s = H.S(c);
@@ -112,7 +112,7 @@ namespace ServerStub
                 return c.Request.HasFormContentType ? Results.Redirect("/" + (string.IsNullOrEmpty(volta) ? "Home/Index" : volta.TrimStart('/'))) : H.Ok(new { Success = true });
             });
 
-            // E4: the portal's home page and its downloads (the report card, as PDF).
+            // The portal's home page and its downloads (the report card, as PDF).
             var portal = app.Logado();
             portal.MapGet("/Home/Index", (HttpContext c) =>
             {
@@ -131,7 +131,7 @@ namespace ServerStub
                 return Results.File(Pdf(texto), "application/pdf", arquivo);
             });
 
-            // R1: RM menu permissions {menuItems:[{id}]}: children of {parentId} granted to the user, optional $filter=tagMenu eq 'n' and companyId.
+            // RM menu permissions {menuItems:[{id}]}: children of {parentId} granted to the user, optional $filter=tagMenu eq 'n' and companyId.
             app.Logado().MapGet("/api/framework/v1/menus/{parentId}", (HttpContext c, string parentId) =>
             {
                 var s = H.S(c); var u = H.U(c);
@@ -144,7 +144,7 @@ namespace ServerStub
                 return H.Ok(new { menuItems = itens });
             });
 
-            // E7: context menus of the institution {items:[{Guid, CodColigada, CodFilial, CodTipoCurso, MenuApp:[...]}]}.
+            // Context menus of the institution {items:[{Guid, CodColigada, CodFilial, CodTipoCurso, MenuApp:[...]}]}.
             app.MapGet("/Account/MenuContextoApp", (HttpContext c) =>
             {
                 var s = H.S(c);

@@ -30,14 +30,14 @@ namespace ServerStub
 
         public static void Map(WebApplication app)
         {
-            // C1: theme of the institution (anonymous).
+            // Theme of the institution (anonymous).
             app.MapGet("/api/v2/AppTheme/{guid}", (HttpContext c, string guid) =>
             {
                 var i = H.S(c).Instituicao;
                 return string.Equals(guid, i.Guid, StringComparison.OrdinalIgnoreCase) ? Um(i.Tema) : H.NoData();
             });
 
-            // C2: parameters of the institution; UrlEducaMobile is this server (anonymous: the app needs it before logging in).
+            // Parameters of the institution; UrlEducaMobile is this server (anonymous: the app needs it before logging in).
             app.MapGet("/api/v2/Parametro/{guid}", (HttpContext c, string guid) =>
             {
                 var i = H.S(c).Instituicao;
@@ -52,7 +52,7 @@ namespace ServerStub
 
             var v2 = app.Logado("/api/v2");
 
-            // C3: categories changed since ?data= (page/size).
+            // Categories changed since ?data= (page/size).
             v2.MapGet("/Categoria", (HttpContext c) =>
             {
                 var s = H.S(c); var desde = H.Data(H.Q(c.Request, "data"));
@@ -60,7 +60,7 @@ namespace ServerStub
                     H.QI(c.Request, "page"), H.QI(c.Request, "size"));
             });
 
-            // C4: notices for the user changed since ?data= (deleted=true also brings the deleted ones).
+            // Notices for the user changed since ?data= (deleted=true also brings the deleted ones).
             v2.MapGet("/Mensagem", (HttpContext c) =>
             {
                 var s = H.S(c); var u = H.U(c); var desde = H.Data(H.Q(c.Request, "data"));
@@ -71,7 +71,7 @@ namespace ServerStub
                 return H.Items(lista, H.QI(c.Request, "page"), H.QI(c.Request, "size"));
             });
 
-            // C5–C7: one notice; PUT keeps MensagemLida for this user; DELETE deletes it for this user.
+            // One notice; PUT keeps MensagemLida for this user; DELETE deletes it for this user.
             v2.MapGet("/Mensagem/{id}", (HttpContext c, string id) =>
             {
                 var s = H.S(c); var u = H.U(c);
@@ -100,7 +100,7 @@ namespace ServerStub
                 return Um(Dto(m, u));
             });
 
-            // C8/C9: images by ids (?ids=a,b or repeated ids=) and by id.
+            // Images by ids (?ids=a,b or repeated ids=) and by id.
             v2.MapGet("/Imagem", (HttpContext c) =>
             {
                 var ids = c.Request.Query["ids"].SelectMany(v => v.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)).ToHashSet();
@@ -108,7 +108,7 @@ namespace ServerStub
             });
             v2.MapGet("/Imagem/{id}", (HttpContext c, string id) => Um(H.S(c).Imagens.FirstOrDefault(i => i.Id == id)));
 
-            // C10: attachments of a notice: items[0].Anexo is the JSON list [{IdArquivo, Nome, MimeType, Tamanho, Preview}].
+            // Attachments of a notice: items[0].Anexo is the JSON list [{IdArquivo, Nome, MimeType, Tamanho, Preview}].
             v2.MapGet("/MensagemAnexo/{id}", (HttpContext c, string id) =>
             {
                 var a = H.S(c).Anexos.FirstOrDefault(x => x.Id == id);
@@ -121,12 +121,12 @@ namespace ServerStub
                 return Um(new { a.Id, a.IdMensagemComum, Anexo = JsonSerializer.Serialize(lista, Json.Opt) });
             });
 
-            // C11/C12: a poll answer by id, and this user's answer to a notice (route keeps the literal 0).
+            // A poll answer by id, and this user's answer to a notice (route keeps the literal 0).
             v2.MapGet("/RespostaEnquete/{id}", (HttpContext c, string id) => Um(H.S(c).RespostasEnquete.FirstOrDefault(r => r.Id == id && !r.Deleted)));
             v2.MapGet("/RespostaEnquete/0/{idMensagemOrigem}", (HttpContext c, string idMensagemOrigem) =>
                 Um(H.S(c).RespostasEnquete.FirstOrDefault(r => r.IdMensagemOrigem == idMensagemOrigem && r.CodUsuario == H.U(c).CodUsuario && !r.Deleted)));
 
-            // C13: answer a poll: the option must be one of the notice's, a second answer is refused (409).
+            // Answer a poll: the option must be one of the notice's, a second answer is refused (409).
             v2.MapPost("/RespostaEnquete", async (HttpContext c) =>
             {
                 var s = H.S(c); var u = H.U(c);
@@ -148,7 +148,7 @@ namespace ServerStub
                 return Um(r);
             });
 
-            // C14–C17: the user's devices (push installation and app version).
+            // The user's devices (push installation and app version).
             v2.MapGet("/DispositivoUsuario", (HttpContext c) =>
             {
                 var r = c.Request;
@@ -190,7 +190,7 @@ namespace ServerStub
                 return Um(d);
             });
 
-            // C18–C20: geolocation of the user's device, cache log and routine telemetry are kept.
+            // Geolocation of the user's device, cache log and routine telemetry are kept.
             foreach (var rota in new[] { "/GeolocalizacaoUsuario", "/ServiceCache", "/InfoRoutine" })
                 v2.MapPost(rota, async (HttpContext c) =>
                 {

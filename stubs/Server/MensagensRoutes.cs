@@ -15,7 +15,7 @@ namespace ServerStub
     {
         static bool Eq(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
 
-        /// <summary>Whether the institution's permissions (E5) let the sender write to this recipient.</summary>
+        /// <summary>Whether the institution's permissions let the sender write to this recipient.</summary>
         static bool PodeEnviar(Store s, Usuario de, Usuario para)
         {
             var p = s.Instituicao.Permissoes;
@@ -53,7 +53,7 @@ namespace ServerStub
         public record ItemPainel(string Assunto, string CodUsuario, DateTime DataHora, int IdMsgPessoal, string Imagem, string Mensagem, string Nome,
             int TotalDestinatario, int TotalMsgNaoLida, bool MensagemLida);
 
-        /// <summary>The user's panel (E11, also in the service-room panel), newest first.</summary>
+        /// <summary>The user's panel (also in the service-room panel), newest first.</summary>
         public static List<ItemPainel> Painel(Store s, string u)
         {
             var parceiros = s.MsgPessoais.Where(x => Participa(x, u))
@@ -76,14 +76,14 @@ namespace ServerStub
 
         public static void Map(WebApplication app)
         {
-            // E5: personal-message permissions of the institution for a known user.
+            // Personal-message permissions of the institution for a known user.
             app.MapGet("/Mensagens/Permissoes", (HttpContext c) =>
             {
                 var s = H.S(c);
                 return s.Usuario(H.Q(c.Request, "codUsuario")) == null ? H.NoData() : H.Items(new[] { s.Instituicao.Permissoes });
             });
 
-            // E6: the institution's settings (Educacional.UrlFrameHTML defaults to this server).
+            // The institution's settings (Educacional.UrlFrameHTML defaults to this server).
             app.MapGet("/Mensagens/Parametrizacao", (HttpContext c) =>
             {
                 var s = H.S(c);
@@ -93,7 +93,7 @@ namespace ServerStub
                 return H.Items(new[] { p });
             });
 
-            // E8: banners {Success, Content}: for the user's context (404 when none), or for the institution.
+            // Banners {Success, Content}: for the user's context (404 when none), or for the institution.
             app.MapGet("/BannerApp/GetBannerAppContexto", (HttpContext c) =>
             {
                 var s = H.S(c); var u = s.Usuario(H.Q(c.Request, "codUsuario"));
@@ -113,7 +113,7 @@ namespace ServerStub
 
             var m = app.Logado();
 
-            // E9: a notice attachment's bytes, named by Content-Disposition.
+            // A notice attachment's bytes, named by Content-Disposition.
             m.MapGet("/Mensagens/NotificacaoAnexo", (HttpContext c) =>
             {
                 var s = H.S(c); var idComum = H.Q(c.Request, "idMensagemComum"); var idArq = H.QI(c.Request, "idArquivo");
@@ -121,14 +121,14 @@ namespace ServerStub
                 return f == null ? H.NoData() : Results.File(Store.Bytes(f.Conteudo), f.MimeType ?? "application/octet-stream", f.Nome);
             });
 
-            // E10: a student's photo {Photo: base64}.
+            // A student's photo {Photo: base64}.
             m.MapGet("/Mensagens/PhotoAluno", (HttpContext c) =>
             {
                 var a = H.S(c).PorRa(H.Q(c.Request, "ra"));
                 return a == null || a.CodColigada != H.QI(c.Request, "codcoligada") || a.Imagem == null ? H.NoData() : H.Ok(new { Photo = a.Imagem });
             });
 
-            // E11: panel: one item per conversation partner and one per subject of the broadcasts the user sent.
+            // Panel: one item per conversation partner and one per subject of the broadcasts the user sent.
             m.MapGet("/Mensagens/Paineis", (HttpContext c) =>
             {
                 var busca = H.Q(c.Request, "searchPattern");
@@ -137,7 +137,7 @@ namespace ServerStub
                 return H.Items(lista, H.QI(c.Request, "page"), H.QI(c.Request, "pageSize"));
             });
 
-            // E12: the broadcasts the user sent with a subject (assuntoComunicado), newest first.
+            // The broadcasts the user sent with a subject (assuntoComunicado), newest first.
             m.MapGet("/Mensagens/Comunicados", (HttpContext c) =>
             {
                 var s = H.S(c); var u = H.U(c).CodUsuario; var assunto = H.Q(c.Request, "assuntoComunicado");
@@ -151,7 +151,7 @@ namespace ServerStub
                 return H.Items(lista, H.QI(c.Request, "page"), H.QI(c.Request, "pageSize"));
             });
 
-            // E13: a 1:1 conversation (IdMsgPessoal = just that message, dataCorrente = today's), newest first.
+            // A 1:1 conversation (IdMsgPessoal = just that message, dataCorrente = today's), newest first.
             m.MapGet("/Mensagens/MensagemConversa", (HttpContext c) =>
             {
                 var s = H.S(c); var u = H.U(c).CodUsuario; var r = c.Request;
@@ -162,7 +162,7 @@ namespace ServerStub
                 return H.Items(lista, H.QI(r, "page"), H.QI(r, "pageSize"));
             });
 
-            // E14: a personal-message attachment; Content-Disposition filename "{idMsg}_{idAnexo}_{name}".
+            // A personal-message attachment; Content-Disposition filename "{idMsg}_{idAnexo}_{name}".
             m.MapGet("/Mensagens/MensagemAnexo", (HttpContext c) =>
             {
                 var s = H.S(c); var u = H.U(c).CodUsuario;
@@ -171,7 +171,7 @@ namespace ServerStub
                 return a == null ? H.NoData() : Results.File(Store.Bytes(a.Conteudo), "application/octet-stream", $"{msg.IdMsgPessoal}_{a.IdMsgPessoalAnexo}_{a.NomeArquivo}");
             });
 
-            // E15: send {Assunto, Mensagem, CodUsrDestino:[...]} as JSON, or multipart/form-data (a field holding that JSON + the files).
+            // Send {Assunto, Mensagem, CodUsrDestino:[...]} as JSON, or multipart/form-data (a field holding that JSON + the files).
             m.MapPost("/Mensagens/SalvaMsg", async (HttpContext c) =>
             {
                 var s = H.S(c); var u = H.U(c);
@@ -218,7 +218,7 @@ namespace ServerStub
                 return H.Items(new[] { new { msg.IdMsgPessoal, IdMsgPessoalAnexo = arquivos.Select(a => a.IdMsgPessoalAnexo).ToArray(), CodUsrDestino = destinos } });
             });
 
-            // E16: mark a received message read.
+            // Mark a received message read.
             m.MapPost("/Mensagens/UpdateMensagem", async (HttpContext c) =>
             {
                 var s = H.S(c); var u = H.U(c).CodUsuario; var b = await H.Corpo(c.Request) as JsonObject;
@@ -228,7 +228,7 @@ namespace ServerStub
                 return H.Items(new[] { new { RegistrosAfetados = 1 } });
             });
 
-            // E17: delete messages of a chat, sent broadcasts, or whole threads (for this user only).
+            // Delete messages of a chat, sent broadcasts, or whole threads (for this user only).
             m.MapPost("/Mensagens/DeletaConversas", async (HttpContext c) =>
             {
                 var s = H.S(c); var u = H.U(c).CodUsuario;
@@ -251,7 +251,7 @@ namespace ServerStub
                 return H.Items(new[] { new { RegistrosAfetados = n } });
             });
 
-            // E18: the users/classes SQLite database of this user, zipped, as items[0].File (base64).
+            // The users/classes SQLite database of this user, zipped, as items[0].File (base64).
             m.MapGet("/Mensagens/TurmaDisciplinaSQLite", (HttpContext c) => H.Items(new[] { new { File = UsersZip(H.S(c), H.U(c)) } }));
         }
 

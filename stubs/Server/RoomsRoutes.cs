@@ -84,7 +84,7 @@ namespace ServerStub
                 return x == null ? H.Err(403, "Contexto não permitido para o usuário.") : H.Items(Salas(H.S(c), x));
             });
 
-            // The user's panel: personal conversations and sent broadcasts (E11) and the conversations with the context's rooms.
+            // The user's panel: personal conversations and sent broadcasts and the conversations with the context's rooms.
             g.MapGet("/ServiceRoomPanel", (HttpContext c, string ctx) =>
             {
                 var x = Validar(c, ctx); if (x == null) return H.Err(403, "Contexto não permitido para o usuário.");
