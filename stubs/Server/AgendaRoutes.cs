@@ -13,11 +13,11 @@ namespace ServerStub
         /// <summary>The context must be the logged teacher (professors) or a student the user answers for (students).</summary>
         static Ctx Validar(HttpContext c, string who, string ctx, out IResult erro)
         {
-            var s = H.S(c); var u = H.U(c); var x = H.Contexto(ctx);
+            var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c); var x = RouteHelpers.Contexto(ctx);
             erro = null;
-            if (x == null || who != "students" && who != "professors") { erro = H.NoData(); return null; }
+            if (x == null || who != "students" && who != "professors") { erro = RouteHelpers.NoData(); return null; }
             bool ok = who == "professors" ? u.EhProfessor && x.Codigo == u.CodProf : s.PodeRa(u, x.Codigo);
-            if (!ok) erro = H.Err(403, "Contexto não permitido para o usuário.");
+            if (!ok) erro = RouteHelpers.Err(403, "Contexto não permitido para o usuário.");
             return x;
         }
 
@@ -52,24 +52,24 @@ namespace ServerStub
             {
                 var x = Validar(c, who, ctx, out var erro); if (erro != null) return erro;
                 var r = c.Request;
-                var lista = H.S(c).EventosAgenda.Where(e => e.companyCode == x.Col && e.scheduleCode == H.QI(r, "scheduleCode")
-                        && (H.Q(r, "destiny") == null || e.Destiny == H.Q(r, "destiny")) && (H.Q(r, "visible") == null || e.visible == H.Q(r, "visible")))
+                var lista = RouteHelpers.StoreOf(c).EventosAgenda.Where(e => e.companyCode == x.Col && e.scheduleCode == RouteHelpers.QueryInt(r, "scheduleCode")
+                        && (RouteHelpers.Query(r, "destiny") == null || e.Destiny == RouteHelpers.Query(r, "destiny")) && (RouteHelpers.Query(r, "visible") == null || e.visible == RouteHelpers.Query(r, "visible")))
                     .OrderBy(e => e.order).Select(e => new
                     {
                         e.companyCode, e.scheduleCode, e.scheduleDescription, e.eventCode, e.eventDescription, e.eventDetail, e.visible, e.Destiny, e.ExpirationTime, e.order
                     });
-                return H.Items(lista, H.QI(r, "page"), H.QI(r, "pagesize"));
+                return RouteHelpers.Items(lista, RouteHelpers.QueryInt(r, "page"), RouteHelpers.QueryInt(r, "pagesize"));
             });
 
             // One event "{col}|{scheduleCode}|{eventCode}" with its image; expand=actions brings the visible actions.
             g.MapGet("/ScheduleEvents/{id}", (HttpContext c, string who, string ctx, string id) =>
             {
                 var x = Validar(c, who, ctx, out var erro); if (erro != null) return erro;
-                var p = H.Partes(id);
-                var e = p.Length == 3 ? H.S(c).EventosAgenda.FirstOrDefault(v => v.companyCode.ToString() == p[0] && v.scheduleCode.ToString() == p[1] && v.eventCode.ToString() == p[2]) : null;
-                if (e == null) return H.NoData();
-                bool expandir = (H.Q(c.Request, "expand") ?? "").StartsWith("actions", StringComparison.OrdinalIgnoreCase);
-                return H.Ok(new
+                var p = RouteHelpers.Partes(id);
+                var e = p.Length == 3 ? RouteHelpers.StoreOf(c).EventosAgenda.FirstOrDefault(v => v.companyCode.ToString() == p[0] && v.scheduleCode.ToString() == p[1] && v.eventCode.ToString() == p[2]) : null;
+                if (e == null) return RouteHelpers.NoData();
+                bool expandir = (RouteHelpers.Query(c.Request, "expand") ?? "").StartsWith("actions", StringComparison.OrdinalIgnoreCase);
+                return RouteHelpers.Ok(new
                 {
                     e.companyCode, e.scheduleCode, e.scheduleDescription, e.eventCode, e.eventDescription, e.eventDetail, e.visible, e.Destiny, e.ExpirationTime, e.order, e.EventImage,
                     actions = expandir ? e.actions.Where(a => a.visible == "S").OrderBy(a => a.order).ToList() : null
@@ -80,26 +80,26 @@ namespace ServerStub
             g.MapPost("/ScheduleStudentBatches", async (HttpContext c, string who, string ctx) =>
             {
                 var x = Validar(c, who, ctx, out var erro); if (erro != null) return erro;
-                var s = H.S(c); var u = H.U(c);
-                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(422, "Dados da agenda inválidos.");
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c);
+                if (await RouteHelpers.Corpo(c.Request) is not JsonObject b) return RouteHelpers.Err(422, "Dados da agenda inválidos.");
                 int col = b["CompanyId"] != null ? b["CompanyId"].Int() : x.Col, agenda = b["ScheduleCode"].Int();
-                var data = (H.Data(b["ClassDate"].Str()) ?? DateTime.Today).Date;
+                var data = (RouteHelpers.Data(b["ClassDate"].Str()) ?? DateTime.Today).Date;
                 var turmas = (b["DisciplineClass"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().ToList();
                 var eventos = (b["Events"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().ToList();
-                if (turmas.Count == 0 || eventos.Count == 0) return H.Err(422, "Informe turma, alunos e eventos.");
+                if (turmas.Count == 0 || eventos.Count == 0) return RouteHelpers.Err(422, "Informe turma, alunos e eventos.");
                 foreach (var t in turmas)
                     foreach (var ra in (t["Students"] as JsonArray ?? new JsonArray()).Select(v => v.Str()))
-                        if (!PodeAluno(s, u, who, x, t["DisciplineClassCode"].Int(), ra)) return H.Err(403, $"Aluno {ra} não pertence à turma do usuário.");
+                        if (!PodeAluno(s, u, who, x, t["DisciplineClassCode"].Int(), ra)) return RouteHelpers.Err(403, $"Aluno {ra} não pertence à turma do usuário.");
                 foreach (var ev in eventos)
                 {
                     var e = s.EventosAgenda.FirstOrDefault(v => v.companyCode == col && v.scheduleCode == agenda && v.eventCode == ev["EventCode"].Int());
-                    if (e == null) return H.Err(422, $"Evento {ev["EventCode"].Int()} não encontrado na agenda.");
+                    if (e == null) return RouteHelpers.Err(422, $"Evento {ev["EventCode"].Int()} não encontrado na agenda.");
                     foreach (var ac in (ev["Actions"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
                     {
                         var acao = e.actions.FirstOrDefault(a => a.actionCode == ac["ActionCode"].Int());
-                        if (acao == null) return H.Err(422, $"Ação {ac["ActionCode"].Int()} não encontrada no evento {e.eventDescription}.");
+                        if (acao == null) return RouteHelpers.Err(422, $"Ação {ac["ActionCode"].Int()} não encontrada no evento {e.eventDescription}.");
                         bool temValor = ac["IntegerValue"] != null || !string.IsNullOrEmpty(ac["TextValue"].Str()) || ac["DateValue"] != null;
-                        if (acao.required == "S" && !temValor && ac["Code"] == null) return H.Err(422, $"Preencha \"{acao.actionDescription}\".");
+                        if (acao.required == "S" && !temValor && ac["Code"] == null) return RouteHelpers.Err(422, $"Preencha \"{acao.actionDescription}\".");
                         var codigos = new List<int>(); string liberado = null;
                         foreach (var t in turmas)
                             foreach (var ra in (t["Students"] as JsonArray).Select(v => v.Str()))
@@ -118,7 +118,7 @@ namespace ServerStub
                                     s.RespostasAgenda.Add(linha);
                                 }
                                 linha.registerDate = DateTime.Now;
-                                if (temValor) { linha.integerValue = ac["IntegerValue"]?.Int(); linha.textValue = ac["TextValue"].Str(); linha.dateValue = H.Data(ac["DateValue"].Str()); }
+                                if (temValor) { linha.integerValue = ac["IntegerValue"]?.Int(); linha.textValue = ac["TextValue"].Str(); linha.dateValue = RouteHelpers.Data(ac["DateValue"].Str()); }
                                 if (ac["Released"].Str() is string rel) linha.released = rel;
                                 if (ac["Read"].Str() is string lido) linha.read = lido;
                                 if (who == "students") linha.released = "S";
@@ -128,7 +128,7 @@ namespace ServerStub
                         ac["Released"] = liberado;
                     }
                 }
-                return H.Ok(b);
+                return RouteHelpers.Ok(b);
             });
 
             // Answers filtered by the query (companyId, disciplineClassCode, classDate, scheduleCode, eventCode, studentCode, destiny, read);
@@ -136,9 +136,9 @@ namespace ServerStub
             g.MapGet("/ScheduleStudents", (HttpContext c, string who, string ctx) =>
             {
                 var x = Validar(c, who, ctx, out var erro); if (erro != null) return erro;
-                var s = H.S(c); var u = H.U(c); var r = c.Request;
-                bool F(string k, Func<string, bool> teste) => H.Q(r, k) is not string v || v == "" || teste(v);
-                var data = H.Data(H.Q(r, "classDate"))?.Date;
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c); var r = c.Request;
+                bool F(string k, Func<string, bool> teste) => RouteHelpers.Query(r, k) is not string v || v == "" || teste(v);
+                var data = RouteHelpers.Data(RouteHelpers.Query(r, "classDate"))?.Date;
                 var lista = s.RespostasAgenda.Where(a =>
                         F("companyId", v => a.companyCode.ToString() == v) && F("disciplineClassCode", v => a.disciplineClassCode.ToString() == v)
                         && (data == null || a.classDate == data) && F("scheduleCode", v => a.scheduleCode.ToString() == v) && F("eventCode", v => a.eventCode.ToString() == v)
@@ -146,10 +146,10 @@ namespace ServerStub
                         && (who == "students" ? a.studentCode == x.Codigo && (a.released == "S" || a.destiny == "P")
                             : s.Turmas.Any(t => t.IdTurmaDisc == a.disciplineClassCode && t.CodProf == u.CodProf)))
                     .ToList();
-                if (H.Q(r, "fields") == "studentCode")
-                    return H.Items(lista.Select(a => a.studentCode).Distinct().Select(ra => new { studentCode = ra }));
+                if (RouteHelpers.Query(r, "fields") == "studentCode")
+                    return RouteHelpers.Items(lista.Select(a => a.studentCode).Distinct().Select(ra => new { studentCode = ra }));
                 var ordenada = lista.OrderBy(a => Ordem(s, a).Evento).ThenBy(a => Ordem(s, a).Acao).ThenBy(a => a.eventCode).ThenBy(a => a.actionCode).Select(a => Linha(s, a));
-                return H.Items(ordenada, H.QI(r, "page"), H.QI(r, "pagesize"));
+                return RouteHelpers.Items(ordenada, RouteHelpers.QueryInt(r, "page"), RouteHelpers.QueryInt(r, "pagesize"));
             });
         }
     }

@@ -58,37 +58,37 @@ namespace ServerStub
             // Log in; sets the session cookie and returns [user, dependants...] with TokenJwt.
             app.MapPost("/Auth", async (HttpContext c) =>
             {
-                var s = H.S(c);
-                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(422, "Dados de login inválidos.");
+                var s = RouteHelpers.StoreOf(c);
+                if (await RouteHelpers.Corpo(c.Request) is not JsonObject b) return RouteHelpers.Err(422, "Dados de login inválidos.");
                 var u = Autenticar(s, b, out var erro);
-                if (u == null) return H.Err(401, erro);
+                if (u == null) return RouteHelpers.Err(401, erro);
                 if (u.SenhaExpirada) return Results.Json(new { message = "Senha expirada. Altere a senha para continuar.", errorCode = 0 }, Json.Opt, statusCode: 403);
                 s.AbrirSessao(c, u);
-                return H.Ok(ListaLogin(s, u, s.TokenJwt(u)));
+                return RouteHelpers.Ok(ListaLogin(s, u, s.TokenJwt(u)));
             });
 
             // Change password {CodUsuario, Senha (current), NovaSenha}; answers as Auth.
             app.MapPost("/ChangePassword", async (HttpContext c) =>
             {
-                var s = H.S(c);
-                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(422, "Dados inválidos.");
+                var s = RouteHelpers.StoreOf(c);
+                if (await RouteHelpers.Corpo(c.Request) is not JsonObject b) return RouteHelpers.Err(422, "Dados inválidos.");
                 var u = s.Login(b["CodUsuario"].Str(), b["Senha"].Str() ?? b["SenhaAtual"].Str());
-                if (u == null) return H.Err(401, "Senha atual inválida.");
+                if (u == null) return RouteHelpers.Err(401, "Senha atual inválida.");
                 var nova = b["NovaSenha"].Str() ?? b["SenhaNova"].Str();
-                if (string.IsNullOrEmpty(nova) || nova.Length < 4) return H.Err(422, "A nova senha deve ter ao menos 4 caracteres.");
-                if (nova == u.Senha) return H.Err(422, "A nova senha deve ser diferente da atual.");
-                if (b["ConfirmacaoSenha"].Str() is string conf && conf != nova) return H.Err(422, "A confirmação não confere com a nova senha.");
+                if (string.IsNullOrEmpty(nova) || nova.Length < 4) return RouteHelpers.Err(422, "A nova senha deve ter ao menos 4 caracteres.");
+                if (nova == u.Senha) return RouteHelpers.Err(422, "A nova senha deve ser diferente da atual.");
+                if (b["ConfirmacaoSenha"].Str() is string conf && conf != nova) return RouteHelpers.Err(422, "A confirmação não confere com a nova senha.");
                 u.Senha = nova;
                 u.SenhaExpirada = false;
                 s.AbrirSessao(c, u);
-                return H.Ok(ListaLogin(s, u, s.TokenJwt(u)));
+                return RouteHelpers.Ok(ListaLogin(s, u, s.TokenJwt(u)));
             });
 
             // RM token (grant_type=password&username&password, or grant_type=refresh_token&refresh_token), form or JSON.
             app.MapPost("/api/connect/token", async (HttpContext c) =>
             {
-                var s = H.S(c);
-                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(401, "Credenciais inválidas.");
+                var s = RouteHelpers.StoreOf(c);
+                if (await RouteHelpers.Corpo(c.Request) is not JsonObject b) return RouteHelpers.Err(401, "Credenciais inválidas.");
                 Usuario u;
                 if (b["grant_type"].Str() == "refresh_token")
                 {
@@ -97,36 +97,36 @@ namespace ServerStub
                     s.RefreshTokens.Remove(rt);
                 }
                 else u = s.Login(b["username"].Str() ?? b["CodUsuario"].Str(), b["password"].Str() ?? b["Senha"].Str());
-                return u == null ? H.Err(401, "Credenciais inválidas.") : H.Ok(s.TokenJwt(u));
+                return u == null ? RouteHelpers.Err(401, "Credenciais inválidas.") : RouteHelpers.Ok(s.TokenJwt(u));
             });
 
             // Academic portal login (HTML form in the web view, or JSON): session cookie, then back to UrlReturnEducaMobile (a refused form goes to Account/Login?errorCode=).
             app.MapPost("/Account/LoginExternoApp", async (HttpContext c) =>
             {
-                var s = H.S(c);
-                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(401, "Usuário ou senha inválidos.");
+                var s = RouteHelpers.StoreOf(c);
+                if (await RouteHelpers.Corpo(c.Request) is not JsonObject b) return RouteHelpers.Err(401, "Usuário ou senha inválidos.");
                 var u = Autenticar(s, b, out var erro);
-                if (u == null) return c.Request.HasFormContentType ? Results.Redirect("/Account/Login?errorCode=InvalidLogin") : H.Err(401, erro);
+                if (u == null) return c.Request.HasFormContentType ? Results.Redirect("/Account/Login?errorCode=InvalidLogin") : RouteHelpers.Err(401, erro);
                 s.AbrirSessao(c, u);
                 var volta = b["UrlReturnEducaMobile"].Str();
-                return c.Request.HasFormContentType ? Results.Redirect("/" + (string.IsNullOrEmpty(volta) ? "Home/Index" : volta.TrimStart('/'))) : H.Ok(new { Success = true });
+                return c.Request.HasFormContentType ? Results.Redirect("/" + (string.IsNullOrEmpty(volta) ? "Home/Index" : volta.TrimStart('/'))) : RouteHelpers.Ok(new { Success = true });
             });
 
             // The portal's home page and its downloads (the report card, as PDF).
             var portal = app.Logado();
             portal.MapGet("/Home/Index", (HttpContext c) =>
             {
-                var s = H.S(c); var u = H.U(c);
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c);
                 var linhas = string.Join("", s.Alunos(u).Select(a =>
                     $"<li>{a.NomeUsuario} ({a.RA}) - <a href=\"/Home/Download?arquivo=Boletim_{a.RA}.pdf\">Boletim</a></li>"));
                 return Results.Content($"<html><body><h1>{s.Instituicao.Nome}</h1><p>Olá, {u.NomeUsuario}</p><ul>{linhas}</ul></body></html>", "text/html; charset=utf-8");
             });
             portal.MapGet("/Home/Download", (HttpContext c) =>
             {
-                var s = H.S(c); var u = H.U(c);
-                var arquivo = H.Q(c.Request, "arquivo") ?? "";
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c);
+                var arquivo = RouteHelpers.Query(c.Request, "arquivo") ?? "";
                 var a = s.Alunos(u).FirstOrDefault(x => arquivo == $"Boletim_{x.RA}.pdf");
-                if (a == null) return H.NoData();
+                if (a == null) return RouteHelpers.NoData();
                 var texto = $"Boletim {a.NomeUsuario} RA {a.RA}: " + string.Join("; ", s.TurmasDoAluno(a.RA).Select(t => t.Disciplina));
                 return Results.File(Pdf(texto), "application/pdf", arquivo);
             });
@@ -134,23 +134,23 @@ namespace ServerStub
             // RM menu permissions {menuItems:[{id}]}: children of {parentId} granted to the user, optional $filter=tagMenu eq 'n' and companyId.
             app.Logado().MapGet("/api/framework/v1/menus/{parentId}", (HttpContext c, string parentId) =>
             {
-                var s = H.S(c); var u = H.U(c);
-                var filtro = System.Text.RegularExpressions.Regex.Match(H.Q(c.Request, "$filter") ?? "", @"tagMenu\s+eq\s+'?(\d+)'?");
-                var company = H.Q(c.Request, "companyId");
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c);
+                var filtro = System.Text.RegularExpressions.Regex.Match(RouteHelpers.Query(c.Request, "$filter") ?? "", @"tagMenu\s+eq\s+'?(\d+)'?");
+                var company = RouteHelpers.Query(c.Request, "companyId");
                 var itens = s.MenuItens.Where(m => m.parentId == parentId && u.Menus.Contains(m.id)
                         && (!filtro.Success || m.tagMenu.ToString() == filtro.Groups[1].Value)
                         && (company == null || company == s.Instituicao.CodColigada.ToString()))
                     .Select(m => new { m.id, m.description, m.tagMenu }).ToList();
-                return H.Ok(new { menuItems = itens });
+                return RouteHelpers.Ok(new { menuItems = itens });
             });
 
             // Context menus of the institution {items:[{Guid, CodColigada, CodFilial, CodTipoCurso, MenuApp:[...]}]}.
             app.MapGet("/Account/MenuContextoApp", (HttpContext c) =>
             {
-                var s = H.S(c);
-                if (!string.Equals(H.Q(c.Request, "guid"), s.Instituicao.Guid, StringComparison.OrdinalIgnoreCase)) return H.NoData();
+                var s = RouteHelpers.StoreOf(c);
+                if (!string.Equals(RouteHelpers.Query(c.Request, "guid"), s.Instituicao.Guid, StringComparison.OrdinalIgnoreCase)) return RouteHelpers.NoData();
                 var i = s.Instituicao;
-                return H.Items(new[] { new { Guid = i.Guid, i.CodColigada, i.CodFilial, CodTipoCurso = i.CodTipoCurso.ToString(), MenuApp = i.MenuApp } });
+                return RouteHelpers.Items(new[] { new { Guid = i.Guid, i.CodColigada, i.CodFilial, CodTipoCurso = i.CodTipoCurso.ToString(), MenuApp = i.MenuApp } });
             });
 
             // The institution's pages the app links to: the privacy terms (DalberioConstants.PRIVACY_POLITICS*) and the store pages of the app (URL_GOOGLE_PLAY, URL_APPLE_STORE).
@@ -160,7 +160,7 @@ namespace ServerStub
                 ["app/android"] = "dalbeRio no Google Play", ["app/ios"] = "dalbeRio na App Store"
             };
             foreach (var pagina in paginas)
-                app.MapGet("/" + pagina.Key, (HttpContext c) => Results.Content($"<html><body><h1>{pagina.Value}</h1><p>{H.S(c).Instituicao.Nome}</p></body></html>", "text/html; charset=utf-8"));
+                app.MapGet("/" + pagina.Key, (HttpContext c) => Results.Content($"<html><body><h1>{pagina.Value}</h1><p>{RouteHelpers.StoreOf(c).Instituicao.Nome}</p></body></html>", "text/html; charset=utf-8"));
         }
 
         /// <summary>A one-page PDF with one line of text.</summary>

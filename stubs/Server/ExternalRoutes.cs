@@ -83,18 +83,18 @@ namespace ServerStub
         static string TokenDe(HttpRequest r)
         {
             string auth = r.Headers.Authorization;
-            return auth != null && auth.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) ? auth.Substring(7).Trim() : H.Q(r, "access_token") ?? H.Q(r, "token");
+            return auth != null && auth.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) ? auth.Substring(7).Trim() : RouteHelpers.Query(r, "access_token") ?? RouteHelpers.Query(r, "token");
         }
 
         public static void Map(WebApplication app)
         {
             // IP lookup (ipify-like): the caller's address.
-            app.MapGet("/ext/ipify", (HttpContext c) => H.Ok(new { ip = c.Connection.RemoteIpAddress?.MapToIPv4().ToString() }));
+            app.MapGet("/ext/ipify", (HttpContext c) => RouteHelpers.Ok(new { ip = c.Connection.RemoteIpAddress?.MapToIPv4().ToString() }));
 
             // Sign-in providers: issue a token for a provider account (login_hint = the account id) of the app's client id, check it, revoke it.
             app.MapPost("/ext/{provedor}/token", async (HttpContext c, string provedor) =>
             {
-                var s = H.S(c); var b = await H.Corpo(c.Request) as JsonObject ?? new JsonObject();
+                var s = RouteHelpers.StoreOf(c); var b = await RouteHelpers.Corpo(c.Request) as JsonObject ?? new JsonObject();
                 var id = b["login_hint"].Str() ?? b["user_id"].Str();
                 var app_ = provedor == "google" ? s.Instituicao.Tema["GoogleAppId"].Str() : provedor == "facebook" ? s.Instituicao.Tema["FacebookAppId"].Str() : null;
                 if (app_ == null) return Results.Json(new { error = "unsupported_provider" }, statusCode: 404);
@@ -102,41 +102,41 @@ namespace ServerStub
                 if (!s.Usuarios.Any(u => u.OAuth.TryGetValue(provedor, out var x) && x == id)) return Results.Json(new { error = "access_denied" }, statusCode: 401);
                 var token = provedor.Substring(0, 2) + "." + Convert.ToHexString(RandomNumberGenerator.GetBytes(16));
                 s.OAuthTokens[token] = (provedor, id);
-                return H.Ok(new { access_token = token, token_type = "Bearer", expires_in = 3600, user_id = id });
+                return RouteHelpers.Ok(new { access_token = token, token_type = "Bearer", expires_in = 3600, user_id = id });
             });
             app.MapGet("/ext/{provedor}/me", (HttpContext c, string provedor) =>
             {
-                var s = H.S(c);
+                var s = RouteHelpers.StoreOf(c);
                 if (!s.OAuthTokens.TryGetValue(TokenDe(c.Request) ?? "", out var t) || t.Provedor != provedor) return Results.Json(new { error = "invalid_token" }, statusCode: 401);
                 var u = s.Usuarios.First(x => x.OAuth.TryGetValue(provedor, out var id) && id == t.Id);
-                return H.Ok(new { id = t.Id, sub = t.Id, name = u.NomeUsuario, email = u.Email });
+                return RouteHelpers.Ok(new { id = t.Id, sub = t.Id, name = u.NomeUsuario, email = u.Email });
             });
             app.MapPost("/ext/google/o/oauth2/revoke", async (HttpContext c) =>
             {
-                var s = H.S(c);
-                var token = H.Q(c.Request, "token") ?? (await H.Corpo(c.Request))?["token"].Str();
+                var s = RouteHelpers.StoreOf(c);
+                var token = RouteHelpers.Query(c.Request, "token") ?? (await RouteHelpers.Corpo(c.Request))?["token"].Str();
                 if (token == null || !s.OAuthTokens.Remove(token)) return Results.Json(new { error = "invalid_token" }, statusCode: 400);
-                return H.Ok(new { });
+                return RouteHelpers.Ok(new { });
             });
 
             // Cybersource Flex: public key, then tokenisation of the RSA-OAEP(SHA-1) encrypted card number.
-            app.MapPost("/ext/cybersource/flex/v1/keys", (HttpContext c) => H.Ok(Gateway.Chave(H.S(c))));
+            app.MapPost("/ext/cybersource/flex/v1/keys", (HttpContext c) => RouteHelpers.Ok(Gateway.Chave(RouteHelpers.StoreOf(c))));
             app.MapPost("/ext/cybersource/flex/v1/tokens", async (HttpContext c) =>
             {
-                var s = H.S(c); var b = await H.Corpo(c.Request) as JsonObject; var card = b?["cardInfo"] as JsonObject;
+                var s = RouteHelpers.StoreOf(c); var b = await RouteHelpers.Corpo(c.Request) as JsonObject; var card = b?["cardInfo"] as JsonObject;
                 if (card == null) return Results.Json(new { responseStatus = new { reason = "VALIDATION_ERROR", message = "cardInfo obrigatório" } }, statusCode: 422);
                 var numero = Gateway.Decifrar(s, card["cardNumber"].Str());
                 if (numero == null) return Results.Json(new { responseStatus = new { reason = "DECRYPTION_ERROR", message = "Número do cartão não pôde ser decifrado." } }, statusCode: 422);
                 var t = Gateway.Tokenizar(s, numero, card["cardType"].Str(), card["cardExpirationMonth"].Str(), card["cardExpirationYear"].Str());
                 if (t.Erro != null) return Results.Json(new { responseStatus = new { reason = "VALIDATION_ERROR", message = t.Erro } }, statusCode: 422);
-                return H.Ok(new { keyId = b["keyId"].Str(), token = t.Token, maskedPan = t.MaskedPan, cardType = card["cardType"].Str(), timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() });
+                return RouteHelpers.Ok(new { keyId = b["keyId"].Str(), token = t.Token, maskedPan = t.MaskedPan, cardType = card["cardType"].Str(), timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() });
             });
 
             // Card authorisation (Cybersource and Adyen): declined unless a test set Server.PagamentoAutorizado.
             app.MapPost("/ext/cybersource/pts/v2/payments", async (HttpContext c) =>
             {
-                var b = await H.Corpo(c.Request);
-                var a = Gateway.Autorizar(H.S(c), b?["orderInformation"]?["amountDetails"]?["totalAmount"].Dec() ?? 0);
+                var b = await RouteHelpers.Corpo(c.Request);
+                var a = Gateway.Autorizar(RouteHelpers.StoreOf(c), b?["orderInformation"]?["amountDetails"]?["totalAmount"].Dec() ?? 0);
                 return Results.Json(new
                 {
                     id = a["transactionID"].Str(), status = a["autorizado"].Bool() ? "AUTHORIZED" : "DECLINED",
@@ -145,44 +145,44 @@ namespace ServerStub
             });
             app.MapPost("/ext/adyen/v68/payments", async (HttpContext c) =>
             {
-                var b = await H.Corpo(c.Request);
+                var b = await RouteHelpers.Corpo(c.Request);
                 if (string.IsNullOrEmpty(b?["paymentMethod"]?["encryptedCardNumber"].Str())) return Results.Json(new { status = 422, errorCode = "101", message = "Invalid card number" }, statusCode: 422);
-                var a = Gateway.Autorizar(H.S(c), (b["amount"]?["value"].Dec() ?? 0) / 100);
-                return H.Ok(new { pspReference = a["transactionID"].Str(), resultCode = a["autorizado"].Bool() ? "Authorised" : "Refused", refusalReason = a["motivo"].Str() });
+                var a = Gateway.Autorizar(RouteHelpers.StoreOf(c), (b["amount"]?["value"].Dec() ?? 0) / 100);
+                return RouteHelpers.Ok(new { pspReference = a["transactionID"].Str(), resultCode = a["autorizado"].Bool() ? "Authorised" : "Refused", refusalReason = a["motivo"].Str() });
             });
 
             // Azure Mobile Apps: push installations (kept) and the legacy tables.
             app.MapPut("/ext/azure/push/installations/{id}", async (HttpContext c, string id) =>
             {
-                if (await H.Corpo(c.Request) is not JsonObject b || string.IsNullOrEmpty(b["pushChannel"].Str())) return Results.Json(new { error = "pushChannel obrigatório" }, statusCode: 422);
+                if (await RouteHelpers.Corpo(c.Request) is not JsonObject b || string.IsNullOrEmpty(b["pushChannel"].Str())) return Results.Json(new { error = "pushChannel obrigatório" }, statusCode: 422);
                 b["installationId"] = id;
-                H.S(c).PushInstalacoes[id] = b;
+                RouteHelpers.StoreOf(c).PushInstalacoes[id] = b;
                 return Results.NoContent();
             });
-            app.MapDelete("/ext/azure/push/installations/{id}", (HttpContext c, string id) => { H.S(c).PushInstalacoes.Remove(id); return Results.NoContent(); });
+            app.MapDelete("/ext/azure/push/installations/{id}", (HttpContext c, string id) => { RouteHelpers.StoreOf(c).PushInstalacoes.Remove(id); return Results.NoContent(); });
             app.MapPost("/ext/azure/.auth/logout", () => Results.Ok());
 
             var tabelas = app.Logado("/ext/azure/tables");
             tabelas.MapGet("/{tabela}", (HttpContext c, string tabela) =>
             {
-                var s = H.S(c); var u = H.U(c); var r = c.Request;
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c); var r = c.Request;
                 var linhas = Linhas(s, u, tabela);
-                if (linhas == null) return H.NoData();
-                bool excluidas = H.Q(r, "__includeDeleted") == "true";
-                foreach (Match m in Regex.Matches(H.Q(r, "$filter") ?? "", @"(\w+) eq '([^']*)'"))
+                if (linhas == null) return RouteHelpers.NoData();
+                bool excluidas = RouteHelpers.Query(r, "__includeDeleted") == "true";
+                foreach (Match m in Regex.Matches(RouteHelpers.Query(r, "$filter") ?? "", @"(\w+) eq '([^']*)'"))
                     linhas = linhas.Where(x => string.Equals(x[m.Groups[1].Value].Str(), m.Groups[2].Value, StringComparison.OrdinalIgnoreCase)).ToList();
-                var lista = linhas.Where(x => excluidas || !x["deleted"].Bool()).Skip(H.QI(r, "$skip")).Take(H.QI(r, "$top", 50)).ToList();
-                return H.Ok(lista);
+                var lista = linhas.Where(x => excluidas || !x["deleted"].Bool()).Skip(RouteHelpers.QueryInt(r, "$skip")).Take(RouteHelpers.QueryInt(r, "$top", 50)).ToList();
+                return RouteHelpers.Ok(lista);
             });
             tabelas.MapDelete("/{tabela}/{id}", (HttpContext c, string tabela, string id) =>
             {
-                var s = H.S(c); var u = H.U(c);
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c);
                 if (tabela != "MensagemIndividual") return Results.Json(new { error = "Operação não permitida." }, statusCode: 405);
                 var m = s.Mensagens.FirstOrDefault(x => x.Id == id);
-                if (m == null) return H.NoData();
+                if (m == null) return RouteHelpers.NoData();
                 m.ExcluidaPor.Add(u.CodUsuario);
                 m.UpdatedAt = DateTime.Now;
-                return H.Ok(Linhas(s, u, tabela).First(x => x["id"].Str() == id));
+                return RouteHelpers.Ok(Linhas(s, u, tabela).First(x => x["id"].Str() == id));
             });
         }
 
@@ -197,7 +197,7 @@ namespace ServerStub
             };
             return fonte?.Select(x =>
             {
-                var n = H.Node(x.Item);
+                var n = RouteHelpers.Node(x.Item);
                 n["id"] = x.Id; n["updatedAt"] = x.Atualizado; n["deleted"] = x.Excluido; n["version"] = Convert.ToBase64String(BitConverter.GetBytes(x.Atualizado.Ticks));
                 if (x.Item is Mensagem m) n["MensagemLida"] = m.LidaPor.Contains(u.CodUsuario);
                 return n;

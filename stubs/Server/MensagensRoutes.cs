@@ -79,68 +79,68 @@ namespace ServerStub
             // Personal-message permissions of the institution for a known user.
             app.MapGet("/Mensagens/Permissoes", (HttpContext c) =>
             {
-                var s = H.S(c);
-                return s.Usuario(H.Q(c.Request, "codUsuario")) == null ? H.NoData() : H.Items(new[] { s.Instituicao.Permissoes });
+                var s = RouteHelpers.StoreOf(c);
+                return s.Usuario(RouteHelpers.Query(c.Request, "codUsuario")) == null ? RouteHelpers.NoData() : RouteHelpers.Items(new[] { s.Instituicao.Permissoes });
             });
 
             // The institution's settings (Educacional.UrlFrameHTML defaults to this server).
             app.MapGet("/Mensagens/Parametrizacao", (HttpContext c) =>
             {
-                var s = H.S(c);
-                if (!Eq(H.Q(c.Request, "guid"), s.Instituicao.Guid)) return H.NoData();
+                var s = RouteHelpers.StoreOf(c);
+                if (!Eq(RouteHelpers.Query(c.Request, "guid"), s.Instituicao.Guid)) return RouteHelpers.NoData();
                 var p = s.Instituicao.Parametrizacao.DeepClone().AsObject();
-                if (p["Educacional"] is JsonObject e && e["UrlFrameHTML"] == null) e["UrlFrameHTML"] = H.Base(c.Request);
-                return H.Items(new[] { p });
+                if (p["Educacional"] is JsonObject e && e["UrlFrameHTML"] == null) e["UrlFrameHTML"] = RouteHelpers.Base(c.Request);
+                return RouteHelpers.Items(new[] { p });
             });
 
             // Banners {Success, Content}: for the user's context (404 when none), or for the institution.
             app.MapGet("/BannerApp/GetBannerAppContexto", (HttpContext c) =>
             {
-                var s = H.S(c); var u = s.Usuario(H.Q(c.Request, "codUsuario"));
+                var s = RouteHelpers.StoreOf(c); var u = s.Usuario(RouteHelpers.Query(c.Request, "codUsuario"));
                 var lista = s.Banners.Where(b => u != null && Eq(b.CodUsuario, u.CodUsuario) && b.DataFinal >= DateTime.Today && b.DataInicial <= DateTime.Now).ToList();
-                return lista.Count == 0 ? H.NoData() : Banners(c, lista);
+                return lista.Count == 0 ? RouteHelpers.NoData() : Banners(c, lista);
             });
             app.MapGet("/BannerApp/GetBannerApp", (HttpContext c) =>
             {
-                var s = H.S(c); var r = c.Request;
-                if (!Eq(H.Q(r, "codInstituicao"), s.Instituicao.Guid)) return H.NoData();
-                var lista = s.Banners.Where(b => string.IsNullOrEmpty(b.CodUsuario) && b.CodColigada == H.QI(r, "codColigada")
-                    && (b.CodFilial == 0 || b.CodFilial == H.QI(r, "codFilial")) && b.DataFinal >= DateTime.Today && b.DataInicial <= DateTime.Now).ToList();
-                return lista.Count == 0 ? H.NoData() : Banners(c, lista);
+                var s = RouteHelpers.StoreOf(c); var r = c.Request;
+                if (!Eq(RouteHelpers.Query(r, "codInstituicao"), s.Instituicao.Guid)) return RouteHelpers.NoData();
+                var lista = s.Banners.Where(b => string.IsNullOrEmpty(b.CodUsuario) && b.CodColigada == RouteHelpers.QueryInt(r, "codColigada")
+                    && (b.CodFilial == 0 || b.CodFilial == RouteHelpers.QueryInt(r, "codFilial")) && b.DataFinal >= DateTime.Today && b.DataInicial <= DateTime.Now).ToList();
+                return lista.Count == 0 ? RouteHelpers.NoData() : Banners(c, lista);
             });
             app.MapGet("/BannerApp/Imagem/{id:int}", (HttpContext c, int id) =>
-                H.S(c).Banners.FirstOrDefault(b => b.Id == id) is Banner b ? Results.File(Store.Bytes(b.Imagem), "image/png") : H.NoData());
+                RouteHelpers.StoreOf(c).Banners.FirstOrDefault(b => b.Id == id) is Banner b ? Results.File(Store.Bytes(b.Imagem), "image/png") : RouteHelpers.NoData());
 
             var m = app.Logado();
 
             // A notice attachment's bytes, named by Content-Disposition.
             m.MapGet("/Mensagens/NotificacaoAnexo", (HttpContext c) =>
             {
-                var s = H.S(c); var idComum = H.Q(c.Request, "idMensagemComum"); var idArq = H.QI(c.Request, "idArquivo");
+                var s = RouteHelpers.StoreOf(c); var idComum = RouteHelpers.Query(c.Request, "idMensagemComum"); var idArq = RouteHelpers.QueryInt(c.Request, "idArquivo");
                 var f = s.Anexos.Where(a => a.IdMensagemComum == idComum).SelectMany(a => a.Arquivos).FirstOrDefault(a => a.IdArquivo == idArq);
-                return f == null ? H.NoData() : Results.File(Store.Bytes(f.Conteudo), f.MimeType ?? "application/octet-stream", f.Nome);
+                return f == null ? RouteHelpers.NoData() : Results.File(Store.Bytes(f.Conteudo), f.MimeType ?? "application/octet-stream", f.Nome);
             });
 
             // A student's photo {Photo: base64}.
             m.MapGet("/Mensagens/PhotoAluno", (HttpContext c) =>
             {
-                var a = H.S(c).PorRa(H.Q(c.Request, "ra"));
-                return a == null || a.CodColigada != H.QI(c.Request, "codcoligada") || a.Imagem == null ? H.NoData() : H.Ok(new { Photo = a.Imagem });
+                var a = RouteHelpers.StoreOf(c).PorRa(RouteHelpers.Query(c.Request, "ra"));
+                return a == null || a.CodColigada != RouteHelpers.QueryInt(c.Request, "codcoligada") || a.Imagem == null ? RouteHelpers.NoData() : RouteHelpers.Ok(new { Photo = a.Imagem });
             });
 
             // Panel: one item per conversation partner and one per subject of the broadcasts the user sent.
             m.MapGet("/Mensagens/Paineis", (HttpContext c) =>
             {
-                var busca = H.Q(c.Request, "searchPattern");
-                var lista = Painel(H.S(c), H.U(c).CodUsuario)
+                var busca = RouteHelpers.Query(c.Request, "searchPattern");
+                var lista = Painel(RouteHelpers.StoreOf(c), RouteHelpers.LoggedUser(c).CodUsuario)
                     .Where(x => string.IsNullOrEmpty(busca) || new[] { x.Nome, x.Mensagem, x.Assunto }.Any(t => t?.Contains(busca, StringComparison.OrdinalIgnoreCase) == true));
-                return H.Items(lista, H.QI(c.Request, "page"), H.QI(c.Request, "pageSize"));
+                return RouteHelpers.Items(lista, RouteHelpers.QueryInt(c.Request, "page"), RouteHelpers.QueryInt(c.Request, "pageSize"));
             });
 
             // The broadcasts the user sent with a subject (assuntoComunicado), newest first.
             m.MapGet("/Mensagens/Comunicados", (HttpContext c) =>
             {
-                var s = H.S(c); var u = H.U(c).CodUsuario; var assunto = H.Q(c.Request, "assuntoComunicado");
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c).CodUsuario; var assunto = RouteHelpers.Query(c.Request, "assuntoComunicado");
                 var lista = s.MsgPessoais.Where(x => x.Comunicado && Eq(x.CodUsrEnvio, u) && !x.ExcluidaEnvio && (assunto == null || x.Assunto == assunto))
                     .OrderByDescending(x => x.DataEnvio).Select(x => new
                     {
@@ -148,38 +148,38 @@ namespace ServerStub
                         Destinatarios = x.Destinos.Select(d => new { d.CodUsuario, Nome = s.Usuario(d.CodUsuario)?.NomeUsuario, MensagemLida = d.Lida }).ToList(),
                         Arquivos = Arquivos(x)
                     });
-                return H.Items(lista, H.QI(c.Request, "page"), H.QI(c.Request, "pageSize"));
+                return RouteHelpers.Items(lista, RouteHelpers.QueryInt(c.Request, "page"), RouteHelpers.QueryInt(c.Request, "pageSize"));
             });
 
             // A 1:1 conversation (IdMsgPessoal = just that message, dataCorrente = today's), newest first.
             m.MapGet("/Mensagens/MensagemConversa", (HttpContext c) =>
             {
-                var s = H.S(c); var u = H.U(c).CodUsuario; var r = c.Request;
-                var id = H.QI(r, "IdMsgPessoal", -1);
-                var hoje = H.Q(r, "dataCorrente") == "true";
-                var lista = Conversa(s, u, H.Q(r, "CodUsrDestino")).Where(x => (id < 0 || x.IdMsgPessoal == id) && (!hoje || x.DataEnvio.Date == DateTime.Today))
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c).CodUsuario; var r = c.Request;
+                var id = RouteHelpers.QueryInt(r, "IdMsgPessoal", -1);
+                var hoje = RouteHelpers.Query(r, "dataCorrente") == "true";
+                var lista = Conversa(s, u, RouteHelpers.Query(r, "CodUsrDestino")).Where(x => (id < 0 || x.IdMsgPessoal == id) && (!hoje || x.DataEnvio.Date == DateTime.Today))
                     .OrderByDescending(x => x.DataEnvio).Select(x => Conversa(x, u));
-                return H.Items(lista, H.QI(r, "page"), H.QI(r, "pageSize"));
+                return RouteHelpers.Items(lista, RouteHelpers.QueryInt(r, "page"), RouteHelpers.QueryInt(r, "pageSize"));
             });
 
             // A personal-message attachment; Content-Disposition filename "{idMsg}_{idAnexo}_{name}".
             m.MapGet("/Mensagens/MensagemAnexo", (HttpContext c) =>
             {
-                var s = H.S(c); var u = H.U(c).CodUsuario;
-                var msg = s.MsgPessoais.FirstOrDefault(x => x.IdMsgPessoal == H.QI(c.Request, "idMsgPessoal") && Participa(x, u));
-                var a = msg?.Arquivos.FirstOrDefault(x => x.IdMsgPessoalAnexo == H.QI(c.Request, "idMsgPessoalAnexo"));
-                return a == null ? H.NoData() : Results.File(Store.Bytes(a.Conteudo), "application/octet-stream", $"{msg.IdMsgPessoal}_{a.IdMsgPessoalAnexo}_{a.NomeArquivo}");
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c).CodUsuario;
+                var msg = s.MsgPessoais.FirstOrDefault(x => x.IdMsgPessoal == RouteHelpers.QueryInt(c.Request, "idMsgPessoal") && Participa(x, u));
+                var a = msg?.Arquivos.FirstOrDefault(x => x.IdMsgPessoalAnexo == RouteHelpers.QueryInt(c.Request, "idMsgPessoalAnexo"));
+                return a == null ? RouteHelpers.NoData() : Results.File(Store.Bytes(a.Conteudo), "application/octet-stream", $"{msg.IdMsgPessoal}_{a.IdMsgPessoalAnexo}_{a.NomeArquivo}");
             });
 
             // Send {Assunto, Mensagem, CodUsrDestino:[...]} as JSON, or multipart/form-data (a field holding that JSON + the files).
             m.MapPost("/Mensagens/SalvaMsg", async (HttpContext c) =>
             {
-                var s = H.S(c); var u = H.U(c);
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c);
                 JsonObject b; var arquivos = new List<ArquivoMsg>();
                 if (c.Request.HasFormContentType)
                 {
                     var form = await c.Request.ReadFormAsync();
-                    b = form.Select(kv => H.Parse(kv.Value.ToString())).OfType<JsonObject>().FirstOrDefault();
+                    b = form.Select(kv => RouteHelpers.Parse(kv.Value.ToString())).OfType<JsonObject>().FirstOrDefault();
                     foreach (var f in form.Files)
                     {
                         using var ms = new MemoryStream();
@@ -187,26 +187,26 @@ namespace ServerStub
                         arquivos.Add(new ArquivoMsg { NomeArquivo = Path.GetFileName(f.FileName ?? f.Name), Conteudo = Convert.ToBase64String(ms.ToArray()) });
                     }
                 }
-                else b = await H.Corpo(c.Request) as JsonObject;
-                if (b == null) return H.Err(422, "Mensagem inválida.");
+                else b = await RouteHelpers.Corpo(c.Request) as JsonObject;
+                if (b == null) return RouteHelpers.Err(422, "Mensagem inválida.");
                 var destinos = b["CodUsrDestino"] is JsonArray arr ? arr.Select(x => x.Str()).ToList() : new List<string> { b["CodUsrDestino"].Str() };
                 destinos = destinos.Where(x => !string.IsNullOrWhiteSpace(x)).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
                 var texto = b["Mensagem"].Str(); var assunto = b["Assunto"].Str();
-                if (destinos.Count == 0) return H.Err(422, "Informe ao menos um destinatário.");
-                if (string.IsNullOrWhiteSpace(texto) && arquivos.Count == 0) return H.Err(422, "Informe a mensagem.");
-                if (destinos.Count > 1 && string.IsNullOrWhiteSpace(assunto)) return H.Err(422, "Informe o assunto do comunicado.");
+                if (destinos.Count == 0) return RouteHelpers.Err(422, "Informe ao menos um destinatário.");
+                if (string.IsNullOrWhiteSpace(texto) && arquivos.Count == 0) return RouteHelpers.Err(422, "Informe a mensagem.");
+                if (destinos.Count > 1 && string.IsNullOrWhiteSpace(assunto)) return RouteHelpers.Err(422, "Informe o assunto do comunicado.");
                 foreach (var d in destinos)
                 {
                     var du = s.Usuario(d);
-                    if (du == null) return H.Err(422, $"Destinatário {d} não encontrado.");
-                    if (!PodeEnviar(s, u, du)) return H.Err(403, $"Você não tem permissão para enviar mensagens a {du.NomeUsuario}.");
+                    if (du == null) return RouteHelpers.Err(422, $"Destinatário {d} não encontrado.");
+                    if (!PodeEnviar(s, u, du)) return RouteHelpers.Err(403, $"Você não tem permissão para enviar mensagens a {du.NomeUsuario}.");
                 }
                 var p = s.Instituicao.Permissoes;
                 var exts = (p["PermissedAttachmentExtensions"].Str() ?? "").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
                 foreach (var a in arquivos)
                 {
-                    if (exts.Length > 0 && !exts.Any(e => a.NomeArquivo.EndsWith(e, StringComparison.OrdinalIgnoreCase))) return H.Err(422, $"Tipo de arquivo não permitido: {a.NomeArquivo}.");
-                    if (p["TamanhoMaximoUploadsMsg"].Int() > 0 && Store.Bytes(a.Conteudo).Length / 1024 > p["TamanhoMaximoUploadsMsg"].Int()) return H.Err(422, $"Arquivo muito grande: {a.NomeArquivo}.");
+                    if (exts.Length > 0 && !exts.Any(e => a.NomeArquivo.EndsWith(e, StringComparison.OrdinalIgnoreCase))) return RouteHelpers.Err(422, $"Tipo de arquivo não permitido: {a.NomeArquivo}.");
+                    if (p["TamanhoMaximoUploadsMsg"].Int() > 0 && Store.Bytes(a.Conteudo).Length / 1024 > p["TamanhoMaximoUploadsMsg"].Int()) return RouteHelpers.Err(422, $"Arquivo muito grande: {a.NomeArquivo}.");
                     a.IdMsgPessoalAnexo = s.NovoId();
                 }
                 var msg = new MsgPessoal
@@ -215,24 +215,24 @@ namespace ServerStub
                     Comunicado = destinos.Count > 1, Destinos = destinos.Select(d => new Destino { CodUsuario = s.Usuario(d).CodUsuario }).ToList(), Arquivos = arquivos
                 };
                 s.MsgPessoais.Add(msg);
-                return H.Items(new[] { new { msg.IdMsgPessoal, IdMsgPessoalAnexo = arquivos.Select(a => a.IdMsgPessoalAnexo).ToArray(), CodUsrDestino = destinos } });
+                return RouteHelpers.Items(new[] { new { msg.IdMsgPessoal, IdMsgPessoalAnexo = arquivos.Select(a => a.IdMsgPessoalAnexo).ToArray(), CodUsrDestino = destinos } });
             });
 
             // Mark a received message read.
             m.MapPost("/Mensagens/UpdateMensagem", async (HttpContext c) =>
             {
-                var s = H.S(c); var u = H.U(c).CodUsuario; var b = await H.Corpo(c.Request) as JsonObject;
-                var d = s.MsgPessoais.FirstOrDefault(x => x.IdMsgPessoal == H.QI(c.Request, "idMsgPessoal"))?.Destinos.FirstOrDefault(x => Eq(x.CodUsuario, u));
-                if (d == null) return H.NoData();
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c).CodUsuario; var b = await RouteHelpers.Corpo(c.Request) as JsonObject;
+                var d = s.MsgPessoais.FirstOrDefault(x => x.IdMsgPessoal == RouteHelpers.QueryInt(c.Request, "idMsgPessoal"))?.Destinos.FirstOrDefault(x => Eq(x.CodUsuario, u));
+                if (d == null) return RouteHelpers.NoData();
                 d.Lida = b?["MensagemLida"] == null || b["MensagemLida"].Bool();
-                return H.Items(new[] { new { RegistrosAfetados = 1 } });
+                return RouteHelpers.Items(new[] { new { RegistrosAfetados = 1 } });
             });
 
             // Delete messages of a chat, sent broadcasts, or whole threads (for this user only).
             m.MapPost("/Mensagens/DeletaConversas", async (HttpContext c) =>
             {
-                var s = H.S(c); var u = H.U(c).CodUsuario;
-                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(422, "Dados inválidos.");
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c).CodUsuario;
+                if (await RouteHelpers.Corpo(c.Request) is not JsonObject b) return RouteHelpers.Err(422, "Dados inválidos.");
                 List<int> Ids(string k) => (b[k] as JsonArray)?.Select(x => x.Int()).ToList() ?? new List<int>();
                 List<string> Cods(string k) => (b[k] as JsonArray)?.Select(x => x.Str()).ToList() ?? new List<string>();
                 var alvo = s.MsgPessoais.Where(x => Ids("LstIdMsgPessoalConversa").Contains(x.IdMsgPessoal) || Ids("LstComunicados").Contains(x.IdMsgPessoal)).ToList();
@@ -248,17 +248,17 @@ namespace ServerStub
                     if (Eq(x.CodUsrEnvio, u) && !x.ExcluidaEnvio) { x.ExcluidaEnvio = true; n++; }
                     foreach (var d in x.Destinos.Where(d => Eq(d.CodUsuario, u) && !d.Excluida)) { d.Excluida = true; n++; }
                 }
-                return H.Items(new[] { new { RegistrosAfetados = n } });
+                return RouteHelpers.Items(new[] { new { RegistrosAfetados = n } });
             });
 
             // The users/classes SQLite database of this user, zipped, as items[0].File (base64).
-            m.MapGet("/Mensagens/TurmaDisciplinaSQLite", (HttpContext c) => H.Items(new[] { new { File = UsersZip(H.S(c), H.U(c)) } }));
+            m.MapGet("/Mensagens/TurmaDisciplinaSQLite", (HttpContext c) => RouteHelpers.Items(new[] { new { File = UsersZip(RouteHelpers.StoreOf(c), RouteHelpers.LoggedUser(c)) } }));
         }
 
-        static IResult Banners(HttpContext c, List<Banner> lista) => H.Ok(new
+        static IResult Banners(HttpContext c, List<Banner> lista) => RouteHelpers.Ok(new
         {
             Success = true,
-            Content = lista.Select(b => new { b.Id, b.Titulo, LinkImagem = $"{H.Base(c.Request)}/BannerApp/Imagem/{b.Id}", b.Link, b.DataInicial, b.DataFinal }).ToList()
+            Content = lista.Select(b => new { b.Id, b.Titulo, LinkImagem = $"{RouteHelpers.Base(c.Request)}/BannerApp/Imagem/{b.Id}", b.Link, b.DataInicial, b.DataFinal }).ToList()
         });
 
         #region Users SQLite (tables named after the app's entities)

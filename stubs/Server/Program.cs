@@ -145,7 +145,7 @@ namespace ServerStub
     }
 
     /// <summary>Helpers shared by the route files.</summary>
-    public static class H
+    public static class RouteHelpers
     {
         public static IResult Err(int status, string message) => Results.Json(new { message }, Json.Opt, statusCode: status);
         public static IResult NoData() => Err(404, "Nenhum registro encontrado.");
@@ -160,10 +160,10 @@ namespace ServerStub
             return Ok(new { items = list.Skip((p - 1) * size).Take(size).ToList(), hasNext = list.Count > p * size });
         }
 
-        public static string Q(HttpRequest r, string k) => r.Query.TryGetValue(k, out var v) ? v.ToString() : null;
-        public static int QI(HttpRequest r, string k, int def = 0) => int.TryParse(Q(r, k), out var i) ? i : def;
-        public static Usuario U(HttpContext c) => c.Items["usuario"] as Usuario;
-        public static Store S(HttpContext c) => c.RequestServices.GetRequiredService<Store>();
+        public static string Query(HttpRequest r, string k) => r.Query.TryGetValue(k, out var v) ? v.ToString() : null;
+        public static int QueryInt(HttpRequest r, string k, int def = 0) => int.TryParse(Query(r, k), out var i) ? i : def;
+        public static Usuario LoggedUser(HttpContext c) => c.Items["usuario"] as Usuario;
+        public static Store StoreOf(HttpContext c) => c.RequestServices.GetRequiredService<Store>();
         public static string Base(HttpRequest r) => $"{r.Scheme}://{r.Host}";
 
         /// <summary>Dates as the client sends them: "yyyy-MM-dd HH:mm:ss.fffffff" with a raw, %20 or + space.</summary>
@@ -180,7 +180,7 @@ namespace ServerStub
         public static RouteGroupBuilder Logado(this IEndpointRouteBuilder app, string prefix = "") =>
             app.MapGroup(prefix).AddEndpointFilter(async (ic, next) =>
             {
-                var u = S(ic.HttpContext).Resolve(ic.HttpContext);
+                var u = StoreOf(ic.HttpContext).Resolve(ic.HttpContext);
                 if (u == null) return Err(401, "Usuário não autenticado.");
                 ic.HttpContext.Items["usuario"] = u;
                 return await next(ic);

@@ -74,21 +74,21 @@ namespace ServerStub
             var g = app.Logado("/api/educational/v1/students/{ctx}");
 
             // An empty RA is the logged student's or guardian's own context (the panel, a room opened from it).
-            Ctx Validar(HttpContext c, string ctx) { var x = H.Contexto(ctx); var u = H.U(c); return x != null && !u.EhProfessor && (x.Codigo == "" || H.S(c).PodeRa(u, x.Codigo)) ? x : null; }
+            Ctx Validar(HttpContext c, string ctx) { var x = RouteHelpers.Contexto(ctx); var u = RouteHelpers.LoggedUser(c); return x != null && !u.EhProfessor && (x.Codigo == "" || RouteHelpers.StoreOf(c).PodeRa(u, x.Codigo)) ? x : null; }
             IEnumerable<Sala> Salas(Store s, Ctx x) => s.Salas.Where(r => r.companyCode == x.Col && r.branchCode == x.Fil && r.levelEducationCode.ToString() == x.Tipo);
-            Sala Sala(HttpContext c, Ctx x, int id) => Salas(H.S(c), x).FirstOrDefault(r => r.internalId == id);
+            Sala Sala(HttpContext c, Ctx x, int id) => Salas(RouteHelpers.StoreOf(c), x).FirstOrDefault(r => r.internalId == id);
 
             g.MapGet("/ServiceRooms", (HttpContext c, string ctx) =>
             {
                 var x = Validar(c, ctx);
-                return x == null ? H.Err(403, "Contexto não permitido para o usuário.") : H.Items(Salas(H.S(c), x));
+                return x == null ? RouteHelpers.Err(403, "Contexto não permitido para o usuário.") : RouteHelpers.Items(Salas(RouteHelpers.StoreOf(c), x));
             });
 
             // The user's panel: personal conversations and sent broadcasts and the conversations with the context's rooms.
             g.MapGet("/ServiceRoomPanel", (HttpContext c, string ctx) =>
             {
-                var x = Validar(c, ctx); if (x == null) return H.Err(403, "Contexto não permitido para o usuário.");
-                var s = H.S(c); var u = H.U(c); var busca = H.Q(c.Request, "search");
+                var x = Validar(c, ctx); if (x == null) return RouteHelpers.Err(403, "Contexto não permitido para o usuário.");
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c); var busca = RouteHelpers.Query(c.Request, "search");
                 var itens = MensagensRoutes.Painel(s, u.CodUsuario).Select(i => new ItemPainel(i.DataHora, i.Imagem, i.Mensagem,
                         i.IdMsgPessoal > 0 ? i.TotalDestinatario : i.TotalMsgNaoLida, i.MensagemLida, i.CodUsuario, i.Nome, i.IdMsgPessoal > 0 ? i.IdMsgPessoal : null, i.Assunto))
                     .Concat(Salas(s, x).Select(r => (r, conv: Conversa(s, r.internalId, u.CodUsuario).OrderByDescending(m => m.MessageDate).ToList())).Where(t => t.conv.Count > 0)
@@ -96,51 +96,51 @@ namespace ServerStub
                             null, null, null, t.r.roomDescription, t.r.roomCode, t.r.room, t.r.companyCode, t.r.branchCode, t.r.levelEducationCode)))
                     .Where(i => string.IsNullOrEmpty(busca) || new[] { i.DestinationUser, i.Room, i.Subject, i.LastMessage }.Any(t => t?.Contains(busca, StringComparison.OrdinalIgnoreCase) == true))
                     .OrderByDescending(i => i.LastMessageDate);
-                return H.Items(itens, H.QI(c.Request, "page"), H.QI(c.Request, "pageSize"));
+                return RouteHelpers.Items(itens, RouteHelpers.QueryInt(c.Request, "page"), RouteHelpers.QueryInt(c.Request, "pageSize"));
             });
 
             g.MapGet("/ServiceRooms/{id:int}/Messages", (HttpContext c, string ctx, int id) =>
             {
-                var x = Validar(c, ctx); if (x == null || Sala(c, x, id) == null) return H.NoData();
-                return H.Items(Conversa(H.S(c), id, H.U(c).CodUsuario).OrderByDescending(m => m.MessageDate).Select(Dto), H.QI(c.Request, "page"), H.QI(c.Request, "pageSize"));
+                var x = Validar(c, ctx); if (x == null || Sala(c, x, id) == null) return RouteHelpers.NoData();
+                return RouteHelpers.Items(Conversa(RouteHelpers.StoreOf(c), id, RouteHelpers.LoggedUser(c).CodUsuario).OrderByDescending(m => m.MessageDate).Select(Dto), RouteHelpers.QueryInt(c.Request, "page"), RouteHelpers.QueryInt(c.Request, "pageSize"));
             });
 
             g.MapPost("/ServiceRooms/{id:int}/Messages", async (HttpContext c, string ctx, int id) =>
             {
                 var x = Validar(c, ctx); var sala = x == null ? null : Sala(c, x, id);
-                if (sala == null) return H.Err(422, "Sala de atendimento não encontrada.");
-                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(422, "Mensagem inválida.");
-                var r = Enviar(H.S(c), H.U(c), sala, b["Message"].Str(), b["Attachments"] as JsonArray);
-                if (r.Erro != null) return H.Err(422, r.Erro);
-                return H.Ok(new { r.Msg.MessageId, UserMessageId = r.Msg.MessageId, RoomMessageId = r.Msg.MessageId, r.Msg.Message, Attachments = Anexos(r.Msg) });
+                if (sala == null) return RouteHelpers.Err(422, "Sala de atendimento não encontrada.");
+                if (await RouteHelpers.Corpo(c.Request) is not JsonObject b) return RouteHelpers.Err(422, "Mensagem inválida.");
+                var r = Enviar(RouteHelpers.StoreOf(c), RouteHelpers.LoggedUser(c), sala, b["Message"].Str(), b["Attachments"] as JsonArray);
+                if (r.Erro != null) return RouteHelpers.Err(422, r.Erro);
+                return RouteHelpers.Ok(new { r.Msg.MessageId, UserMessageId = r.Msg.MessageId, RoomMessageId = r.Msg.MessageId, r.Msg.Message, Attachments = Anexos(r.Msg) });
             });
 
             async Task<IResult> Status(HttpContext c, string ctx, int id)
             {
-                var x = Validar(c, ctx); if (x == null || Sala(c, x, id) == null) return H.NoData();
-                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(422, "Dados inválidos.");
-                var conv = Conversa(H.S(c), id, H.U(c).CodUsuario).ToList();
+                var x = Validar(c, ctx); if (x == null || Sala(c, x, id) == null) return RouteHelpers.NoData();
+                if (await RouteHelpers.Corpo(c.Request) is not JsonObject b) return RouteHelpers.Err(422, "Dados inválidos.");
+                var conv = Conversa(RouteHelpers.StoreOf(c), id, RouteHelpers.LoggedUser(c).CodUsuario).ToList();
                 foreach (var m in (b["BatchMessageUpdate"] as JsonArray ?? new JsonArray()).Select(n => conv.FirstOrDefault(v => v.MessageId == (n["MessageId"] ?? n["UserMessageId"]).Int())).Where(m => m != null))
                 {
                     if (b["SetRead"].Bool() && !m.SentByUser) m.IsRead = true;
                     if (b["SetDeleted"].Bool()) m.Deleted = true;
                 }
-                return H.Ok(b);
+                return RouteHelpers.Ok(b);
             }
             g.MapPut("/ServiceRooms/{id:int}/Messages/Status", Status);
             g.MapPatch("/ServiceRooms/{id:int}/Messages/Status", Status);
 
             g.MapGet("/ServiceRooms/{id:int}/Messages/{msg:int}/Attachments/{file:int}", (HttpContext c, string ctx, int id, int msg, int file) =>
             {
-                var x = Validar(c, ctx); if (x == null || Sala(c, x, id) == null) return H.NoData();
-                var a = Conversa(H.S(c), id, H.U(c).CodUsuario).FirstOrDefault(m => m.MessageId == msg)?.Attachments.FirstOrDefault(f => f.FileId == file);
-                return a == null ? H.NoData() : H.Ok(new { a.FileId, a.FilePath, a.FileSize, a.File });
+                var x = Validar(c, ctx); if (x == null || Sala(c, x, id) == null) return RouteHelpers.NoData();
+                var a = Conversa(RouteHelpers.StoreOf(c), id, RouteHelpers.LoggedUser(c).CodUsuario).FirstOrDefault(m => m.MessageId == msg)?.Attachments.FirstOrDefault(f => f.FileId == file);
+                return a == null ? RouteHelpers.NoData() : RouteHelpers.Ok(new { a.FileId, a.FilePath, a.FileSize, a.File });
             });
 
             app.Logado("/api/educational/v1").MapPost("/ServiceRooms/DeleteConversations", async (HttpContext c) =>
             {
-                var s = H.S(c); var u = H.U(c);
-                if (await H.Corpo(c.Request) is not JsonObject b) return H.Err(422, "Dados inválidos.");
+                var s = RouteHelpers.StoreOf(c); var u = RouteHelpers.LoggedUser(c);
+                if (await RouteHelpers.Corpo(c.Request) is not JsonObject b) return RouteHelpers.Err(422, "Dados inválidos.");
                 foreach (var r in (b["ServiceRoom"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
                 {
                     var sala = s.Salas.FirstOrDefault(x => x.companyCode == r["CompanyCode"].Int() && x.branchCode == r["BranchCode"].Int()
@@ -148,7 +148,7 @@ namespace ServerStub
                     if (sala == null) continue;
                     foreach (var m in Conversa(s, sala.internalId, u.CodUsuario).ToList()) m.Deleted = true;
                 }
-                return H.Ok(b);
+                return RouteHelpers.Ok(b);
             });
 
             app.MapHub<SalaAtendimentoHub>("/hubs/serviceroom");
