@@ -17,7 +17,7 @@ namespace SyviRia.Dalberio.Droid.Implementations
         /// <returns></returns>
         public async Task<bool> CheckAndRequestPermissionMediaAsync()
         {
-            if ((int)Build.VERSION.SdkInt >= 33)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Tiramisu)
             {
                 PermissionStatus status = await Xamarin.Essentials.Permissions.CheckStatusAsync<ReadMediaPermission>();
 
@@ -27,7 +27,7 @@ namespace SyviRia.Dalberio.Droid.Implementations
                 if (status == PermissionStatus.Granted)
                     return status == PermissionStatus.Granted;
 
-                if ((int)Build.VERSION.SdkInt >= 33)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.Tiramisu)
                     throw new Exception(SOLRITRATranslator.Instance["SEduPermissaoLeituraFotosEVideosEAudios"]);
                 else
                     throw new Exception(SOLRITRATranslator.Instance["SEduPermissaoArmazenamentoDoc"]);
@@ -42,7 +42,7 @@ namespace SyviRia.Dalberio.Droid.Implementations
         /// <returns></returns>
         public async Task<bool> CheckAndRequestPermissionPhotoAsync()
         {
-            if ((int)Build.VERSION.SdkInt >= 33)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Tiramisu)
             {
                 PermissionStatus status = await Xamarin.Essentials.Permissions.CheckStatusAsync<ReadPhotoPermission>();
 
@@ -52,7 +52,7 @@ namespace SyviRia.Dalberio.Droid.Implementations
                 if (status == PermissionStatus.Granted)
                     return status == PermissionStatus.Granted;
 
-                if ((int)Build.VERSION.SdkInt >= 33)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.Tiramisu)
                     throw new Exception(SOLRITRATranslator.Instance["SEduPermissaoLeituraFotosEVideos"]);
                 else
                     throw new Exception(SOLRITRATranslator.Instance["SEduPermissaoArmazenamentoFotos"]);
