@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SyviRia.Dalberio.Views.Page
 {
-    [XamlCompilationAttribute(XamlCompilationOptions.Compile)]
     [XamlFilePath("Views/Page/AgendaFiltroProfessorPage.xaml")]
     public partial class AgendaFiltroProfessorPage : ContentView, IAgendaFiltroProfessorPage, IRMSPage
     {
